@@ -1,0 +1,12 @@
+using UnityEngine;
+
+
+namespace Prime31
+{
+	/// <summary>
+	/// Declares no members; all behaviour comes from MonoBehaviourGUI.
+	/// </summary>
+	public class SharingGUIManager : MonoBehaviourGUI
+	{
+	}
+}
