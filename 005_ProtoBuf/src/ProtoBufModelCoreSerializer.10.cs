@@ -265,9 +265,9 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
     private static void Write(protocolCoreAccount.Version obj, ProtoBuf.ProtoWriter writer) {
         var tmp = (protocolCoreAccount.Version)obj;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-        if(tmp == protocolCoreAccount.Version.Cur) 
+        if(tmp == protocolCoreAccount.Version.Major) 
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(tmp == protocolCoreAccount.Version.Ver0) 
+        else if(tmp == protocolCoreAccount.Version.Minor) 
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
         else ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp);
     }
@@ -275,8 +275,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
         protocolCoreAccount.Version tmp;
         int value = reader.ReadInt32();
         switch(value) {
-            case 1: tmp = protocolCoreAccount.Version.Cur; break;
-            case 0: tmp = protocolCoreAccount.Version.Ver0; break;
+            case 1: tmp = protocolCoreAccount.Version.Major; break;
+            case 0: tmp = protocolCoreAccount.Version.Minor; break;
             // An unknown wire number throws. The default assignment is there only so the compiler
             // treats tmp as assigned.
             default: tmp = default(protocolCoreAccount.Version); reader.ThrowEnumException(typeof(protocolCoreAccount.Version), value); break;
@@ -290,13 +290,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
     private static void Write(protocolCoreDB.Cmd obj, ProtoBuf.ProtoWriter writer) {
         var tmp = (protocolCoreDB.Cmd)obj;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-        if(tmp == protocolCoreDB.Cmd.Load) 
+        if(tmp == protocolCoreDB.Cmd.CMD_LOAD_WORLD_BIN) 
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(tmp == protocolCoreDB.Cmd.Save) 
+        else if(tmp == protocolCoreDB.Cmd.CMD_SAVE_WORLD_BIN) 
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-        else if(tmp == protocolCoreDB.Cmd.RequireRandomNumber) 
+        else if(tmp == protocolCoreDB.Cmd.CMD_SERVER_INFO) 
             ProtoBuf.ProtoWriter.WriteInt32(3, writer);
-        else if(tmp == protocolCoreDB.Cmd.ServerInfo) 
+        else if(tmp == protocolCoreDB.Cmd.CMD_WAIT_DB_PROCESS) 
             ProtoBuf.ProtoWriter.WriteInt32(4, writer);
         else ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp);
     }
@@ -304,10 +304,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
         protocolCoreDB.Cmd tmp;
         int value = reader.ReadInt32();
         switch(value) {
-            case 1: tmp = protocolCoreDB.Cmd.Load; break;
-            case 2: tmp = protocolCoreDB.Cmd.Save; break;
-            case 3: tmp = protocolCoreDB.Cmd.RequireRandomNumber; break;
-            case 4: tmp = protocolCoreDB.Cmd.ServerInfo; break;
+            case 1: tmp = protocolCoreDB.Cmd.CMD_LOAD_WORLD_BIN; break;
+            case 2: tmp = protocolCoreDB.Cmd.CMD_SAVE_WORLD_BIN; break;
+            case 3: tmp = protocolCoreDB.Cmd.CMD_SERVER_INFO; break;
+            case 4: tmp = protocolCoreDB.Cmd.CMD_WAIT_DB_PROCESS; break;
             default: tmp = default(protocolCoreDB.Cmd); reader.ThrowEnumException(typeof(protocolCoreDB.Cmd), value); break;
         }
         return tmp;
@@ -481,11 +481,11 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
     private static void Write(protocolCoreDB.Prt obj, ProtoBuf.ProtoWriter writer) {
         var tmp = (protocolCoreDB.Prt)obj;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-        if(tmp == protocolCoreDB.Prt.ServerInfo) 
+        if(tmp == protocolCoreDB.Prt.PRT_LOAD_WORLD_BIN) 
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(tmp == protocolCoreDB.Prt.LoadWorldBin) 
+        else if(tmp == protocolCoreDB.Prt.PRT_SAVE_CALL_BACK) 
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-        else if(tmp == protocolCoreDB.Prt.SaveWorldBin) 
+        else if(tmp == protocolCoreDB.Prt.PRT_WAIT_DB_PROCESS) 
             ProtoBuf.ProtoWriter.WriteInt32(3, writer);
         else ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp);
     }
@@ -493,9 +493,9 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
         protocolCoreDB.Prt tmp;
         int value = reader.ReadInt32();
         switch(value) {
-            case 1: tmp = protocolCoreDB.Prt.ServerInfo; break;
-            case 2: tmp = protocolCoreDB.Prt.LoadWorldBin; break;
-            case 3: tmp = protocolCoreDB.Prt.SaveWorldBin; break;
+            case 1: tmp = protocolCoreDB.Prt.PRT_LOAD_WORLD_BIN; break;
+            case 2: tmp = protocolCoreDB.Prt.PRT_SAVE_CALL_BACK; break;
+            case 3: tmp = protocolCoreDB.Prt.PRT_WAIT_DB_PROCESS; break;
             default: tmp = default(protocolCoreDB.Prt); reader.ThrowEnumException(typeof(protocolCoreDB.Prt), value); break;
         }
         return tmp;

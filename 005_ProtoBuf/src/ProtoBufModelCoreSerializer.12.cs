@@ -274,7 +274,7 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 		switch (a)
 		{
-		case global::protocolCoreLog.Prt.PRT_LANDING_SERVER:
+		case global::protocolCoreLog.Prt.PRT_DUMMY:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
 		default:
@@ -292,7 +292,7 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 		switch (num)
 		{
 		case 1:
-			result = global::protocolCoreLog.Prt.PRT_LANDING_SERVER;
+			result = global::protocolCoreLog.Prt.PRT_DUMMY;
 			break;
 		default:
 			// An unknown number throws, so an unmapped value is never returned.
@@ -307,12 +307,12 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 		switch (a)
 		{
-		case global::protocolCoreLog.Version.Version_LandingServer:
+		case global::protocolCoreLog.Version.Major:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
 		// Version_MAX goes on the wire as 0, and 0 is read back as Version_MAX. Both switches must
 		// keep this pairing, as with Version_LandingServer and 1.
-		case global::protocolCoreLog.Version.Version_MAX:
+		case global::protocolCoreLog.Version.Minor:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
 		default:
@@ -328,10 +328,10 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 		switch (num)
 		{
 		case 1:
-			result = global::protocolCoreLog.Version.Version_LandingServer;
+			result = global::protocolCoreLog.Version.Major;
 			break;
 		case 0:
-			result = global::protocolCoreLog.Version.Version_MAX;
+			result = global::protocolCoreLog.Version.Minor;
 			break;
 		default:
 			b.ThrowEnumException(typeof(global::protocolCoreLog.Version), num);
@@ -347,25 +347,25 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 		{
 		// These numbers 1 to 7 must match the Read switch below. A new member has to be added to
 		// both, or it throws on one side.
-		case global::protocolCoreMap.Cmd.C2G_TO_GATESERVER:
+		case global::protocolCoreMap.Cmd.CMD_LOGIN:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
-		case global::protocolCoreMap.Cmd.G2C_TO_GATECLIENT:
+		case global::protocolCoreMap.Cmd.CMD_GET_INVITE_CODE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
-		case global::protocolCoreMap.Cmd.C2G_TO_GAMESERVER:
+		case global::protocolCoreMap.Cmd.CMD_USE_INVITE_CODE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
 			break;
-		case global::protocolCoreMap.Cmd.G2C_TO_GAMECLIENT:
+		case global::protocolCoreMap.Cmd.CMD_IAP:
 			global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
 			break;
-		case global::protocolCoreMap.Cmd.IOS_G2C_TO_GAMECLIENT:
+		case global::protocolCoreMap.Cmd.CMD_CLIENT_LOG:
 			global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
 			break;
-		case global::protocolCoreMap.Cmd.ANDROID_G2C_TO_GAMECLIENT:
+		case global::protocolCoreMap.Cmd.CMD_GET_GAME_INFO:
 			global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
 			break;
-		case global::protocolCoreMap.Cmd.WINDOWS_G2C_TO_GAMECLIENT:
+		case global::protocolCoreMap.Cmd.CMD_DBG_CLIENT_LOG:
 			global::ProtoBuf.ProtoWriter.WriteInt32(7, b);
 			break;
 		default:
@@ -381,25 +381,25 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 		switch (num)
 		{
 		case 1:
-			result = global::protocolCoreMap.Cmd.C2G_TO_GATESERVER;
+			result = global::protocolCoreMap.Cmd.CMD_LOGIN;
 			break;
 		case 2:
-			result = global::protocolCoreMap.Cmd.G2C_TO_GATECLIENT;
+			result = global::protocolCoreMap.Cmd.CMD_GET_INVITE_CODE;
 			break;
 		case 3:
-			result = global::protocolCoreMap.Cmd.C2G_TO_GAMESERVER;
+			result = global::protocolCoreMap.Cmd.CMD_USE_INVITE_CODE;
 			break;
 		case 4:
-			result = global::protocolCoreMap.Cmd.G2C_TO_GAMECLIENT;
+			result = global::protocolCoreMap.Cmd.CMD_IAP;
 			break;
 		case 5:
-			result = global::protocolCoreMap.Cmd.IOS_G2C_TO_GAMECLIENT;
+			result = global::protocolCoreMap.Cmd.CMD_CLIENT_LOG;
 			break;
 		case 6:
-			result = global::protocolCoreMap.Cmd.ANDROID_G2C_TO_GAMECLIENT;
+			result = global::protocolCoreMap.Cmd.CMD_GET_GAME_INFO;
 			break;
 		case 7:
-			result = global::protocolCoreMap.Cmd.WINDOWS_G2C_TO_GAMECLIENT;
+			result = global::protocolCoreMap.Cmd.CMD_DBG_CLIENT_LOG;
 			break;
 		default:
 			b.ThrowEnumException(typeof(global::protocolCoreMap.Cmd), num);
@@ -663,13 +663,13 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 			// known ones throws, so the message is not completed.
 			switch (action)
 			{
-			case global::protocolCoreMap.IAPAction.IA_BUY:
+			case global::protocolCoreMap.IAPAction.PURCHASE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				break;
-			case global::protocolCoreMap.IAPAction.IA_CONSUME:
+			case global::protocolCoreMap.IAPAction.CONFIRM:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				break;
-			case global::protocolCoreMap.IAPAction.IA_CONSUME_SUCCESS:
+			case global::protocolCoreMap.IAPAction.PURCHASE_AND_CONFIRM:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
 				break;
 			default:
@@ -732,15 +732,15 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 			// IT_APPLE is treated as the default and left off the wire. The reader sets Type only
 			// when field 6 is present, so an Apple record read back keeps whatever Type the new
 			// instance started with.
-			if (type2 != global::protocolCoreMap.IAPType.IT_APPLE)
+			if (type2 != global::protocolCoreMap.IAPType.ANDROID)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
 				switch (type2)
 				{
-				case global::protocolCoreMap.IAPType.IT_APPLE:
+				case global::protocolCoreMap.IAPType.ANDROID:
 					global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 					break;
-				case global::protocolCoreMap.IAPType.IT_GOOGLE:
+				case global::protocolCoreMap.IAPType.IOS:
 					global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 					break;
 				default:
@@ -775,13 +775,13 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 				switch (num2)
 				{
 				case 1:
-					action = global::protocolCoreMap.IAPAction.IA_BUY;
+					action = global::protocolCoreMap.IAPAction.PURCHASE;
 					break;
 				case 2:
-					action = global::protocolCoreMap.IAPAction.IA_CONSUME;
+					action = global::protocolCoreMap.IAPAction.CONFIRM;
 					break;
 				case 3:
-					action = global::protocolCoreMap.IAPAction.IA_CONSUME_SUCCESS;
+					action = global::protocolCoreMap.IAPAction.PURCHASE_AND_CONFIRM;
 					break;
 				default:
 					b.ThrowEnumException(typeof(global::protocolCoreMap.IAPAction), num2);
@@ -860,10 +860,10 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 				switch (num3)
 				{
 				case 1:
-					type = global::protocolCoreMap.IAPType.IT_APPLE;
+					type = global::protocolCoreMap.IAPType.ANDROID;
 					break;
 				case 2:
-					type = global::protocolCoreMap.IAPType.IT_GOOGLE;
+					type = global::protocolCoreMap.IAPType.IOS;
 					break;
 				default:
 					b.ThrowEnumException(typeof(global::protocolCoreMap.IAPType), num3);

@@ -366,17 +366,17 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
     private static void Write(global::protocolCoreMap.IAPAction val, global::ProtoBuf.ProtoWriter writer)
     {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (val != global::protocolCoreMap.IAPAction.IA_Stock) {
+        if (val != global::protocolCoreMap.IAPAction.PURCHASE) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             return;
         }
-        if (val != global::protocolCoreMap.IAPAction.IA_Subscribe) {
+        if (val != global::protocolCoreMap.IAPAction.CONFIRM) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             return;
         }
-        if (val != global::protocolCoreMap.IAPAction.IA_Renewal) {
+        if (val != global::protocolCoreMap.IAPAction.PURCHASE_AND_CONFIRM) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
             return;
@@ -396,13 +396,13 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
             default:
                 break;
             case 1:
-                val = global::protocolCoreMap.IAPAction.IA_Stock;
+                val = global::protocolCoreMap.IAPAction.PURCHASE;
                 return val;
             case 2:
-                val = global::protocolCoreMap.IAPAction.IA_Subscribe;
+                val = global::protocolCoreMap.IAPAction.CONFIRM;
                 return val;
             case 3:
-                val = global::protocolCoreMap.IAPAction.IA_Renewal;
+                val = global::protocolCoreMap.IAPAction.PURCHASE_AND_CONFIRM;
                 return val;
         }
         reader.ThrowEnumException(typeof(global::protocolCoreMap.IAPAction), num);
@@ -417,12 +417,12 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
     private static void Write(global::protocolCoreMap.IAPType val, global::ProtoBuf.ProtoWriter writer)
     {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (val != global::protocolCoreMap.IAPType.IT_Android) {
+        if (val != global::protocolCoreMap.IAPType.ANDROID) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             return;
         }
-        if (val != global::protocolCoreMap.IAPType.IT_IOS) {
+        if (val != global::protocolCoreMap.IAPType.IOS) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             return;
@@ -438,10 +438,10 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
             default:
                 break;
             case 1:
-                val = global::protocolCoreMap.IAPType.IT_Android;
+                val = global::protocolCoreMap.IAPType.ANDROID;
                 return val;
             case 2:
-                val = global::protocolCoreMap.IAPType.IT_IOS;
+                val = global::protocolCoreMap.IAPType.IOS;
                 return val;
         }
         reader.ThrowEnumException(typeof(global::protocolCoreMap.IAPType), num);
@@ -456,57 +456,57 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
     private static void Write(global::protocolCoreMap.Prt val, global::ProtoBuf.ProtoWriter writer)
     {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (val != global::protocolCoreMap.Prt.PRT_SYS_MIN) {
+        if (val != global::protocolCoreMap.Prt.PRT_LOGIN) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             return;
         }
-        if (val != global::protocolCoreMap.Prt.PRT_SYS_HEART) {
+        if (val != global::protocolCoreMap.Prt.PRT_GET_INVITE_CODE) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             return;
         }
-        if (val != global::protocolCoreMap.Prt.PRT_SYS_DISCONNECT) {
+        if (val != global::protocolCoreMap.Prt.PRT_USE_INVITE_CODE) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
             return;
         }
-        if (val != global::protocolCoreMap.Prt.PRT_SYS_ENTER_GAME) {
+        if (val != global::protocolCoreMap.Prt.PRT_ENTER_GAME) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
             return;
         }
-        if (val != global::protocolCoreMap.Prt.PRT_SYS_CHANGE_SERVER) {
+        if (val != global::protocolCoreMap.Prt.PRT_IAP) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
             return;
         }
-        if (val != global::protocolCoreMap.Prt.PRT_SYS_RESERVED) {
+        if (val != global::protocolCoreMap.Prt.PRT_DISCONNECT) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
             return;
         }
-        if (val != global::protocolCoreMap.Prt.PRT_CLI_MIN) {
+        if (val != global::protocolCoreMap.Prt.PRT_MSG_BOX) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
             return;
         }
-        if (val != global::protocolCoreMap.Prt.PRT_CLI_SERVER_INFO) {
+        if (val != global::protocolCoreMap.Prt.PRT_GM_ANNO) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
             return;
         }
-        if (val != global::protocolCoreMap.Prt.PRT_CLI_LOGIN) {
+        if (val != global::protocolCoreMap.Prt.PRT_CHANGE_SERVER) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
             return;
         }
-        if (val != global::protocolCoreMap.Prt.PRT_CLI_ENTER_GAME) {
+        if (val != global::protocolCoreMap.Prt.PRT_IAP_CONFIRM) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
             return;
         }
-        if (val != global::protocolCoreMap.Prt.PRT_CLI_ENTER_GAME_INIT) {
+        if (val != global::protocolCoreMap.Prt.PRT_GAME_INFO) {
         } else {
             global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
             return;
@@ -525,37 +525,37 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
             default:
                 break;
             case 1:
-                val = global::protocolCoreMap.Prt.PRT_SYS_MIN;
+                val = global::protocolCoreMap.Prt.PRT_LOGIN;
                 return val;
             case 2:
-                val = global::protocolCoreMap.Prt.PRT_SYS_HEART;
+                val = global::protocolCoreMap.Prt.PRT_GET_INVITE_CODE;
                 return val;
             case 3:
-                val = global::protocolCoreMap.Prt.PRT_SYS_DISCONNECT;
+                val = global::protocolCoreMap.Prt.PRT_USE_INVITE_CODE;
                 return val;
             case 4:
-                val = global::protocolCoreMap.Prt.PRT_SYS_ENTER_GAME;
+                val = global::protocolCoreMap.Prt.PRT_ENTER_GAME;
                 return val;
             case 5:
-                val = global::protocolCoreMap.Prt.PRT_SYS_CHANGE_SERVER;
+                val = global::protocolCoreMap.Prt.PRT_IAP;
                 return val;
             case 6:
-                val = global::protocolCoreMap.Prt.PRT_SYS_RESERVED;
+                val = global::protocolCoreMap.Prt.PRT_DISCONNECT;
                 return val;
             case 7:
-                val = global::protocolCoreMap.Prt.PRT_CLI_MIN;
+                val = global::protocolCoreMap.Prt.PRT_MSG_BOX;
                 return val;
             case 8:
-                val = global::protocolCoreMap.Prt.PRT_CLI_SERVER_INFO;
+                val = global::protocolCoreMap.Prt.PRT_GM_ANNO;
                 return val;
             case 9:
-                val = global::protocolCoreMap.Prt.PRT_CLI_LOGIN;
+                val = global::protocolCoreMap.Prt.PRT_CHANGE_SERVER;
                 return val;
             case 10:
-                val = global::protocolCoreMap.Prt.PRT_CLI_ENTER_GAME;
+                val = global::protocolCoreMap.Prt.PRT_IAP_CONFIRM;
                 return val;
             case 11:
-                val = global::protocolCoreMap.Prt.PRT_CLI_ENTER_GAME_INIT;
+                val = global::protocolCoreMap.Prt.PRT_GAME_INFO;
                 return val;
         }
         reader.ThrowEnumException(typeof(global::protocolCoreMap.Prt), num);

@@ -195,12 +195,12 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         // Only VER_0 and VER_1 have wire numbers. Any other value throws instead of writing a raw
         // number, and Read accepts only 0 and 1.
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        if (value == protocolCoreMap.Version.VER_1)
+        if (value == protocolCoreMap.Version.Major)
         {
             ProtoWriter.WriteInt32(1, writer);
             return;
         }
-        if (value == protocolCoreMap.Version.VER_0)
+        if (value == protocolCoreMap.Version.Minor)
         {
             ProtoWriter.WriteInt32(0, writer);
             return;
@@ -214,8 +214,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         int wireValue = reader.ReadInt32();
         switch (wireValue)
         {
-            case 1: return protocolCoreMap.Version.VER_1;
-            case 0: return protocolCoreMap.Version.VER_0;
+            case 1: return protocolCoreMap.Version.Major;
+            case 0: return protocolCoreMap.Version.Minor;
         }
         // ThrowEnumException raises an exception; the return that follows only satisfies the
         // compiler.
@@ -233,57 +233,57 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             ProtoWriter.WriteInt32(1, writer);
             return;
         }
-        if (value == protocolCoreMonitor.Cmd.CMD_LOGIN_SUB_MONITOR)
+        if (value == protocolCoreMonitor.Cmd.CMD_STATUS_SYNC)
         {
             ProtoWriter.WriteInt32(2, writer);
             return;
         }
-        if (value == protocolCoreMonitor.Cmd.CMD_STATUS_SYNC)
+        if (value == protocolCoreMonitor.Cmd.CMD_STATUS_SYNC_M2M)
         {
             ProtoWriter.WriteInt32(3, writer);
             return;
         }
-        if (value == protocolCoreMonitor.Cmd.CMD_EXEC_GM_CMD)
+        if (value == protocolCoreMonitor.Cmd.CMD_STATUS_SYNC_MainToOther)
         {
             ProtoWriter.WriteInt32(4, writer);
             return;
         }
-        if (value == protocolCoreMonitor.Cmd.CMD_GM_CMD_DATA)
+        if (value == protocolCoreMonitor.Cmd.CMD_COMMAND_A2M)
         {
             ProtoWriter.WriteInt32(5, writer);
             return;
         }
-        if (value == protocolCoreMonitor.Cmd.CMD_UPDATE_SVR_LIST)
+        if (value == protocolCoreMonitor.Cmd.CMD_LOGIN_SUB_MONITOR)
         {
             ProtoWriter.WriteInt32(6, writer);
             return;
         }
-        if (value == protocolCoreMonitor.Cmd.CMD_CHECK_PORTS)
+        if (value == protocolCoreMonitor.Cmd.CMD_UPDATE_LOG)
         {
             ProtoWriter.WriteInt32(7, writer);
             return;
         }
-        if (value == protocolCoreMonitor.Cmd.CMD_UPDATE_SVR_VERSION)
+        if (value == protocolCoreMonitor.Cmd.CMD_UPDATE_LOG_MainToOther)
         {
             ProtoWriter.WriteInt32(8, writer);
             return;
         }
-        if (value == protocolCoreMonitor.Cmd.CMD_UPDATE_SVR)
+        if (value == protocolCoreMonitor.Cmd.CMD_EXEC_GM_CMD)
         {
             ProtoWriter.WriteInt32(9, writer);
             return;
         }
-        if (value == protocolCoreMonitor.Cmd.CMD_UPDATE_GROUP_START)
+        if (value == protocolCoreMonitor.Cmd.CMD_CHECK_PORTS)
         {
             ProtoWriter.WriteInt32(10, writer);
             return;
         }
-        if (value == protocolCoreMonitor.Cmd.CMD_UPDATE_GROUP_ACK)
+        if (value == protocolCoreMonitor.Cmd.CMD_GM_CMD_DATA)
         {
             ProtoWriter.WriteInt32(11, writer);
             return;
         }
-        if (value == protocolCoreMonitor.Cmd.CMD_UPDATE_GROUP_FINISH)
+        if (value == protocolCoreMonitor.Cmd.CMD_UPDATE_GM_CMD_DATA_MainToOther)
         {
             ProtoWriter.WriteInt32(12, writer);
             return;
@@ -299,17 +299,17 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         switch (wireValue)
         {
             case 1: return protocolCoreMonitor.Cmd.CMD_LOGIN;
-            case 2: return protocolCoreMonitor.Cmd.CMD_LOGIN_SUB_MONITOR;
-            case 3: return protocolCoreMonitor.Cmd.CMD_STATUS_SYNC;
-            case 4: return protocolCoreMonitor.Cmd.CMD_EXEC_GM_CMD;
-            case 5: return protocolCoreMonitor.Cmd.CMD_GM_CMD_DATA;
-            case 6: return protocolCoreMonitor.Cmd.CMD_UPDATE_SVR_LIST;
-            case 7: return protocolCoreMonitor.Cmd.CMD_CHECK_PORTS;
-            case 8: return protocolCoreMonitor.Cmd.CMD_UPDATE_SVR_VERSION;
-            case 9: return protocolCoreMonitor.Cmd.CMD_UPDATE_SVR;
-            case 10: return protocolCoreMonitor.Cmd.CMD_UPDATE_GROUP_START;
-            case 11: return protocolCoreMonitor.Cmd.CMD_UPDATE_GROUP_ACK;
-            case 12: return protocolCoreMonitor.Cmd.CMD_UPDATE_GROUP_FINISH;
+            case 2: return protocolCoreMonitor.Cmd.CMD_STATUS_SYNC;
+            case 3: return protocolCoreMonitor.Cmd.CMD_STATUS_SYNC_M2M;
+            case 4: return protocolCoreMonitor.Cmd.CMD_STATUS_SYNC_MainToOther;
+            case 5: return protocolCoreMonitor.Cmd.CMD_COMMAND_A2M;
+            case 6: return protocolCoreMonitor.Cmd.CMD_LOGIN_SUB_MONITOR;
+            case 7: return protocolCoreMonitor.Cmd.CMD_UPDATE_LOG;
+            case 8: return protocolCoreMonitor.Cmd.CMD_UPDATE_LOG_MainToOther;
+            case 9: return protocolCoreMonitor.Cmd.CMD_EXEC_GM_CMD;
+            case 10: return protocolCoreMonitor.Cmd.CMD_CHECK_PORTS;
+            case 11: return protocolCoreMonitor.Cmd.CMD_GM_CMD_DATA;
+            case 12: return protocolCoreMonitor.Cmd.CMD_UPDATE_GM_CMD_DATA_MainToOther;
         }
         reader.ThrowEnumException(typeof(protocolCoreMonitor.Cmd), wireValue);
         return default(protocolCoreMonitor.Cmd);

@@ -139,4 +139,18 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         knownTypes.Add(typeof(protocolCoreRDXAPI.PRT_GM_ANNO_ARG), 124);
     }
     #endregion
+
+    /// <summary>
+    /// Looks up the key registered for the type. A result of -1 tells the base model that the
+    /// type is not handled here.
+    /// </summary>
+    protected override int GetKeyImpl(Type a)
+    {
+        int value;
+        if (knownTypes.TryGetValue(a, out value))
+        {
+            return value;
+        }
+        return -1;
+    }
 }

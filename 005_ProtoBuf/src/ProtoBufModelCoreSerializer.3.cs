@@ -188,13 +188,13 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 			// renumbering IAPAction in C# does not change the bytes sent. Any value outside the
 			// three listed members throws instead of being written.
 			switch (value) {
-				case protocolCoreAccount.IAPAction.Create:
+				case protocolCoreAccount.IAPAction.PURCHASE:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
 					break;
-				case protocolCoreAccount.IAPAction.Confirmed:
+				case protocolCoreAccount.IAPAction.CONFIRM:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
 					break;
-				case protocolCoreAccount.IAPAction.Failed:
+				case protocolCoreAccount.IAPAction.PURCHASE_AND_CONFIRM:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer);
 					break;
 				default:
@@ -235,10 +235,10 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 			// Same explicit mapping as Action. Only Normal and NoConfirm reach the wire, as 1 and
 			// 2.
 			switch (value) {
-				case protocolCoreAccount.IAPType.Normal:
+				case protocolCoreAccount.IAPType.ANDROID:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
 					break;
-				case protocolCoreAccount.IAPType.NoConfirm:
+				case protocolCoreAccount.IAPType.IOS:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
 					break;
 				default:
@@ -317,9 +317,9 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 					{
 						int value = reader.ReadInt32();
 						switch (value) {
-							case 1: message.Action = protocolCoreAccount.IAPAction.Create; break;
-							case 2: message.Action = protocolCoreAccount.IAPAction.Confirmed; break;
-							case 3: message.Action = protocolCoreAccount.IAPAction.Failed; break;
+							case 1: message.Action = protocolCoreAccount.IAPAction.PURCHASE; break;
+							case 2: message.Action = protocolCoreAccount.IAPAction.CONFIRM; break;
+							case 3: message.Action = protocolCoreAccount.IAPAction.PURCHASE_AND_CONFIRM; break;
 							// An incoming number other than 1 to 3 throws. Adding an action needs
 							// this switch and the writer's switch changed together.
 							default: reader.ThrowEnumException(typeof(protocolCoreAccount.IAPAction), value); break;
@@ -351,8 +351,8 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
 					{
 						int value = reader.ReadInt32();
 						switch (value) {
-							case 1: message.Type = protocolCoreAccount.IAPType.Normal; break;
-							case 2: message.Type = protocolCoreAccount.IAPType.NoConfirm; break;
+							case 1: message.Type = protocolCoreAccount.IAPType.ANDROID; break;
+							case 2: message.Type = protocolCoreAccount.IAPType.IOS; break;
 							// An unknown Type number throws rather than keeping a raw value.
 							default: reader.ThrowEnumException(typeof(protocolCoreAccount.IAPType), value); break;
 						}

@@ -169,9 +169,9 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
       // already in the stream when ThrowEnumException fires.
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant,dest);
       switch(value) {
-        case protocolCoreAccount.EMyCardBillingResultAction.MYCARD_BLR_EXECUTE: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-        case protocolCoreAccount.EMyCardBillingResultAction.MYCARD_BLR_EXEC_CHECKOUT: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-        case protocolCoreAccount.EMyCardBillingResultAction.MYCARD_BLR_EXCEPTION: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+        case protocolCoreAccount.EMyCardBillingResultAction.BillingInit: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+        case protocolCoreAccount.EMyCardBillingResultAction.BillingEnd: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+        case protocolCoreAccount.EMyCardBillingResultAction.IngameResult: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
         default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
       }
     }
@@ -182,9 +182,9 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
     private static protocolCoreAccount.EMyCardBillingResultAction Read(protocolCoreAccount.EMyCardBillingResultAction value, global::ProtoBuf.ProtoReader source) {
       int num = source.ReadInt32();
       switch(num) {
-        case (int)1: return protocolCoreAccount.EMyCardBillingResultAction.MYCARD_BLR_EXECUTE;
-        case (int)2: return protocolCoreAccount.EMyCardBillingResultAction.MYCARD_BLR_EXEC_CHECKOUT;
-        case (int)3: return protocolCoreAccount.EMyCardBillingResultAction.MYCARD_BLR_EXCEPTION;
+        case (int)1: return protocolCoreAccount.EMyCardBillingResultAction.BillingInit;
+        case (int)2: return protocolCoreAccount.EMyCardBillingResultAction.BillingEnd;
+        case (int)3: return protocolCoreAccount.EMyCardBillingResultAction.IngameResult;
         // The return after ThrowEnumException is never reached. It exists only so every path
         // returns a value.
         default: source.ThrowEnumException(typeof(protocolCoreAccount.EMyCardBillingResultAction), num); return default(protocolCoreAccount.EMyCardBillingResultAction);
@@ -198,9 +198,9 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
     private static void Write(protocolCoreAccount.IAPAction value, global::ProtoBuf.ProtoWriter dest) {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant,dest);
       switch(value) {
-        case protocolCoreAccount.IAPAction.NOFITY_IAP_BILL_FINISH: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-        case protocolCoreAccount.IAPAction.NOTIFY_CUSTOM_DATA: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-        case protocolCoreAccount.IAPAction.NOTIFY_VERIFY: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+        case protocolCoreAccount.IAPAction.PURCHASE: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+        case protocolCoreAccount.IAPAction.CONFIRM: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+        case protocolCoreAccount.IAPAction.PURCHASE_AND_CONFIRM: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
         default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
       }
     }
@@ -211,9 +211,9 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
     private static protocolCoreAccount.IAPAction Read(protocolCoreAccount.IAPAction value, global::ProtoBuf.ProtoReader source) {
       int num = source.ReadInt32();
       switch(num) {
-        case (int)1: return protocolCoreAccount.IAPAction.NOFITY_IAP_BILL_FINISH;
-        case (int)2: return protocolCoreAccount.IAPAction.NOTIFY_CUSTOM_DATA;
-        case (int)3: return protocolCoreAccount.IAPAction.NOTIFY_VERIFY;
+        case (int)1: return protocolCoreAccount.IAPAction.PURCHASE;
+        case (int)2: return protocolCoreAccount.IAPAction.CONFIRM;
+        case (int)3: return protocolCoreAccount.IAPAction.PURCHASE_AND_CONFIRM;
         default: source.ThrowEnumException(typeof(protocolCoreAccount.IAPAction), num); return default(protocolCoreAccount.IAPAction);
       }
     }
@@ -224,8 +224,8 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
     private static void Write(protocolCoreAccount.IAPType value, global::ProtoBuf.ProtoWriter dest) {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant,dest);
       switch(value) {
-        case protocolCoreAccount.IAPType.IAP_TYPE_TEST: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-        case protocolCoreAccount.IAPType.IAP_TYPE_APPSTORE: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+        case protocolCoreAccount.IAPType.ANDROID: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+        case protocolCoreAccount.IAPType.IOS: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
         default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
       }
     }
@@ -236,8 +236,8 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
     private static protocolCoreAccount.IAPType Read(protocolCoreAccount.IAPType value, global::ProtoBuf.ProtoReader source) {
       int num = source.ReadInt32();
       switch(num) {
-        case (int)1: return protocolCoreAccount.IAPType.IAP_TYPE_TEST;
-        case (int)2: return protocolCoreAccount.IAPType.IAP_TYPE_APPSTORE;
+        case (int)1: return protocolCoreAccount.IAPType.ANDROID;
+        case (int)2: return protocolCoreAccount.IAPType.IOS;
         default: source.ThrowEnumException(typeof(protocolCoreAccount.IAPType), num); return default(protocolCoreAccount.IAPType);
       }
     }
@@ -249,30 +249,30 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
     private static void Write(protocolCoreAccount.Prt value, global::ProtoBuf.ProtoWriter dest) {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant,dest);
       switch(value) {
-        case protocolCoreAccount.Prt.PrtBegin: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-        case protocolCoreAccount.Prt.PrtBean: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-        case protocolCoreAccount.Prt.PrtCredit: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
-        case protocolCoreAccount.Prt.PrtInvite: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
-        case protocolCoreAccount.Prt.PrtPromo: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
-        case protocolCoreAccount.Prt.PrtSGPromo: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
-        case protocolCoreAccount.Prt.PrtVote: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
-        case protocolCoreAccount.Prt.PrtPRCredit: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
-        case protocolCoreAccount.Prt.PrtBean2Coin: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
-        case protocolCoreAccount.Prt.PrtItemBean: global::ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
-        case protocolCoreAccount.Prt.PrtCoin: global::ProtoBuf.ProtoWriter.WriteInt32(11, dest); break;
-        case protocolCoreAccount.Prt.PrtTWPromo: global::ProtoBuf.ProtoWriter.WriteInt32(12, dest); break;
-        case protocolCoreAccount.Prt.PrtJPPromo: global::ProtoBuf.ProtoWriter.WriteInt32(13, dest); break;
-        case protocolCoreAccount.Prt.PrtDragonTicket: global::ProtoBuf.ProtoWriter.WriteInt32(14, dest); break;
-        case protocolCoreAccount.Prt.PrtDragonCrystal: global::ProtoBuf.ProtoWriter.WriteInt32(15, dest); break;
-        case protocolCoreAccount.Prt.PrtVoteCard: global::ProtoBuf.ProtoWriter.WriteInt32(16, dest); break;
-        case protocolCoreAccount.Prt.PrtTWAchievement: global::ProtoBuf.ProtoWriter.WriteInt32(17, dest); break;
-        case protocolCoreAccount.Prt.PrtPromoDeposit: global::ProtoBuf.ProtoWriter.WriteInt32(18, dest); break;
-        case protocolCoreAccount.Prt.PrtTWHonorBean: global::ProtoBuf.ProtoWriter.WriteInt32(19, dest); break;
-        case protocolCoreAccount.Prt.PrtForCheckBoundary: global::ProtoBuf.ProtoWriter.WriteInt32(100, dest); break;
-        case protocolCoreAccount.Prt.PrtTWFuncIdxBegin: global::ProtoBuf.ProtoWriter.WriteInt32(101, dest); break;
-        case protocolCoreAccount.Prt.PrtTWFuncIdxEnd: global::ProtoBuf.ProtoWriter.WriteInt32(102, dest); break;
-        case protocolCoreAccount.Prt.PrtKRBegin: global::ProtoBuf.ProtoWriter.WriteInt32(103, dest); break;
-        case protocolCoreAccount.Prt.PrtKREnd: global::ProtoBuf.ProtoWriter.WriteInt32(104, dest); break;
+        case protocolCoreAccount.Prt.PRT_LOGIN: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+        case protocolCoreAccount.Prt.PRT_API_LOGIN: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+        case protocolCoreAccount.Prt.PRT_API_CREATE: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+        case protocolCoreAccount.Prt.PRT_LOGOUT: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+        case protocolCoreAccount.Prt.PRT_KICK_ACCOUNT: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
+        case protocolCoreAccount.Prt.PRT_API_BIND: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
+        case protocolCoreAccount.Prt.PRT_API_ADDPOINTS: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
+        case protocolCoreAccount.Prt.PRT_CHECK_ADDPOINTS: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
+        case protocolCoreAccount.Prt.PRT_GET_INVITE_CODE: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
+        case protocolCoreAccount.Prt.PRT_USE_INVITE_CODE: global::ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
+        case protocolCoreAccount.Prt.PRT_API_USE_INVITE_CODE: global::ProtoBuf.ProtoWriter.WriteInt32(11, dest); break;
+        case protocolCoreAccount.Prt.PRT_ADDPOINTS: global::ProtoBuf.ProtoWriter.WriteInt32(12, dest); break;
+        case protocolCoreAccount.Prt.PRT_IAP: global::ProtoBuf.ProtoWriter.WriteInt32(13, dest); break;
+        case protocolCoreAccount.Prt.PRT_MAP_CROSS: global::ProtoBuf.ProtoWriter.WriteInt32(14, dest); break;
+        case protocolCoreAccount.Prt.PRT_IAP_CHECK_GET_LIST: global::ProtoBuf.ProtoWriter.WriteInt32(15, dest); break;
+        case protocolCoreAccount.Prt.PRT_API_COMMON_RESULT: global::ProtoBuf.ProtoWriter.WriteInt32(16, dest); break;
+        case protocolCoreAccount.Prt.PRT_UPDATE_PLATFORM: global::ProtoBuf.ProtoWriter.WriteInt32(17, dest); break;
+        case protocolCoreAccount.Prt.PRT_GET_ACCOUNT: global::ProtoBuf.ProtoWriter.WriteInt32(18, dest); break;
+        case protocolCoreAccount.Prt.PRT_REFOUND: global::ProtoBuf.ProtoWriter.WriteInt32(19, dest); break;
+        case protocolCoreAccount.Prt.PRT_API_MYCARD_BILLING_RESULT_API2ACC: global::ProtoBuf.ProtoWriter.WriteInt32(100, dest); break;
+        case protocolCoreAccount.Prt.PRT_API_MYCARD_BILLING_RESULT_ACC2MAP: global::ProtoBuf.ProtoWriter.WriteInt32(101, dest); break;
+        case protocolCoreAccount.Prt.PRT_API_MYCARD_BILLING_RESULT_MAP2ACC: global::ProtoBuf.ProtoWriter.WriteInt32(102, dest); break;
+        case protocolCoreAccount.Prt.PRT_API_MYCARD_BILLING_RESULT_ACC2API: global::ProtoBuf.ProtoWriter.WriteInt32(103, dest); break;
+        case protocolCoreAccount.Prt.PRT_API_MYCARD_TRADE_QUERY_API2ACC: global::ProtoBuf.ProtoWriter.WriteInt32(104, dest); break;
         default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
       }
     }
@@ -284,30 +284,30 @@ public sealed partial class ProtoBufModelCoreSerializer : global::ProtoBuf.Meta.
     private static protocolCoreAccount.Prt Read(protocolCoreAccount.Prt value, global::ProtoBuf.ProtoReader source) {
       int num = source.ReadInt32();
       switch(num) {
-        case (int)1: return protocolCoreAccount.Prt.PrtBegin;
-        case (int)2: return protocolCoreAccount.Prt.PrtBean;
-        case (int)3: return protocolCoreAccount.Prt.PrtCredit;
-        case (int)4: return protocolCoreAccount.Prt.PrtInvite;
-        case (int)5: return protocolCoreAccount.Prt.PrtPromo;
-        case (int)6: return protocolCoreAccount.Prt.PrtSGPromo;
-        case (int)7: return protocolCoreAccount.Prt.PrtVote;
-        case (int)8: return protocolCoreAccount.Prt.PrtPRCredit;
-        case (int)9: return protocolCoreAccount.Prt.PrtBean2Coin;
-        case (int)10: return protocolCoreAccount.Prt.PrtItemBean;
-        case (int)11: return protocolCoreAccount.Prt.PrtCoin;
-        case (int)12: return protocolCoreAccount.Prt.PrtTWPromo;
-        case (int)13: return protocolCoreAccount.Prt.PrtJPPromo;
-        case (int)14: return protocolCoreAccount.Prt.PrtDragonTicket;
-        case (int)15: return protocolCoreAccount.Prt.PrtDragonCrystal;
-        case (int)16: return protocolCoreAccount.Prt.PrtVoteCard;
-        case (int)17: return protocolCoreAccount.Prt.PrtTWAchievement;
-        case (int)18: return protocolCoreAccount.Prt.PrtPromoDeposit;
-        case (int)19: return protocolCoreAccount.Prt.PrtTWHonorBean;
-        case (int)100: return protocolCoreAccount.Prt.PrtForCheckBoundary;
-        case (int)101: return protocolCoreAccount.Prt.PrtTWFuncIdxBegin;
-        case (int)102: return protocolCoreAccount.Prt.PrtTWFuncIdxEnd;
-        case (int)103: return protocolCoreAccount.Prt.PrtKRBegin;
-        case (int)104: return protocolCoreAccount.Prt.PrtKREnd;
+        case (int)1: return protocolCoreAccount.Prt.PRT_LOGIN;
+        case (int)2: return protocolCoreAccount.Prt.PRT_API_LOGIN;
+        case (int)3: return protocolCoreAccount.Prt.PRT_API_CREATE;
+        case (int)4: return protocolCoreAccount.Prt.PRT_LOGOUT;
+        case (int)5: return protocolCoreAccount.Prt.PRT_KICK_ACCOUNT;
+        case (int)6: return protocolCoreAccount.Prt.PRT_API_BIND;
+        case (int)7: return protocolCoreAccount.Prt.PRT_API_ADDPOINTS;
+        case (int)8: return protocolCoreAccount.Prt.PRT_CHECK_ADDPOINTS;
+        case (int)9: return protocolCoreAccount.Prt.PRT_GET_INVITE_CODE;
+        case (int)10: return protocolCoreAccount.Prt.PRT_USE_INVITE_CODE;
+        case (int)11: return protocolCoreAccount.Prt.PRT_API_USE_INVITE_CODE;
+        case (int)12: return protocolCoreAccount.Prt.PRT_ADDPOINTS;
+        case (int)13: return protocolCoreAccount.Prt.PRT_IAP;
+        case (int)14: return protocolCoreAccount.Prt.PRT_MAP_CROSS;
+        case (int)15: return protocolCoreAccount.Prt.PRT_IAP_CHECK_GET_LIST;
+        case (int)16: return protocolCoreAccount.Prt.PRT_API_COMMON_RESULT;
+        case (int)17: return protocolCoreAccount.Prt.PRT_UPDATE_PLATFORM;
+        case (int)18: return protocolCoreAccount.Prt.PRT_GET_ACCOUNT;
+        case (int)19: return protocolCoreAccount.Prt.PRT_REFOUND;
+        case (int)100: return protocolCoreAccount.Prt.PRT_API_MYCARD_BILLING_RESULT_API2ACC;
+        case (int)101: return protocolCoreAccount.Prt.PRT_API_MYCARD_BILLING_RESULT_ACC2MAP;
+        case (int)102: return protocolCoreAccount.Prt.PRT_API_MYCARD_BILLING_RESULT_MAP2ACC;
+        case (int)103: return protocolCoreAccount.Prt.PRT_API_MYCARD_BILLING_RESULT_ACC2API;
+        case (int)104: return protocolCoreAccount.Prt.PRT_API_MYCARD_TRADE_QUERY_API2ACC;
         default: source.ThrowEnumException(typeof(protocolCoreAccount.Prt), num); return default(protocolCoreAccount.Prt);
       }
     }

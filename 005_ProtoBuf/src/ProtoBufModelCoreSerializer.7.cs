@@ -57,13 +57,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		switch (action)
 		{
-		case EMyCardBillingResultAction.MYCARD_BILLING_RESULT_SUCCESS:
+		case EMyCardBillingResultAction.BillingInit:
 			ProtoWriter.WriteInt32(1, writer);
 			break;
-		case EMyCardBillingResultAction.MYCARD_BILLING_RESULT_FAIL:
+		case EMyCardBillingResultAction.BillingEnd:
 			ProtoWriter.WriteInt32(2, writer);
 			break;
-		case EMyCardBillingResultAction.MYCARD_BILLING_RESULT_VERIFY:
+		case EMyCardBillingResultAction.IngameResult:
 			ProtoWriter.WriteInt32(3, writer);
 			break;
 		default:
@@ -203,13 +203,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 				switch (actionValue)
 				{
 				case 1:
-					action = EMyCardBillingResultAction.MYCARD_BILLING_RESULT_SUCCESS;
+					action = EMyCardBillingResultAction.BillingInit;
 					break;
 				case 2:
-					action = EMyCardBillingResultAction.MYCARD_BILLING_RESULT_FAIL;
+					action = EMyCardBillingResultAction.BillingEnd;
 					break;
 				case 3:
-					action = EMyCardBillingResultAction.MYCARD_BILLING_RESULT_VERIFY;
+					action = EMyCardBillingResultAction.IngameResult;
 					break;
 				default:
 					// An unknown action code fails the whole read instead of falling back to a
@@ -310,13 +310,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 		switch (action)
 		{
-		case EMyCardBillingResultAction.MYCARD_BILLING_RESULT_SUCCESS:
+		case EMyCardBillingResultAction.BillingInit:
 			ProtoWriter.WriteInt32(1, writer);
 			break;
-		case EMyCardBillingResultAction.MYCARD_BILLING_RESULT_FAIL:
+		case EMyCardBillingResultAction.BillingEnd:
 			ProtoWriter.WriteInt32(2, writer);
 			break;
-		case EMyCardBillingResultAction.MYCARD_BILLING_RESULT_VERIFY:
+		case EMyCardBillingResultAction.IngameResult:
 			ProtoWriter.WriteInt32(3, writer);
 			break;
 		default:
@@ -431,13 +431,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 				switch (actionValue)
 				{
 				case 1:
-					action = EMyCardBillingResultAction.MYCARD_BILLING_RESULT_SUCCESS;
+					action = EMyCardBillingResultAction.BillingInit;
 					break;
 				case 2:
-					action = EMyCardBillingResultAction.MYCARD_BILLING_RESULT_FAIL;
+					action = EMyCardBillingResultAction.BillingEnd;
 					break;
 				case 3:
-					action = EMyCardBillingResultAction.MYCARD_BILLING_RESULT_VERIFY;
+					action = EMyCardBillingResultAction.IngameResult;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(EMyCardBillingResultAction), actionValue);
@@ -535,13 +535,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		switch (action)
 		{
-		case EMyCardBillingResultAction.MYCARD_BILLING_RESULT_SUCCESS:
+		case EMyCardBillingResultAction.BillingInit:
 			ProtoWriter.WriteInt32(1, writer);
 			break;
-		case EMyCardBillingResultAction.MYCARD_BILLING_RESULT_FAIL:
+		case EMyCardBillingResultAction.BillingEnd:
 			ProtoWriter.WriteInt32(2, writer);
 			break;
-		case EMyCardBillingResultAction.MYCARD_BILLING_RESULT_VERIFY:
+		case EMyCardBillingResultAction.IngameResult:
 			ProtoWriter.WriteInt32(3, writer);
 			break;
 		default:
@@ -683,13 +683,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 				switch (actionValue)
 				{
 				case 1:
-					action = EMyCardBillingResultAction.MYCARD_BILLING_RESULT_SUCCESS;
+					action = EMyCardBillingResultAction.BillingInit;
 					break;
 				case 2:
-					action = EMyCardBillingResultAction.MYCARD_BILLING_RESULT_FAIL;
+					action = EMyCardBillingResultAction.BillingEnd;
 					break;
 				case 3:
-					action = EMyCardBillingResultAction.MYCARD_BILLING_RESULT_VERIFY;
+					action = EMyCardBillingResultAction.IngameResult;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(EMyCardBillingResultAction), actionValue);

@@ -66,10 +66,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
         // Fields 1 and 2 are written even when they are zero, unlike the optional fields in other
         // messages here. A reader can therefore tell "sent as 0" from "not sent" only for these
         // two.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(tmp, dest);
         var tmp2 = obj.Ack;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         // A negative Int32 is sign-extended to 64 bits as a varint. For example, Ack = -1 takes 10
         // bytes on the wire instead of 1.
         ProtoWriter.WriteInt32(tmp2, dest);
@@ -108,18 +108,18 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
     private static void Write(protocolCoreAccount.PRT_CHECK_ADDPOINTS_ARG obj, ProtoWriter dest) {
         if(((object)obj).GetType() != typeof(protocolCoreAccount.PRT_CHECK_ADDPOINTS_ARG)) ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_CHECK_ADDPOINTS_ARG), (((object)obj).GetType()));
         var tmp = obj.AccountId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(tmp, dest);
         var tmp2 = obj.Points;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         // Points and FreePoints are 64-bit on both the write and read side. Changing either side
         // to Int32 would truncate values above 2,147,483,647.
         ProtoWriter.WriteInt64(tmp2, dest);
         var tmp3 = obj.FreePoints;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt64(tmp3, dest);
         var tmp4 = obj.VipPoints;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp4, dest);
         var tmp5 = obj.Action;
         // Only null is skipped. An empty Action string is still written as field 5 with length 0,
@@ -180,17 +180,17 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
     private static void Write(protocolCoreAccount.PRT_GET_ACCOUNT_ARG obj, ProtoWriter dest) {
         if(((object)obj).GetType() != typeof(protocolCoreAccount.PRT_GET_ACCOUNT_ARG)) ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_GET_ACCOUNT_ARG), (((object)obj).GetType()));
         var tmp = obj.AgentID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(tmp, dest);
         var tmp2 = obj.Ack;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp2, dest);
         var tmp3 = obj.AccountId;
         // Zero is treated as the unset default and is not sent. A reader sees an absent field 3
         // and keeps whatever AccountId the new instance starts with.
         if(tmp3 != (uint)0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(tmp3, dest);
         }
         var tmp4 = obj.ExtLoginID;
@@ -246,17 +246,17 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
     private static void Write(protocolCoreAccount.PRT_GET_INVITE_CODE_ARG obj, ProtoWriter dest) {
         if(((object)obj).GetType() != typeof(protocolCoreAccount.PRT_GET_INVITE_CODE_ARG)) ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_GET_INVITE_CODE_ARG), (((object)obj).GetType()));
         var tmp = obj.AgentID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(tmp, dest);
         var tmp2 = obj.Ack;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp2, dest);
         var tmp3 = obj.Type;
         // Type, CodeStat, CodeMax, OwnerReward and ShareReward all follow the same rule: 0 means
         // unset and is not sent.
         if(tmp3 != (uint)0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(tmp3, dest);
         }
         var tmp4 = obj.Code;
@@ -268,32 +268,32 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
         var tmp5 = obj.CodeStat;
         if(tmp5 != (uint)0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(tmp5, dest);
         }
         var tmp6 = obj.CodeMax;
         if(tmp6 != (uint)0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(tmp6, dest);
         }
         var tmp7 = obj.RewardStat;
         // A false RewardStat is not written. Only true goes on the wire, as varint 1.
         if(tmp7)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(tmp7, dest);
         }
         var tmp8 = obj.OwnerReward;
         if(tmp8 != (uint)0)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(tmp8, dest);
         }
         var tmp9 = obj.ShareReward;
         if(tmp9 != (uint)0)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(tmp9, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -371,26 +371,26 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
     private static void Write(protocolCoreAccount.PRT_IAP_ARG obj, ProtoWriter dest) {
         if(((object)obj).GetType() != typeof(protocolCoreAccount.PRT_IAP_ARG)) ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_IAP_ARG), (((object)obj).GetType()));
         var tmp = obj.AgentID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(tmp, dest);
         var tmp2 = obj.Ack;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp2, dest);
         var tmp3 = obj.Action;
         // CREATE is the value treated as default and is never written. Read then relies on the
         // instance's own initial Action for that case. Any change to which value counts as default
         // must be made on both sides together.
-        if(tmp3 != protocolCoreAccount.IAPAction.CREATE)
+        if(tmp3 != protocolCoreAccount.IAPAction.PURCHASE)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             // Only the three named members are written, each as its own declared number. Any other
             // value cast into IAPAction throws here rather than producing a number the reader
             // would reject.
             switch (tmp3)
             {
-                case protocolCoreAccount.IAPAction.CREATE: ProtoWriter.WriteInt32((int)protocolCoreAccount.IAPAction.CREATE, dest); break;
-                case protocolCoreAccount.IAPAction.MODIFY: ProtoWriter.WriteInt32((int)protocolCoreAccount.IAPAction.MODIFY, dest); break;
-                case protocolCoreAccount.IAPAction.DELETE: ProtoWriter.WriteInt32((int)protocolCoreAccount.IAPAction.DELETE, dest); break;
+                case protocolCoreAccount.IAPAction.PURCHASE: ProtoWriter.WriteInt32((int)protocolCoreAccount.IAPAction.PURCHASE, dest); break;
+                case protocolCoreAccount.IAPAction.CONFIRM: ProtoWriter.WriteInt32((int)protocolCoreAccount.IAPAction.CONFIRM, dest); break;
+                case protocolCoreAccount.IAPAction.PURCHASE_AND_CONFIRM: ProtoWriter.WriteInt32((int)protocolCoreAccount.IAPAction.PURCHASE_AND_CONFIRM, dest); break;
                 default: ProtoWriter.ThrowEnumException(dest, tmp3); break;
             }
         }
@@ -403,7 +403,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
         var tmp5 = obj.AccountId;
         if(tmp5 != (uint)0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(tmp5, dest);
         }
         var tmp6 = obj.OrderId;
@@ -440,9 +440,9 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
                     // being stored as an undefined enum value.
                     switch (tmp)
                     {
-                        case 1: tmp2 = protocolCoreAccount.IAPAction.CREATE; break;
-                        case 2: tmp2 = protocolCoreAccount.IAPAction.MODIFY; break;
-                        case 3: tmp2 = protocolCoreAccount.IAPAction.DELETE; break;
+                        case 1: tmp2 = protocolCoreAccount.IAPAction.PURCHASE; break;
+                        case 2: tmp2 = protocolCoreAccount.IAPAction.CONFIRM; break;
+                        case 3: tmp2 = protocolCoreAccount.IAPAction.PURCHASE_AND_CONFIRM; break;
                         // The assignment after the throw call only gives tmp2 a value on every
                         // path. Execution is not expected to continue past the exception.
                         default: source.ThrowEnumException(typeof(protocolCoreAccount.IAPAction), tmp); tmp2 = default(protocolCoreAccount.IAPAction); break;
@@ -484,7 +484,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel {
         // AccountId is always written here, even when 0, in contrast to the optional AccountId in
         // PRT_GET_ACCOUNT_ARG and PRT_IAP_ARG.
         var tmp = obj.AccountId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(tmp, dest);
         var tmp2 = obj.MoneyList;
         if(tmp2 != null)

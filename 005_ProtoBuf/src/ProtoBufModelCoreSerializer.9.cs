@@ -97,7 +97,7 @@ public sealed partial class ProtoBufModelCoreSerializer : ProtoBuf.Meta.TypeMode
         // model defines no subtype fields and the extra data could not be read back.
         if (((object) (((protocolCoreAccount.PRT_IAP_CHECK_GET_LIST_ARG.CIAPMoneyList) (obj))).GetType()) != typeof(protocolCoreAccount.PRT_IAP_CHECK_GET_LIST_ARG.CIAPMoneyList))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_IAP_CHECK_GET_LIST_ARG.CIAPMoneyList), ((object) (((protocolCoreAccount.PRT_IAP_CHECK_GET_LIST_ARG.CIAPMoneyList) (obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_IAP_CHECK_GET_LIST_ARG.CIAPMoneyList), (((object) ((protocolCoreAccount.PRT_IAP_CHECK_GET_LIST_ARG.CIAPMoneyList) (obj))).GetType()));
         }
         // Id is written even when zero, so the reader always sees field 1. A header is (field <<
         // 3) | wire type, so field 1 as a varint is the single byte 0x08.
@@ -212,7 +212,7 @@ public sealed partial class ProtoBufModelCoreSerializer : ProtoBuf.Meta.TypeMode
     private static void Write(protocolCoreAccount.PRT_KICK_ACCOUNT_ARG obj, ProtoBuf.ProtoWriter writer) {
         if (((object) (((protocolCoreAccount.PRT_KICK_ACCOUNT_ARG) (obj))).GetType()) != typeof(protocolCoreAccount.PRT_KICK_ACCOUNT_ARG))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_KICK_ACCOUNT_ARG), ((object) (((protocolCoreAccount.PRT_KICK_ACCOUNT_ARG) (obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_KICK_ACCOUNT_ARG), (((object) ((protocolCoreAccount.PRT_KICK_ACCOUNT_ARG) (obj))).GetType()));
         }
         ProtoBuf.ProtoWriter.WriteFieldHeader(((int) (1)), ProtoBuf.WireType.Variant, ((ProtoBuf.ProtoWriter) (writer)));
         ProtoBuf.ProtoWriter.WriteUInt32(((uint) (((protocolCoreAccount.PRT_KICK_ACCOUNT_ARG) (obj)).AgentID)), ((ProtoBuf.ProtoWriter) (writer)));
@@ -294,7 +294,7 @@ public sealed partial class ProtoBufModelCoreSerializer : ProtoBuf.Meta.TypeMode
     private static void Write(protocolCoreAccount.PRT_LOGIN_ARG obj, ProtoBuf.ProtoWriter writer) {
         if (((object) (((protocolCoreAccount.PRT_LOGIN_ARG) (obj))).GetType()) != typeof(protocolCoreAccount.PRT_LOGIN_ARG))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_LOGIN_ARG), ((object) (((protocolCoreAccount.PRT_LOGIN_ARG) (obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_LOGIN_ARG), (((object) ((protocolCoreAccount.PRT_LOGIN_ARG) (obj))).GetType()));
         }
         ProtoBuf.ProtoWriter.WriteFieldHeader(((int) (1)), ProtoBuf.WireType.Variant, ((ProtoBuf.ProtoWriter) (writer)));
         ProtoBuf.ProtoWriter.WriteUInt32(((uint) (((protocolCoreAccount.PRT_LOGIN_ARG) (obj)).AgentID)), ((ProtoBuf.ProtoWriter) (writer)));
@@ -492,7 +492,7 @@ public sealed partial class ProtoBufModelCoreSerializer : ProtoBuf.Meta.TypeMode
     private static void Write(protocolCoreAccount.PRT_LOGIN_ARG.Platform obj, ProtoBuf.ProtoWriter writer) {
         if (((object) (((protocolCoreAccount.PRT_LOGIN_ARG.Platform) (obj))).GetType()) != typeof(protocolCoreAccount.PRT_LOGIN_ARG.Platform))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_LOGIN_ARG.Platform), ((object) (((protocolCoreAccount.PRT_LOGIN_ARG.Platform) (obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_LOGIN_ARG.Platform), (((object) ((protocolCoreAccount.PRT_LOGIN_ARG.Platform) (obj))).GetType()));
         }
         ProtoBuf.ProtoWriter.WriteFieldHeader(((int) (1)), ProtoBuf.WireType.Variant, ((ProtoBuf.ProtoWriter) (writer)));
         ProtoBuf.ProtoWriter.WriteInt32(((int) (((protocolCoreAccount.PRT_LOGIN_ARG.Platform) (obj)).type)), ((ProtoBuf.ProtoWriter) (writer)));
@@ -551,7 +551,7 @@ public sealed partial class ProtoBufModelCoreSerializer : ProtoBuf.Meta.TypeMode
     private static void Write(protocolCoreAccount.PRT_LOGOUT_ARG obj, ProtoBuf.ProtoWriter writer) {
         if (((object) (((protocolCoreAccount.PRT_LOGOUT_ARG) (obj))).GetType()) != typeof(protocolCoreAccount.PRT_LOGOUT_ARG))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_LOGOUT_ARG), ((object) (((protocolCoreAccount.PRT_LOGOUT_ARG) (obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_LOGOUT_ARG), (((object) ((protocolCoreAccount.PRT_LOGOUT_ARG) (obj))).GetType()));
         }
         ProtoBuf.ProtoWriter.WriteFieldHeader(((int) (1)), ProtoBuf.WireType.Variant, ((ProtoBuf.ProtoWriter) (writer)));
         ProtoBuf.ProtoWriter.WriteInt32(((int) (((protocolCoreAccount.PRT_LOGOUT_ARG) (obj)).Ack)), ((ProtoBuf.ProtoWriter) (writer)));
@@ -598,7 +598,7 @@ public sealed partial class ProtoBufModelCoreSerializer : ProtoBuf.Meta.TypeMode
     private static void Write(protocolCoreAccount.PRT_MAP_CROSS_ARG obj, ProtoBuf.ProtoWriter writer) {
         if (((object) (((protocolCoreAccount.PRT_MAP_CROSS_ARG) (obj))).GetType()) != typeof(protocolCoreAccount.PRT_MAP_CROSS_ARG))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_MAP_CROSS_ARG), ((object) (((protocolCoreAccount.PRT_MAP_CROSS_ARG) (obj))).GetType()));
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreAccount.PRT_MAP_CROSS_ARG), (((object) ((protocolCoreAccount.PRT_MAP_CROSS_ARG) (obj))).GetType()));
         }
         ProtoBuf.ProtoWriter.WriteFieldHeader(((int) (1)), ProtoBuf.WireType.Variant, ((ProtoBuf.ProtoWriter) (writer)));
         ProtoBuf.ProtoWriter.WriteInt32(((int) (((protocolCoreAccount.PRT_MAP_CROSS_ARG) (obj)).SrcMapSubID)), ((ProtoBuf.ProtoWriter) (writer)));

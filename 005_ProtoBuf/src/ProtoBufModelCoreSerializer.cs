@@ -18,13 +18,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     /// </summary>
     private static void Write(protocolCore.Cmd value, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
             // 10000 takes two varint bytes, so INVALID_CMD encodes as 08 90 4E (header for field 1
             // varint, then 10000 = 16 + 78*128).
-            case protocolCore.Cmd.INVALID_CMD: ProtoWriter.WriteInt32(10000, writer); break;
-            case protocolCore.Cmd.MAX_CMD: ProtoWriter.WriteInt32(10001, writer); break;
+            case protocolCore.Cmd.CMD_COMMON_HAND_SHAKE: ProtoWriter.WriteInt32(10000, writer); break;
+            case protocolCore.Cmd.CMD_COMMON_LOGIN: ProtoWriter.WriteInt32(10001, writer); break;
             // Any enum member without a mapping throws instead of writing a value. A member added
             // to the enum needs a case here and in Read.
             default: ProtoWriter.ThrowEnumException(writer, value); break;
@@ -38,8 +38,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         int wireValue = reader.ReadInt32();
         switch (wireValue)
         {
-            case 10000: return protocolCore.Cmd.INVALID_CMD;
-            case 10001: return protocolCore.Cmd.MAX_CMD;
+            case 10000: return protocolCore.Cmd.CMD_COMMON_HAND_SHAKE;
+            case 10001: return protocolCore.Cmd.CMD_COMMON_LOGIN;
             // Unknown wire numbers throw rather than decoding to a default member.
             default: reader.ThrowEnumException(typeof(protocolCore.Cmd), wireValue); break;
         }
@@ -54,7 +54,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         if(obj.GetType() != typeof(CMD_COMMON_HAND_SHAKE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(CMD_COMMON_HAND_SHAKE_ARG), obj.GetType());
         int tmpack = obj.ack;
         // ack is written even when zero, so the field is present on every handshake.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpack, writer);
         // Unknown fields kept on read are written back after the known ones, so a message passing
         // through this model keeps fields it does not understand.
@@ -102,7 +102,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             ProtoWriter.WriteString(tmpServerName, writer);
         }
         int tmpServerSubID = obj.ServerSubID;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpServerSubID, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -135,31 +135,31 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         if (obj == null) ProtoReader.NoteObject(obj = new CMD_COMMON_LOGIN_ARG(), reader);
         return obj;
     }
-    private static void Write(Prt value, ProtoWriter writer)
+    private static void Write(protocolCore.Prt value, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
             // Prt has a single mapped member. Every other value throws on write.
-            case Prt.PRT_COMMON_TCP_HAND_SHAKE: ProtoWriter.WriteInt32(10000, writer); break;
+            case protocolCore.Prt.PRT_COMMON_HAND_SHAKE: ProtoWriter.WriteInt32(10000, writer); break;
             default: ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
-    private static Prt Read(Prt value, ProtoReader reader)
+    private static protocolCore.Prt Read(protocolCore.Prt value, ProtoReader reader)
     {
         int wireValue = reader.ReadInt32();
         switch (wireValue)
         {
-            case 10000: return Prt.PRT_COMMON_TCP_HAND_SHAKE;
-            default: reader.ThrowEnumException(typeof(Prt), wireValue); break;
+            case 10000: return protocolCore.Prt.PRT_COMMON_HAND_SHAKE;
+            default: reader.ThrowEnumException(typeof(protocolCore.Prt), wireValue); break;
         }
-        return default(Prt);
+        return default(protocolCore.Prt);
     }
     private static void Write(PRT_COMMON_HAND_SHAKE_ARG obj, ProtoWriter writer)
     {
         if(obj.GetType() != typeof(PRT_COMMON_HAND_SHAKE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(PRT_COMMON_HAND_SHAKE_ARG), obj.GetType());
         int tmpack = obj.ack;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpack, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -187,33 +187,33 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     }
     private static void Write(protocolCoreAccount.Cmd value, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
             // Wire numbers 1 to 22 are the contract for these commands. Reordering the enum
             // members in code must not change them.
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_ADD_POINTS: ProtoWriter.WriteInt32(1, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_API_ADD_POINTS: ProtoWriter.WriteInt32(2, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_API_GET_DETAIL: ProtoWriter.WriteInt32(3, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_GET_DETAIL: ProtoWriter.WriteInt32(4, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_GET_SYS_INFO: ProtoWriter.WriteInt32(5, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_LOGIN: ProtoWriter.WriteInt32(6, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_LOGOUT: ProtoWriter.WriteInt32(7, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_LOGOUT_BY_ID: ProtoWriter.WriteInt32(8, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_MODIFY_PSW: ProtoWriter.WriteInt32(9, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_MODIFY_QUESTION: ProtoWriter.WriteInt32(10, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_MODIFY_USER: ProtoWriter.WriteInt32(11, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_PUBLIC_LOGIN: ProtoWriter.WriteInt32(12, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_RANDOM_ACCOUNT: ProtoWriter.WriteInt32(13, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_REG: ProtoWriter.WriteInt32(14, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_USE_PRESENT: ProtoWriter.WriteInt32(15, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_BIND_MOBILE: ProtoWriter.WriteInt32(16, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_VERIFY_MOBILE: ProtoWriter.WriteInt32(17, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_RESET_MOBILE: ProtoWriter.WriteInt32(18, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_UNBIND_MOBILE: ProtoWriter.WriteInt32(19, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_API_BIND_MOBILE: ProtoWriter.WriteInt32(20, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_API_VERIFY_MOBILE: ProtoWriter.WriteInt32(21, writer); break;
-            case protocolCoreAccount.Cmd.SAMPLE_CMD_API_UNBIND_MOBILE: ProtoWriter.WriteInt32(22, writer); break;
+            case protocolCoreAccount.Cmd.CMD_LOGIN: ProtoWriter.WriteInt32(1, writer); break;
+            case protocolCoreAccount.Cmd.CMD_API_LOGIN: ProtoWriter.WriteInt32(2, writer); break;
+            case protocolCoreAccount.Cmd.CMD_API_CREATE: ProtoWriter.WriteInt32(3, writer); break;
+            case protocolCoreAccount.Cmd.CMD_LOGOUT: ProtoWriter.WriteInt32(4, writer); break;
+            case protocolCoreAccount.Cmd.CMD_API_BIND: ProtoWriter.WriteInt32(5, writer); break;
+            case protocolCoreAccount.Cmd.CMD_API_ADDPOINTS: ProtoWriter.WriteInt32(6, writer); break;
+            case protocolCoreAccount.Cmd.CMD_CHECK_ADDPOINTS: ProtoWriter.WriteInt32(7, writer); break;
+            case protocolCoreAccount.Cmd.CMD_GET_INVITE_CODE: ProtoWriter.WriteInt32(8, writer); break;
+            case protocolCoreAccount.Cmd.CMD_USE_INVITE_CODE: ProtoWriter.WriteInt32(9, writer); break;
+            case protocolCoreAccount.Cmd.CMD_API_USE_INVITE_CODE: ProtoWriter.WriteInt32(10, writer); break;
+            case protocolCoreAccount.Cmd.CMD_SERVER_INFO: ProtoWriter.WriteInt32(11, writer); break;
+            case protocolCoreAccount.Cmd.CMD_ADDPOINTS: ProtoWriter.WriteInt32(12, writer); break;
+            case protocolCoreAccount.Cmd.CMD_IAP: ProtoWriter.WriteInt32(13, writer); break;
+            case protocolCoreAccount.Cmd.CMD_MAP_CROSS: ProtoWriter.WriteInt32(14, writer); break;
+            case protocolCoreAccount.Cmd.CMD_MAP_SHUTDOWN: ProtoWriter.WriteInt32(15, writer); break;
+            case protocolCoreAccount.Cmd.CMD_IAP_CHECK_GET_LIST: ProtoWriter.WriteInt32(16, writer); break;
+            case protocolCoreAccount.Cmd.CMD_IAP_UPDATE_GOT_LIST: ProtoWriter.WriteInt32(17, writer); break;
+            case protocolCoreAccount.Cmd.CMD_API_LOGIN_ACCESSTOKEN: ProtoWriter.WriteInt32(18, writer); break;
+            case protocolCoreAccount.Cmd.CMD_API_CHANGE_PASSWORD: ProtoWriter.WriteInt32(19, writer); break;
+            case protocolCoreAccount.Cmd.CMD_GET_ACCOUNT: ProtoWriter.WriteInt32(20, writer); break;
+            case protocolCoreAccount.Cmd.CMD_REFOUND: ProtoWriter.WriteInt32(21, writer); break;
+            case protocolCoreAccount.Cmd.CMD_SET_ACCOUNT_FLAG: ProtoWriter.WriteInt32(22, writer); break;
             default: ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
@@ -222,28 +222,28 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         int wireValue = reader.ReadInt32();
         switch (wireValue)
         {
-            case 1: return protocolCoreAccount.Cmd.SAMPLE_CMD_ADD_POINTS;
-            case 2: return protocolCoreAccount.Cmd.SAMPLE_CMD_API_ADD_POINTS;
-            case 3: return protocolCoreAccount.Cmd.SAMPLE_CMD_API_GET_DETAIL;
-            case 4: return protocolCoreAccount.Cmd.SAMPLE_CMD_GET_DETAIL;
-            case 5: return protocolCoreAccount.Cmd.SAMPLE_CMD_GET_SYS_INFO;
-            case 6: return protocolCoreAccount.Cmd.SAMPLE_CMD_LOGIN;
-            case 7: return protocolCoreAccount.Cmd.SAMPLE_CMD_LOGOUT;
-            case 8: return protocolCoreAccount.Cmd.SAMPLE_CMD_LOGOUT_BY_ID;
-            case 9: return protocolCoreAccount.Cmd.SAMPLE_CMD_MODIFY_PSW;
-            case 10: return protocolCoreAccount.Cmd.SAMPLE_CMD_MODIFY_QUESTION;
-            case 11: return protocolCoreAccount.Cmd.SAMPLE_CMD_MODIFY_USER;
-            case 12: return protocolCoreAccount.Cmd.SAMPLE_CMD_PUBLIC_LOGIN;
-            case 13: return protocolCoreAccount.Cmd.SAMPLE_CMD_RANDOM_ACCOUNT;
-            case 14: return protocolCoreAccount.Cmd.SAMPLE_CMD_REG;
-            case 15: return protocolCoreAccount.Cmd.SAMPLE_CMD_USE_PRESENT;
-            case 16: return protocolCoreAccount.Cmd.SAMPLE_CMD_BIND_MOBILE;
-            case 17: return protocolCoreAccount.Cmd.SAMPLE_CMD_VERIFY_MOBILE;
-            case 18: return protocolCoreAccount.Cmd.SAMPLE_CMD_RESET_MOBILE;
-            case 19: return protocolCoreAccount.Cmd.SAMPLE_CMD_UNBIND_MOBILE;
-            case 20: return protocolCoreAccount.Cmd.SAMPLE_CMD_API_BIND_MOBILE;
-            case 21: return protocolCoreAccount.Cmd.SAMPLE_CMD_API_VERIFY_MOBILE;
-            case 22: return protocolCoreAccount.Cmd.SAMPLE_CMD_API_UNBIND_MOBILE;
+            case 1: return protocolCoreAccount.Cmd.CMD_LOGIN;
+            case 2: return protocolCoreAccount.Cmd.CMD_API_LOGIN;
+            case 3: return protocolCoreAccount.Cmd.CMD_API_CREATE;
+            case 4: return protocolCoreAccount.Cmd.CMD_LOGOUT;
+            case 5: return protocolCoreAccount.Cmd.CMD_API_BIND;
+            case 6: return protocolCoreAccount.Cmd.CMD_API_ADDPOINTS;
+            case 7: return protocolCoreAccount.Cmd.CMD_CHECK_ADDPOINTS;
+            case 8: return protocolCoreAccount.Cmd.CMD_GET_INVITE_CODE;
+            case 9: return protocolCoreAccount.Cmd.CMD_USE_INVITE_CODE;
+            case 10: return protocolCoreAccount.Cmd.CMD_API_USE_INVITE_CODE;
+            case 11: return protocolCoreAccount.Cmd.CMD_SERVER_INFO;
+            case 12: return protocolCoreAccount.Cmd.CMD_ADDPOINTS;
+            case 13: return protocolCoreAccount.Cmd.CMD_IAP;
+            case 14: return protocolCoreAccount.Cmd.CMD_MAP_CROSS;
+            case 15: return protocolCoreAccount.Cmd.CMD_MAP_SHUTDOWN;
+            case 16: return protocolCoreAccount.Cmd.CMD_IAP_CHECK_GET_LIST;
+            case 17: return protocolCoreAccount.Cmd.CMD_IAP_UPDATE_GOT_LIST;
+            case 18: return protocolCoreAccount.Cmd.CMD_API_LOGIN_ACCESSTOKEN;
+            case 19: return protocolCoreAccount.Cmd.CMD_API_CHANGE_PASSWORD;
+            case 20: return protocolCoreAccount.Cmd.CMD_GET_ACCOUNT;
+            case 21: return protocolCoreAccount.Cmd.CMD_REFOUND;
+            case 22: return protocolCoreAccount.Cmd.CMD_SET_ACCOUNT_FLAG;
             default: reader.ThrowEnumException(typeof(protocolCoreAccount.Cmd), wireValue); break;
         }
         return default(protocolCoreAccount.Cmd);
@@ -258,10 +258,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         // AgentID, AccountId, Points and Free are always written, even when zero or false, so the
         // receiver always sees them.
         uint tmpAgentID = obj.AgentID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmpAgentID, writer);
         uint tmpAccountId = obj.AccountId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmpAccountId, writer);
         string tmpAction = obj.Action;
         if(tmpAction != null)
@@ -272,10 +272,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         // Points uses a signed varint without zigzag encoding. Any negative value therefore takes
         // 10 bytes, while 100 takes 1.
         long tmpPoints = obj.Points;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt64(tmpPoints, writer);
         bool tmpFree = obj.Free;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(tmpFree, writer);
         double tmpTopUp = obj.TopUp;
         // A TopUp of zero is omitted. -0.0 also equals zero and is omitted, while NaN is not equal
@@ -291,7 +291,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         // non-zero VipPoints then survives instead of becoming zero.
         if (tmpVipPoints != default(int))
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteInt32(tmpVipPoints, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -364,7 +364,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     {
         if(obj.GetType() != typeof(CMD_API_ADDPOINTS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(CMD_API_ADDPOINTS_ARG), obj.GetType());
         uint tmpAgentID = obj.AgentID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmpAgentID, writer);
         // AccessToken is written whenever non-null, including when empty.
         string tmpAccessToken = obj.AccessToken;
@@ -380,10 +380,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             ProtoWriter.WriteString(tmpAction, writer);
         }
         long tmpPoints = obj.Points;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt64(tmpPoints, writer);
         bool tmpFree = obj.Free;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(tmpFree, writer);
         // IpAddress sits between Free and TopUp in the field order. Always-present fields and
         // optional ones are interleaved, so field number order is the only fixed rule.
@@ -404,7 +404,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         int tmpVipPoints = obj.VipPoints;
         if (tmpVipPoints != default(int))
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteInt32(tmpVipPoints, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -477,7 +477,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     {
         if(obj.GetType() != typeof(CMD_API_BIND_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(CMD_API_BIND_ARG), obj.GetType());
         uint tmpAgentID = obj.AgentID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmpAgentID, writer);
         string tmpAccessToken = obj.AccessToken;
         if(tmpAccessToken != null)
@@ -487,7 +487,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         }
         // Type is always written as a signed varint. A negative Type takes 10 bytes.
         int tmpType = obj.Type;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpType, writer);
         string tmpIdentifier = obj.Identifier;
         if(tmpIdentifier != null)

@@ -220,9 +220,9 @@ public sealed partial class ProtoBufModelCoreSerializer : ProtoBuf.Meta.TypeMode
     {
         // The field header is written before the value is checked.
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-        if (value != protocolCoreDB.Version.Ten)
+        if (value != protocolCoreDB.Version.Minor)
         {
-            if (value != protocolCoreDB.Version.Eleven)
+            if (value != protocolCoreDB.Version.Major)
             {
                 ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
             }
@@ -252,12 +252,12 @@ public sealed partial class ProtoBufModelCoreSerializer : ProtoBuf.Meta.TypeMode
             }
             else
             {
-                result = protocolCoreDB.Version.Ten;
+                result = protocolCoreDB.Version.Minor;
             }
         }
         else
         {
-            result = protocolCoreDB.Version.Eleven;
+            result = protocolCoreDB.Version.Major;
         }
         return result;
     }
@@ -362,15 +362,15 @@ public sealed partial class ProtoBufModelCoreSerializer : ProtoBuf.Meta.TypeMode
     private static void Write(protocolCoreLog.Cmd value, ProtoBuf.ProtoWriter writer)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-        if (value != protocolCoreLog.Cmd.AccLog)
+        if (value != protocolCoreLog.Cmd.CMD_SYSLOG)
         {
-            if (value != protocolCoreLog.Cmd.ActLog)
+            if (value != protocolCoreLog.Cmd.CMD_ACCLOG)
             {
-                if (value != protocolCoreLog.Cmd.AccLogCmd)
+                if (value != protocolCoreLog.Cmd.CMD_SERVER_INFO)
                 {
-                    if (value != protocolCoreLog.Cmd.ActLogCmd)
+                    if (value != protocolCoreLog.Cmd.CMD_ACTLOG)
                     {
-                        if (value != protocolCoreLog.Cmd.ServerInfo)
+                        if (value != protocolCoreLog.Cmd.CMD_STATLOG)
                         {
                             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
                         }
@@ -420,27 +420,27 @@ public sealed partial class ProtoBufModelCoreSerializer : ProtoBuf.Meta.TypeMode
                         }
                         else
                         {
-                            result = protocolCoreLog.Cmd.ServerInfo;
+                            result = protocolCoreLog.Cmd.CMD_STATLOG;
                         }
                     }
                     else
                     {
-                        result = protocolCoreLog.Cmd.ActLogCmd;
+                        result = protocolCoreLog.Cmd.CMD_ACTLOG;
                     }
                 }
                 else
                 {
-                    result = protocolCoreLog.Cmd.AccLogCmd;
+                    result = protocolCoreLog.Cmd.CMD_SERVER_INFO;
                 }
             }
             else
             {
-                result = protocolCoreLog.Cmd.ActLog;
+                result = protocolCoreLog.Cmd.CMD_ACCLOG;
             }
         }
         else
         {
-            result = protocolCoreLog.Cmd.AccLog;
+            result = protocolCoreLog.Cmd.CMD_SYSLOG;
         }
         return result;
     }

@@ -358,9 +358,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (type)
         {
-            case protocolMap.IAPType.IAPType_CML: ProtoWriter.WriteInt32(1, writer); break;
-            case protocolMap.IAPType.IAPType_MOL: ProtoWriter.WriteInt32(2, writer); break;
-            case protocolMap.IAPType.IAPType_MOM: ProtoWriter.WriteInt32(3, writer); break;
+            case protocolMap.IAPType.NORMAL: ProtoWriter.WriteInt32(1, writer); break;
+            case protocolMap.IAPType.SALES: ProtoWriter.WriteInt32(2, writer); break;
+            case protocolMap.IAPType.MYCARD: ProtoWriter.WriteInt32(3, writer); break;
             // Any other value throws, including a number cast to IAPType that matches no named
             // member.
             default: ProtoWriter.ThrowEnumException(writer, type); break;
@@ -400,9 +400,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     int rawValue = reader.ReadInt32();
                     switch (rawValue)
                     {
-                        case 1: type = protocolMap.IAPType.IAPType_CML; break;
-                        case 2: type = protocolMap.IAPType.IAPType_MOL; break;
-                        case 3: type = protocolMap.IAPType.IAPType_MOM; break;
+                        case 1: type = protocolMap.IAPType.NORMAL; break;
+                        case 2: type = protocolMap.IAPType.SALES; break;
+                        case 3: type = protocolMap.IAPType.MYCARD; break;
                         // A wire value outside 1 to 3 makes the whole read fail. It is not stored,
                         // and it does not go to extension data like an unknown field would.
                         default: reader.ThrowEnumException(typeof(protocolMap.IAPType), rawValue); break;

@@ -143,9 +143,9 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         {
             // The member's own integer value goes on the wire, while Read maps 1, 2 and 3 to these
             // members. The enum must keep those numbers for a value to survive a round trip.
-            case global::protocolMap.IAPType.IAB_ANDROID: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.IAPType.IAB_ANDROID, dest); break;
-            case global::protocolMap.IAPType.IAB_IOS: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.IAPType.IAB_IOS, dest); break;
-            case global::protocolMap.IAPType.IAB_MARKET: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.IAPType.IAB_MARKET, dest); break;
+            case global::protocolMap.IAPType.NORMAL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.IAPType.NORMAL, dest); break;
+            case global::protocolMap.IAPType.SALES: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.IAPType.SALES, dest); break;
+            case global::protocolMap.IAPType.MYCARD: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.IAPType.MYCARD, dest); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); break;
         }
     }
@@ -192,12 +192,12 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         {
             // The rule matches IAPType: Read maps 1 to 6 to these members in this order, so the
             // enum's values must equal those numbers.
-            case global::protocolMap.LeaderBoardType.LB_LEVEL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.LB_LEVEL, dest); break;
-            case global::protocolMap.LeaderBoardType.LB_SCORE: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.LB_SCORE, dest); break;
-            case global::protocolMap.LeaderBoardType.LB_ROULETTE: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.LB_ROULETTE, dest); break;
-            case global::protocolMap.LeaderBoardType.LB_WIN100X: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.LB_WIN100X, dest); break;
-            case global::protocolMap.LeaderBoardType.LB_WHEEL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.LB_WHEEL, dest); break;
-            case global::protocolMap.LeaderBoardType.LB_BATTLE: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.LB_BATTLE, dest); break;
+            case global::protocolMap.LeaderBoardType.ALL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.ALL, dest); break;
+            case global::protocolMap.LeaderBoardType.CURRENT: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.CURRENT, dest); break;
+            case global::protocolMap.LeaderBoardType.LAST: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.LAST, dest); break;
+            case global::protocolMap.LeaderBoardType.OVERALL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.OVERALL, dest); break;
+            case global::protocolMap.LeaderBoardType.NEW_ALL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.NEW_ALL, dest); break;
+            case global::protocolMap.LeaderBoardType.GAME_CURRENT: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::protocolMap.LeaderBoardType.GAME_CURRENT, dest); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); break;
         }
     }
@@ -664,9 +664,9 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         int num = source.ReadInt32();
         switch(num)
         {
-            case 1: result = global::protocolMap.IAPType.IAB_ANDROID; break;
-            case 2: result = global::protocolMap.IAPType.IAB_IOS; break;
-            case 3: result = global::protocolMap.IAPType.IAB_MARKET; break;
+            case 1: result = global::protocolMap.IAPType.NORMAL; break;
+            case 2: result = global::protocolMap.IAPType.SALES; break;
+            case 3: result = global::protocolMap.IAPType.MYCARD; break;
             default: source.ThrowEnumException(typeof(global::protocolMap.IAPType), num); break;
         }
         return result;
@@ -754,12 +754,12 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         int num = source.ReadInt32();
         switch(num)
         {
-            case 1: result = global::protocolMap.LeaderBoardType.LB_LEVEL; break;
-            case 2: result = global::protocolMap.LeaderBoardType.LB_SCORE; break;
-            case 3: result = global::protocolMap.LeaderBoardType.LB_ROULETTE; break;
-            case 4: result = global::protocolMap.LeaderBoardType.LB_WIN100X; break;
-            case 5: result = global::protocolMap.LeaderBoardType.LB_WHEEL; break;
-            case 6: result = global::protocolMap.LeaderBoardType.LB_BATTLE; break;
+            case 1: result = global::protocolMap.LeaderBoardType.ALL; break;
+            case 2: result = global::protocolMap.LeaderBoardType.CURRENT; break;
+            case 3: result = global::protocolMap.LeaderBoardType.LAST; break;
+            case 4: result = global::protocolMap.LeaderBoardType.OVERALL; break;
+            case 5: result = global::protocolMap.LeaderBoardType.NEW_ALL; break;
+            case 6: result = global::protocolMap.LeaderBoardType.GAME_CURRENT; break;
             default: source.ThrowEnumException(typeof(global::protocolMap.LeaderBoardType), num); break;
         }
         return result;

@@ -458,25 +458,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         // goes out as 4. A new member needs a case here and in Read.
         switch (bonusType)
         {
-            case protocolMap.BonusType.MONEY_ADD:
+            case protocolMap.BonusType.TIME_REWARD:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case protocolMap.BonusType.RECORD_UP:
+            case protocolMap.BonusType.RETURN:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case protocolMap.BonusType.JUMP_DICE:
+            case protocolMap.BonusType.LEACERBOARD:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case protocolMap.BonusType.RECORD_GET:
+            case protocolMap.BonusType.FREE_POINTS:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
-            case protocolMap.BonusType.TREASURE_GET:
+            case protocolMap.BonusType.POINTS:
                 ProtoWriter.WriteInt32(5, dest);
                 break;
-            case protocolMap.BonusType.TREASURE_GIVE:
+            case protocolMap.BonusType.MONEY:
                 ProtoWriter.WriteInt32(6, dest);
                 break;
-            case protocolMap.BonusType.ITEM_ADD:
+            case protocolMap.BonusType.LUCKY_WHEEL:
                 ProtoWriter.WriteInt32(7, dest);
                 break;
             default:
@@ -534,25 +534,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     switch (rawType)
                     {
                         case 1:
-                            bonusType = protocolMap.BonusType.MONEY_ADD;
+                            bonusType = protocolMap.BonusType.TIME_REWARD;
                             break;
                         case 2:
-                            bonusType = protocolMap.BonusType.RECORD_UP;
+                            bonusType = protocolMap.BonusType.RETURN;
                             break;
                         case 3:
-                            bonusType = protocolMap.BonusType.JUMP_DICE;
+                            bonusType = protocolMap.BonusType.LEACERBOARD;
                             break;
                         case 4:
-                            bonusType = protocolMap.BonusType.RECORD_GET;
+                            bonusType = protocolMap.BonusType.FREE_POINTS;
                             break;
                         case 5:
-                            bonusType = protocolMap.BonusType.TREASURE_GET;
+                            bonusType = protocolMap.BonusType.POINTS;
                             break;
                         case 6:
-                            bonusType = protocolMap.BonusType.TREASURE_GIVE;
+                            bonusType = protocolMap.BonusType.MONEY;
                             break;
                         case 7:
-                            bonusType = protocolMap.BonusType.ITEM_ADD;
+                            bonusType = protocolMap.BonusType.LUCKY_WHEEL;
                             break;
                         default:
                             source.ThrowEnumException(typeof(protocolMap.BonusType), rawType);
@@ -715,22 +715,22 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         // goes out as 5. An unknown member throws after the header is written.
         switch (boardType)
         {
-            case protocolMap.LeaderBoardType.GETAWARD:
+            case protocolMap.LeaderBoardType.ALL:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case protocolMap.LeaderBoardType.GAINCOAL:
+            case protocolMap.LeaderBoardType.CURRENT:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case protocolMap.LeaderBoardType.GAINLOVE:
+            case protocolMap.LeaderBoardType.LAST:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case protocolMap.LeaderBoardType.FRIENDTREASURE:
+            case protocolMap.LeaderBoardType.OVERALL:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
-            case protocolMap.LeaderBoardType.MYNEIGHBOUR:
+            case protocolMap.LeaderBoardType.NEW_ALL:
                 ProtoWriter.WriteInt32(5, dest);
                 break;
-            case protocolMap.LeaderBoardType.OTHERNEIGHBOUR:
+            case protocolMap.LeaderBoardType.GAME_CURRENT:
                 ProtoWriter.WriteInt32(6, dest);
                 break;
             default:

@@ -33,12 +33,12 @@ public sealed partial class ProtoBufModelSerializer : pbm::TypeModel {
                         // it.
                         source.ThrowEnumException(typeof(global::protocolMap.LeaderBoardType), rawValue);
                         break;
-                      case 1: val = global::protocolMap.LeaderBoardType.RICHES; break;
-                      case 2: val = global::protocolMap.LeaderBoardType.GET_MONEY; break;
-                      case 3: val = global::protocolMap.LeaderBoardType.LUCKY_DRAW; break;
-                      case 4: val = global::protocolMap.LeaderBoardType.GM_GET_BACK; break;
-                      case 5: val = global::protocolMap.LeaderBoardType.TOP_MACHINE; break;
-                      case 6: val = global::protocolMap.LeaderBoardType.TOP_CUSTOM1; break;
+                      case 1: val = global::protocolMap.LeaderBoardType.ALL; break;
+                      case 2: val = global::protocolMap.LeaderBoardType.CURRENT; break;
+                      case 3: val = global::protocolMap.LeaderBoardType.LAST; break;
+                      case 4: val = global::protocolMap.LeaderBoardType.OVERALL; break;
+                      case 5: val = global::protocolMap.LeaderBoardType.NEW_ALL; break;
+                      case 6: val = global::protocolMap.LeaderBoardType.GAME_CURRENT; break;
                     }
                     obj.Type = val;
                     break;
@@ -108,7 +108,7 @@ public sealed partial class ProtoBufModelSerializer : pbm::TypeModel {
           if(obj.GetType() != typeof(global::protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG)) pbm::TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG), obj.GetType());
           ulong valueOfRawID = obj.RawID;
           // RawID is written even when it is zero. The message therefore never has an empty body.
-          pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+          pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
           pb::ProtoWriter.WriteUInt64(valueOfRawID, dest);
           pb::ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -173,7 +173,7 @@ public sealed partial class ProtoBufModelSerializer : pbm::TypeModel {
           int valueOfrateCustom1ID = obj.rateCustom1ID;
           // rateCustom1ID is the only integer in this message and goes out as a varint. A negative
           // value is sign-extended to 10 bytes, for example -1 becomes ten bytes of payload.
-          pb::ProtoWriter.WriteFieldHeader(8, pb::WireType.Varint, dest);
+          pb::ProtoWriter.WriteFieldHeader(8, pb::WireType.Variant, dest);
           pb::ProtoWriter.WriteInt32(valueOfrateCustom1ID, dest);
           float valueOfrateCustom1 = obj.rateCustom1;
           pb::ProtoWriter.WriteFieldHeader(9, pb::WireType.Fixed32, dest);
@@ -281,7 +281,7 @@ public sealed partial class ProtoBufModelSerializer : pbm::TypeModel {
     private static void Write(global::protocolMap.PRT_LEVEL_UP_ARG obj, pb::ProtoWriter dest) {
           if(obj.GetType() != typeof(global::protocolMap.PRT_LEVEL_UP_ARG)) pbm::TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolMap.PRT_LEVEL_UP_ARG), obj.GetType());
           int valueOfLevel = obj.Level;
-          pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+          pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
           // Level is always written, including 0, without a default-value check.
           pb::ProtoWriter.WriteInt32(valueOfLevel, dest);
           pb::ProtoWriter.AppendExtensionData(obj, dest);
@@ -321,10 +321,10 @@ public sealed partial class ProtoBufModelSerializer : pbm::TypeModel {
     private static void Write(global::protocolMap.PRT_LUCKY_WHEEL_ARG obj, pb::ProtoWriter dest) {
           if(obj.GetType() != typeof(global::protocolMap.PRT_LUCKY_WHEEL_ARG)) pbm::TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolMap.PRT_LUCKY_WHEEL_ARG), obj.GetType());
           int valueOfDataID = obj.DataID;
-          pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+          pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
           pb::ProtoWriter.WriteInt32(valueOfDataID, dest);
           int valueOfDataID_GUI = obj.DataID_GUI;
-          pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, dest);
+          pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, dest);
           pb::ProtoWriter.WriteInt32(valueOfDataID_GUI, dest);
           string valueOfName = obj.Name;
           // Name is omitted only when null. An empty string is still written as a zero-length
@@ -600,7 +600,7 @@ public sealed partial class ProtoBufModelSerializer : pbm::TypeModel {
           // Money equal to 0 is not written. On read, an absent field 2 leaves Money at its
           // constructor value, so 0 comes back only if that value is 0.
           if (valueOfMoney != 0) {
-            pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, dest);
+            pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, dest);
             pb::ProtoWriter.WriteInt32(valueOfMoney, dest);
           }
           pb::ProtoWriter.AppendExtensionData(obj, dest);

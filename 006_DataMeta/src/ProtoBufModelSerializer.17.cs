@@ -23,22 +23,22 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         // LeaderBoardType member needs a case in both switches, or writing it throws.
         switch(type)
         {
-            case protocolMap.LeaderBoardType.KING:
+            case protocolMap.LeaderBoardType.ALL:
                 ProtoBuf.ProtoWriter.WriteInt32(1, b);
                 break;
-            case protocolMap.LeaderBoardType.MONEY:
+            case protocolMap.LeaderBoardType.CURRENT:
                 ProtoBuf.ProtoWriter.WriteInt32(2, b);
                 break;
-            case protocolMap.LeaderBoardType.WIN:
+            case protocolMap.LeaderBoardType.LAST:
                 ProtoBuf.ProtoWriter.WriteInt32(3, b);
                 break;
-            case protocolMap.LeaderBoardType.LOTTERY:
+            case protocolMap.LeaderBoardType.OVERALL:
                 ProtoBuf.ProtoWriter.WriteInt32(4, b);
                 break;
-            case protocolMap.LeaderBoardType.Friend:
+            case protocolMap.LeaderBoardType.NEW_ALL:
                 ProtoBuf.ProtoWriter.WriteInt32(5, b);
                 break;
-            case protocolMap.LeaderBoardType.Like:
+            case protocolMap.LeaderBoardType.GAME_CURRENT:
                 ProtoBuf.ProtoWriter.WriteInt32(6, b);
                 break;
             default:
@@ -175,22 +175,22 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                 switch(raw)
                 {
                     case 1:
-                        type = protocolMap.LeaderBoardType.KING;
+                        type = protocolMap.LeaderBoardType.ALL;
                         break;
                     case 2:
-                        type = protocolMap.LeaderBoardType.MONEY;
+                        type = protocolMap.LeaderBoardType.CURRENT;
                         break;
                     case 3:
-                        type = protocolMap.LeaderBoardType.WIN;
+                        type = protocolMap.LeaderBoardType.LAST;
                         break;
                     case 4:
-                        type = protocolMap.LeaderBoardType.LOTTERY;
+                        type = protocolMap.LeaderBoardType.OVERALL;
                         break;
                     case 5:
-                        type = protocolMap.LeaderBoardType.Friend;
+                        type = protocolMap.LeaderBoardType.NEW_ALL;
                         break;
                     case 6:
-                        type = protocolMap.LeaderBoardType.Like;
+                        type = protocolMap.LeaderBoardType.GAME_CURRENT;
                         break;
                     default:
                         b.ThrowEnumException(typeof(protocolMap.LeaderBoardType), raw);

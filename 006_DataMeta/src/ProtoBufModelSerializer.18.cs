@@ -13,18 +13,18 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         IAPType effectiveValue = a.Type;
         // The type field is always written, even when it holds the enum's default, so a reader
         // always finds it.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         // Each enum member is mapped to its wire number one by one instead of cast. The wire
         // values stay 1, 2 and 3 whatever numbers the enum members have.
         switch(effectiveValue)
         {
-            case IAPType.IAPType_Gold:
+            case IAPType.NORMAL:
                 ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
                 break;
-            case IAPType.IAPType_Diamond:
+            case IAPType.SALES:
                 ProtoBuf.ProtoWriter.WriteInt32((int)2, b);
                 break;
-            case IAPType.IAPType_VIP:
+            case IAPType.MYCARD:
                 ProtoBuf.ProtoWriter.WriteInt32((int)3, b);
                 break;
             default:
@@ -88,13 +88,13 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     switch(enumValue)
                     {
                         case 1:
-                            effectiveValue = IAPType.IAPType_Gold;
+                            effectiveValue = IAPType.NORMAL;
                             break;
                         case 2:
-                            effectiveValue = IAPType.IAPType_Diamond;
+                            effectiveValue = IAPType.SALES;
                             break;
                         case 3:
-                            effectiveValue = IAPType.IAPType_VIP;
+                            effectiveValue = IAPType.MYCARD;
                             break;
                         default:
                             b.ThrowEnumException(typeof(IAPType), enumValue);
@@ -176,24 +176,24 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         }
         if(a.Amount != long.Parse("0"))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt64(a.Amount, b);
         }
         // WriteInt32 uses a plain varint, so a negative value such as -1 takes ten bytes on the
         // wire.
         if(a.Free != int.Parse("0"))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(a.Free, b);
         }
         if(a.Vp != int.Parse("0"))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(a.Vp, b);
         }
         if(a.Sale != bool.Parse("false"))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteBoolean(a.Sale, b);
         }
         // Prices are fixed 8-byte doubles. Because -0.0 equals 0, a negative zero is left out and
@@ -388,13 +388,13 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         if(a.GetType() != typeof(PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData), a.GetType());
         int gameType = a.GameType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(gameType, b);
         int totalPlayerNum = a.TotalPlayerNum;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(totalPlayerNum, b);
         int totalMachineNum = a.TotalMachineNum;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(totalMachineNum, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -467,7 +467,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         if(a.GetType() != typeof(PRT_RULE_CONFIG_ARG))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PRT_RULE_CONFIG_ARG), a.GetType());
         int gameType = a.GameType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(gameType, b);
         List<PRT_RULE_CONFIG_ARG.CSymbolDefine> lstValues0 = a.SymbolDefines;
         if(lstValues0 != null)
@@ -646,7 +646,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         // A zero index and an absent index look the same to the reader.
         if(a.Index != int.Parse("0"))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(a.Index, b);
         }
         List<PRT_RULE_CONFIG_ARG.CPayLineData> lstValues = a.LineDatas;

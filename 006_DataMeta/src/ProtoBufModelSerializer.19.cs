@@ -157,7 +157,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             // varint. Example: Index 5 writes 0x08 0x05, with header 8 = (1 << 3) | 0.
             if(value!=0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -165,7 +165,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             var value = obj.RowNum;
             if(value!=0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -178,7 +178,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     // Each element gets its own header, which is the unpacked form. For Reels [3,
                     // 7] this writes 0x18 0x03 0x18 0x07, with header 24 = (3 << 3) | 0. An empty
                     // list writes nothing, so a reader cannot tell it from null.
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -247,7 +247,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                         // every varint inside it is read. For Reels [3, 7] the packed bytes are
                         // 0x1A 0x02 0x03 0x07: header 26 = (3 << 3) | 2, then length 2, then the
                         // two values.
-                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                         {
                             list.Add(reader.ReadInt32());
                         }
@@ -283,7 +283,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             var value = obj.Index;
             if(value!=0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -301,7 +301,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             var value = obj.OddsSetIndex;
             if(value!=0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -309,7 +309,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             var value = obj.PayLineIndex;
             if(value!=0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -437,7 +437,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             var value = obj.Index;
             if(value!=0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -445,7 +445,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             var value = obj.Type;
             if(value!=0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -552,7 +552,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             var value = obj.Index;
             if(value!=0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -641,7 +641,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             var value = obj.Index;
             if(value!=0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -649,7 +649,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             var value = obj.Pay;
             if(value!=0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -711,7 +711,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             var value = obj.Index;
             if(value!=0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }

@@ -84,21 +84,21 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_TIME_REWARD_ARG), a.GetType());
         }
         uint remainTime = a.RemainTime;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteUInt32(remainTime, b);
         int count = a.Count;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         // Signed values go out as plain varints, so a negative Count costs 10 bytes on the wire.
         ProtoWriter.WriteInt32(count, b);
         int maxCount = a.MaxCount;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(maxCount, b);
         uint interval = a.Interval;
         // Interval is left out when zero, so a reader sees zero for both an absent and a zero
         // interval. Fields 1 to 3 above are always written, even when zero.
         if (interval != 0u)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteUInt32(interval, b);
         }
         // Unknown fields kept during reading are written after the known ones.
@@ -189,7 +189,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
                 TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_VIP_LEVEL_UP_ARG), a.GetType());
             }
             int num = a.Level;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteInt32(num, b);
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -241,7 +241,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
             // Bet is always written. The entries follow as repeated field 2, one per list element,
             // and a null list writes none.
             int bet = a.Bet;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteInt32(bet, b);
             // Entries are written in list order, and the reader appends them in the order read, so
             // order is preserved.
@@ -364,13 +364,13 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
             int type = a.Type;
             if (type != 0)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                 ProtoWriter.WriteInt32(type, b);
             }
             int currRankLevel = a.CurrRankLevel;
             if (currRankLevel != 0)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
                 ProtoWriter.WriteInt32(currRankLevel, b);
             }
             List<double> wPRank = a.WPRank;
@@ -390,7 +390,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
             int dataID = a.DataID;
             if (dataID != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
                 ProtoWriter.WriteInt32(dataID, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
@@ -552,7 +552,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
             // As in the full form, Bet is always written and each entry goes out as its own
             // length-prefixed field 2.
             int bet = a.Bet;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteInt32(bet, b);
             List<protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData> waterPosDatas = a.WaterPosDatas;
             if (waterPosDatas != null)
@@ -735,15 +735,15 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
 
         private static void Write(protocolMap.Version a, ProtoWriter b)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             // The wire value is fixed per member rather than taken from the enum's numeric value:
             // PRO_VER_MINOR goes out as 1 and PRO_VER_MAJOR as 0. Any other value throws.
             switch (a)
             {
-                case protocolMap.Version.PRO_VER_MINOR:
+                case protocolMap.Version.Major:
                     ProtoWriter.WriteInt32(1, b);
                     break;
-                case protocolMap.Version.PRO_VER_MAJOR:
+                case protocolMap.Version.Minor:
                     ProtoWriter.WriteInt32(0, b);
                     break;
                 default:
@@ -761,10 +761,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
             switch (num)
             {
                 case 1:
-                    result = protocolMap.Version.PRO_VER_MINOR;
+                    result = protocolMap.Version.Major;
                     break;
                 case 0:
-                    result = protocolMap.Version.PRO_VER_MAJOR;
+                    result = protocolMap.Version.Minor;
                     break;
                 default:
                     b.ThrowEnumException(typeof(protocolMap.Version), num);

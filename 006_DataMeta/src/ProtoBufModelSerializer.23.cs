@@ -10,7 +10,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     /// every later key shifts. Each case after it then has to shift too, or the casts below fail at
     /// run time.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoWriter dest)
     {
         // There is no default branch. A key outside 0 to 175 returns without writing anything and
         // without raising an error, so a bad key shows up as missing output rather than as an

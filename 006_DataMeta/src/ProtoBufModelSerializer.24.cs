@@ -10,7 +10,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
    /// numbers are positional: each one must stay paired with the type at the same index elsewhere
    /// in this model, and renumbering one case without the others sends data to the wrong reader.
    /// </summary>
-   protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+   protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
    {
       // Keys are split into blocks of 128, so the outer switch picks a block and the inner switch
       // matches the exact key. Example: key 145 / 128 = 1, so it falls into the second block and

@@ -12,12 +12,12 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
         uint num = a.APIAgentID;
         // Numeric fields are written even when zero, so a zero still costs a header plus a
         // one-byte varint. Only the string fields are skipped, and only when null.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         // Varint size depends on the value: 127 takes one byte, 300 takes two, and uint.MaxValue
         // takes five.
         ProtoBuf.ProtoWriter.WriteUInt32(num, b);
         uint num2 = a.ACCAgentID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteUInt32(num2, b);
         string tradeId = a.TradeId;
         // A null TradeId writes nothing. A reader that merges into an existing object therefore
@@ -27,7 +27,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteString(tradeId, b);
         }
         int channel = a.Channel;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
         // A negative Channel is sign-extended to 64 bits and always takes ten bytes. For example,
         // -1 costs ten bytes plus the header.
         ProtoBuf.ProtoWriter.WriteInt32(channel, b);
@@ -47,7 +47,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
         ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Fixed64, b);
         ProtoBuf.ProtoWriter.WriteDouble(price, b);
         long addMoneyBase = a.AddMoneyBase;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, b);
         // A negative AddMoneyBase takes ten varint bytes, while small positive values take one or
         // two.
         ProtoBuf.ProtoWriter.WriteInt64(addMoneyBase, b);
@@ -226,10 +226,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
     {
         if ((object)(a.GetType()) != (object)(typeof(protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG), a.GetType());
         uint num = a.AgentID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteUInt32(num, b);
         int ack = a.Ack;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         // Ack is signed, so a negative value takes ten varint bytes.
         ProtoBuf.ProtoWriter.WriteInt32(ack, b);
         string message = a.Message;
@@ -315,10 +315,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
     {
         if ((object)(a.GetType()) != (object)(typeof(protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG), a.GetType());
         uint num = a.AgentID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteUInt32(num, b);
         int ack = a.Ack;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(ack, b);
         string message = a.Message;
         if (message != null) {
@@ -396,10 +396,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
     {
         if ((object)(a.GetType()) != (object)(typeof(protocolAccount.PRT_ThirdPartyCB_9SPlay_IABResult_ARG))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.PRT_ThirdPartyCB_9SPlay_IABResult_ARG), a.GetType());
         uint num = a.AgentID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteUInt32(num, b);
         int ack = a.Ack;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(ack, b);
         string message = a.Message;
         if (message != null) {
@@ -476,10 +476,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
     {
         if ((object)(a.GetType()) != (object)(typeof(protocolAccount.PRT_ThirdPartyCB_9SPlay_MyCardResult_ARG))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.PRT_ThirdPartyCB_9SPlay_MyCardResult_ARG), a.GetType());
         uint num = a.AgentID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteUInt32(num, b);
         int ack = a.Ack;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(ack, b);
         string message = a.Message;
         if (message != null) {
@@ -553,12 +553,12 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
     /// as 0, and Read below must use the same mapping.
     /// </summary>
     private static void Write(protocolAccount.Version a, ProtoBuf.ProtoWriter b) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-        if (a != protocolAccount.Version.eServiceType)
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+        if (a != protocolAccount.Version.Major)
         {
             // ThrowEnumException throws, so the 0 written below is reached only for
             // eServiceTestType.
-            if (a != protocolAccount.Version.eServiceTestType) ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
+            if (a != protocolAccount.Version.Minor) ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
             ProtoBuf.ProtoWriter.WriteInt32(0, b);
         }
         else
@@ -575,24 +575,24 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
         protocolAccount.Version result = default(protocolAccount.Version);
         int num2 = b.ReadInt32();
         if (num2 == 1) {
-            result = protocolAccount.Version.eServiceType;
+            result = protocolAccount.Version.Major;
         } else {
             if (num2 != 0) b.ThrowEnumException(typeof(protocolAccount.Version), num2);
-            result = protocolAccount.Version.eServiceTestType;
+            result = protocolAccount.Version.Minor;
         }
         return result;
     }
     /// <summary>
-    /// Commands go on the wire as CMD_LOAD 1001, CMD_SAVE 1002, CMD_LOAD_SHARE 1003 and
-    /// CMD_SAVE_SHARE 1004. These numbers must stay in step with Read below and with every peer.
+    /// Commands go on the wire as CMD_LOAD 1001, CMD_SAVE 1002, CMD_SAVE_PART 1003 and
+    /// CMD_LOAD_SHARE 1004, their enum values. These numbers must stay in step with Read below and with every peer.
     /// </summary>
     private static void Write(protocolDB.Cmd a, ProtoBuf.ProtoWriter b) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         if (a != protocolDB.Cmd.CMD_LOAD) {
             if (a != protocolDB.Cmd.CMD_SAVE) {
-                if (a != protocolDB.Cmd.CMD_LOAD_SHARE) {
-                    // Any other Cmd value throws here, so 1004 is written only for CMD_SAVE_SHARE.
-                    if (a != protocolDB.Cmd.CMD_SAVE_SHARE) ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
+                if (a != protocolDB.Cmd.CMD_SAVE_PART) {
+                    // Any other Cmd value throws here, so 1004 is written only for CMD_LOAD_SHARE.
+                    if (a != protocolDB.Cmd.CMD_LOAD_SHARE) ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
                     ProtoBuf.ProtoWriter.WriteInt32(1004, b);
                 }
                 else {
@@ -618,10 +618,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
             if (num2 != 1002) {
                 if (num2 != 1003) {
                     if (num2 != 1004) b.ThrowEnumException(typeof(protocolDB.Cmd), num2);
-                    result = protocolDB.Cmd.CMD_SAVE_SHARE;
+                    result = protocolDB.Cmd.CMD_LOAD_SHARE;
                 }
                 else {
-                    result = protocolDB.Cmd.CMD_LOAD_SHARE;
+                    result = protocolDB.Cmd.CMD_SAVE_PART;
                 }
             }
             else {
@@ -642,10 +642,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
         // The match must be exact, and any subclass is rejected by throwing.
         if ((object)(a.GetType()) != (object)(typeof(protocolDB.CMD_LOAD_ARG))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.CMD_LOAD_ARG), a.GetType());
         uint num = a.AgentID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteUInt32(num, b);
         uint num2 = a.AccountId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteUInt32(num2, b);
         string name = a.Name;
         if (name != null) {
@@ -654,7 +654,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
         }
         // Flag is written even when it is 0, so readers always see field 4 from this writer.
         uint flag = a.Flag;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteUInt32(flag, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -746,10 +746,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
     {
         if ((object)(a.GetType()) != (object)(typeof(protocolDB.CMD_LOAD_SHARE_ARG))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.CMD_LOAD_SHARE_ARG), a.GetType());
         uint num = a.AgentID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteUInt32(num, b);
         uint num2 = a.AccountId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteUInt32(num2, b);
         string act = a.Act;
         // Act is skipped only when null. An empty Act is still sent as a header plus a zero length

@@ -112,7 +112,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.CMD_SAVE_ARG), a.GetType());
         }
         uint agentID = a.AgentID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteUInt32(agentID, b);
         protocolDB.Player playerData = a.PlayerData;
         if (playerData != null)
@@ -126,19 +126,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.EndSubItem(token, b);
         }
         int callBackType = a.CallBackType;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(callBackType, b);
         int callBackValue = a.CallBackValue1;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
         ProtoWriter.WriteInt32(callBackValue, b);
         int callBackValue2 = a.CallBackValue2;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
         ProtoWriter.WriteInt32(callBackValue2, b);
         int randAccessCode = a.RandAccessCode;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
         ProtoWriter.WriteInt32(randAccessCode, b);
         int netVipSeq = a.NetVipSeq;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
         ProtoWriter.WriteInt32(netVipSeq, b);
         // Extension data is appended after the known fields, so unknown fields read earlier are
         // sent back unchanged. Field order on the wire does not matter to protobuf readers.
@@ -264,21 +264,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.CMD_SAVE_PART_ARG), a.GetType());
         }
         uint agentID = a.AgentID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteUInt32(agentID, b);
         uint id = a.Id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteUInt32(id, b);
         uint level = a.Level;
         if (level != 0u)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt32(level, b);
         }
         ulong exp = a.Exp;
         if (exp != 0uL)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteUInt64(exp, b);
         }
         int vipPoint = a.VipPoint;
@@ -286,25 +286,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         // varint, because WriteInt32 sign-extends negatives.
         if (vipPoint != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteInt32(vipPoint, b);
         }
         ulong points = a.Points;
         if (points != 0uL)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoWriter.WriteUInt64(points, b);
         }
         ulong freePoints = a.FreePoints;
         if (freePoints != 0uL)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
             ProtoWriter.WriteUInt64(freePoints, b);
         }
         long updateTime = a.UpdateTime;
         if (updateTime != 0L)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
             ProtoWriter.WriteInt64(updateTime, b);
         }
         ProtoWriter.AppendExtensionData(a, b);
@@ -424,10 +424,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.Player), a.GetType());
         }
         uint id = a.Id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteUInt32(id, b);
         uint accountId = a.AccountId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteUInt32(accountId, b);
         string name = a.Name;
         if (name != null)
@@ -436,28 +436,28 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteString(name, b);
         }
         uint flag = a.Flag;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
         ProtoWriter.WriteUInt32(flag, b);
         uint gmLevel = a.GmLevel;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
         ProtoWriter.WriteUInt32(gmLevel, b);
         uint level = a.Level;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
         ProtoWriter.WriteUInt32(level, b);
         ulong exp = a.Exp;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
         ProtoWriter.WriteUInt64(exp, b);
         int vipPoint = a.VipPoint;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
         ProtoWriter.WriteInt32(vipPoint, b);
         ulong points = a.Points;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
         ProtoWriter.WriteUInt64(points, b);
         ulong freePoints = a.FreePoints;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
         ProtoWriter.WriteUInt64(freePoints, b);
         long updateTime = a.UpdateTime;
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
         ProtoWriter.WriteInt64(updateTime, b);
         byte[] data = a.Data;
         // A null Data is left out, but an empty array is still written, as a zero-length field.
@@ -471,13 +471,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         int apps = a.Apps;
         if (apps != 0)
         {
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, b);
             ProtoWriter.WriteInt32(apps, b);
         }
         uint dataSize = a.DataSize;
         if (dataSize != 0u)
         {
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, b);
             ProtoWriter.WriteUInt32(dataSize, b);
         }
         ProtoWriter.AppendExtensionData(a, b);
@@ -665,10 +665,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PlayerShare), a.GetType());
         }
         uint id = a.Id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteUInt32(id, b);
         uint accountId = a.AccountId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteUInt32(accountId, b);
         string name = a.Name;
         if (name != null)
@@ -677,25 +677,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteString(name, b);
         }
         uint flag = a.Flag;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
         ProtoWriter.WriteUInt32(flag, b);
         uint gmLevel = a.GmLevel;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
         ProtoWriter.WriteUInt32(gmLevel, b);
         uint level = a.Level;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
         ProtoWriter.WriteUInt32(level, b);
         ulong exp = a.Exp;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
         ProtoWriter.WriteUInt64(exp, b);
         int vipPoint = a.VipPoint;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
         ProtoWriter.WriteInt32(vipPoint, b);
         ulong points = a.Points;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
         ProtoWriter.WriteUInt64(points, b);
         ulong freePoints = a.FreePoints;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
         ProtoWriter.WriteUInt64(freePoints, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -833,12 +833,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         // The header for field 1 is written before the value check. When the enum is unknown, the
         // exception leaves a header with no value in the stream, so that writer must be thrown
         // away.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-        if (a == protocolDB.Prt.DB_PRT_HALL_REQUEST)
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+        if (a == protocolDB.Prt.PRT_LOAD)
         {
             ProtoWriter.WriteInt32(1001, b);
         }
-        else if (a == protocolDB.Prt.DB_PRT_HALL_NOTIFY)
+        else if (a == protocolDB.Prt.PRT_LOAD_SHARE)
         {
             ProtoWriter.WriteInt32(1002, b);
         }
@@ -866,12 +866,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             }
             else
             {
-                result = protocolDB.Prt.DB_PRT_HALL_NOTIFY;
+                result = protocolDB.Prt.PRT_LOAD_SHARE;
             }
         }
         else
         {
-            result = protocolDB.Prt.DB_PRT_HALL_REQUEST;
+            result = protocolDB.Prt.PRT_LOAD;
         }
         return result;
     }

@@ -18,11 +18,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		uint agentId = value.AgentID;
 		// AgentID is always written, even when 0. Field 1 as a varint has header byte 0x08, and a
 		// value of 300 then takes two more bytes.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteUInt32(agentId, writer);
 
 		int ack = value.Ack;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		// A negative Int32 is sign-extended to 64 bits as a varint. For example, Ack = -1 takes 10
 		// bytes after the one-byte header, while Ack = 1 takes one byte.
 		ProtoWriter.WriteInt32(ack, writer);
@@ -32,7 +32,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		// round-trips if that default is 0.
 		if (accountId != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(accountId, writer);
 		}
 		Player playerData = value.PlayerData;
@@ -45,7 +45,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 
 		int randAccessCode = value.RandAccessCode;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(randAccessCode, writer);
 		// Extension data goes after all known fields, so preserved unknown fields are written back
 		// out.
@@ -158,17 +158,17 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (PRT_LOAD_SHARE_ARG), value.GetType());
 		}
 		uint agentId = value.AgentID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteUInt32(agentId, writer);
 
 		int ack = value.Ack;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(ack, writer);
 
 		uint accountId = value.AccountId;
 		if (accountId != 0U)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(accountId, writer);
 		}
 		string act = value.Act;
@@ -306,7 +306,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static void Write(protocolDB.Version value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// Only the listed numbers are valid. Any other value cast into the enum throws here
 		// instead of writing an unknown code.
 		switch ((int)value)
@@ -346,7 +346,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static void Write(protocolGlobal.Cmd value, ProtoWriter writer)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// The command codes accepted here must match the list in Read below. A code added to only
 		// one side would write but fail to read back, or the reverse.
 		switch ((int)value)
@@ -414,7 +414,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (CMD_GET_JP_SUCCESS_ARG), value.GetType());
 		}
 		uint accId = value.AccID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteUInt32(accId, writer);
 
 		string playerName = value.PlayerName;
@@ -430,13 +430,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		// the property at its default.
 		if (betIndex != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(betIndex, writer);
 		}
 		int machineIndex = value.MachineIndex;
 		if (machineIndex != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(machineIndex, writer);
 		}
 		double betRewardMoney = value.BetRewardMoney;
@@ -451,13 +451,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		int rewardEffType = value.RewardEffType;
 		if (rewardEffType != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(rewardEffType, writer);
 		}
 		int roomId = value.RoomID;
 		if (roomId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(roomId, writer);
 		}
 		ProtoWriter.AppendExtensionData(value, writer);
@@ -577,19 +577,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		// All four fields are written every time, zeros included, so a reader always receives an
 		// explicit LastID even when it is 0.
 		uint agentId = value.AgentID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteUInt32(agentId, writer);
 
 		uint accId = value.AccID;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteUInt32(accId, writer);
 
 		int type = value.Type;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(type, writer);
 
 		int lastId = value.LastID;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(lastId, writer);
 		ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -672,19 +672,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		// The pool data request writes every field without a zero check, so a zero GameType or
 		// VipLevel still appears on the wire.
 		int gameType = value.GameType;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(gameType, writer);
 
 		int betMoney = value.BetMoney;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(betMoney, writer);
 
 		uint agentId = value.AgentID;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteUInt32(agentId, writer);
 
 		int vipLevel = value.VipLevel;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(vipLevel, writer);
 		ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -765,15 +765,15 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (CMD_REQ_WATERPOS_RELOAD_ARG), value.GetType());
 		}
 		int gameType = value.GameType;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(gameType, writer);
 
 		int betMoney = value.BetMoney;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(betMoney, writer);
 
 		uint agentId = value.AgentID;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteUInt32(agentId, writer);
 
 		int reloadLevel = value.ReloadLevel;
@@ -781,7 +781,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		// missing field 4 keeps its default.
 		if (reloadLevel != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(reloadLevel, writer);
 		}
 		ProtoWriter.AppendExtensionData(value, writer);

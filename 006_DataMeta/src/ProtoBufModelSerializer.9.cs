@@ -3,6 +3,9 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using protocolGlobal;
 using protocolMap;
+using PRT_WATERPOS_DATA_ARG = protocolGlobal.PRT_WATERPOS_DATA_ARG;
+using Version = protocolGlobal.Version;
+using Cmd = protocolMap.Cmd;
 
 public sealed partial class ProtoBufModelSerializer : TypeModel
 {
@@ -74,13 +77,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(PRT_WATERPOS_DATA_ARG), instance.GetType());
 		}
 		int gameType = instance.GameType;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(gameType, dest);
 		int betMoney = instance.BetMoney;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(betMoney, dest);
 		uint agentID = instance.AgentID;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(agentID, dest);
 		// A null list writes no field 4 at all. A reader cannot tell a null list from an empty
 		// one.
@@ -145,7 +148,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 								SubItemToken token = ProtoReader.StartSubItem(source);
 								// Passing null makes the element reader create a fresh object for
 								// every list entry.
-								PRT_WATERPOS_DATA_ARG.CWaterPosData item = ProtoBufModelSerializer.Read(null, source);
+								PRT_WATERPOS_DATA_ARG.CWaterPosData item = ProtoBufModelSerializer.Read((PRT_WATERPOS_DATA_ARG.CWaterPosData)null, source);
 								ProtoReader.EndSubItem(token, source);
 								list.Add(item);
 							}
@@ -224,13 +227,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		int type = instance.Type;
 		if (type != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(type, dest);
 		}
 		int currRankLevel = instance.CurrRankLevel;
 		if (currRankLevel != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(currRankLevel, dest);
 		}
 		if (instance.WPRank != null)
@@ -247,7 +250,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		int dataID = instance.DataID;
 		if (dataID != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(dataID, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -396,15 +399,15 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static void Write(Version data, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		// Must stay the exact inverse of the Read below. Changing a number here without changing
 		// it there breaks round trips with every peer.
 		switch (data)
 		{
-		case Version.V1:
+		case Version.Major:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case Version.V2:
+		case Version.Minor:
 			ProtoWriter.WriteInt32(0, dest);
 			break;
 		default:
@@ -423,7 +426,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		{
 			if (num == 1)
 			{
-				result = Version.V1;
+				result = Version.Major;
 			}
 			else
 			{
@@ -432,7 +435,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 		else
 		{
-			result = Version.V2;
+			result = Version.Minor;
 		}
 		return result;
 	}
@@ -442,28 +445,28 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 	/// </summary>
 	private static void Write(BonusType data, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (data)
 		{
-		case BonusType.SmallBig:
+		case BonusType.TIME_REWARD:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case BonusType.TreasureChest4Lines:
+		case BonusType.RETURN:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
-		case BonusType.TreasureChest5Lines:
+		case BonusType.LEACERBOARD:
 			ProtoWriter.WriteInt32(3, dest);
 			break;
-		case BonusType.JpWheel:
+		case BonusType.FREE_POINTS:
 			ProtoWriter.WriteInt32(4, dest);
 			break;
-		case BonusType.PlatformJp:
+		case BonusType.POINTS:
 			ProtoWriter.WriteInt32(5, dest);
 			break;
-		case BonusType.DoorKey:
+		case BonusType.MONEY:
 			ProtoWriter.WriteInt32(6, dest);
 			break;
-		case BonusType.Consolation:
+		case BonusType.LUCKY_WHEEL:
 			ProtoWriter.WriteInt32(7, dest);
 			break;
 		default:
@@ -481,25 +484,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		switch (num)
 		{
 		case 1:
-			result = BonusType.SmallBig;
+			result = BonusType.TIME_REWARD;
 			break;
 		case 2:
-			result = BonusType.TreasureChest4Lines;
+			result = BonusType.RETURN;
 			break;
 		case 3:
-			result = BonusType.TreasureChest5Lines;
+			result = BonusType.LEACERBOARD;
 			break;
 		case 4:
-			result = BonusType.JpWheel;
+			result = BonusType.FREE_POINTS;
 			break;
 		case 5:
-			result = BonusType.PlatformJp;
+			result = BonusType.POINTS;
 			break;
 		case 6:
-			result = BonusType.DoorKey;
+			result = BonusType.MONEY;
 			break;
 		case 7:
-			result = BonusType.Consolation;
+			result = BonusType.LUCKY_WHEEL;
 			break;
 		default:
 			source.ThrowEnumException(typeof(BonusType), num);
@@ -514,133 +517,133 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 	/// </summary>
 	private static void Write(Cmd data, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (data)
 		{
-		case Cmd.MAX:
+		case Cmd.CMD_SPIN1:
 			ProtoWriter.WriteInt32(1001, dest);
 			break;
-		case Cmd.CMD_REQ_SLOT_5X25:
+		case Cmd.CMD_CHANGE_ROOM:
 			ProtoWriter.WriteInt32(1002, dest);
 			break;
-		case Cmd.CMD_REQ_FREE_5X25:
+		case Cmd.CMD_CHANGE_MACHINE:
 			ProtoWriter.WriteInt32(1003, dest);
 			break;
-		case Cmd.CMD_FREE_SLOT_RESULT_5X25:
+		case Cmd.CMD_CHANGE_KEEP:
 			ProtoWriter.WriteInt32(1004, dest);
 			break;
-		case Cmd.CMD_FREE_SLOT_5X25:
+		case Cmd.CMD_CHANGE_BET:
 			ProtoWriter.WriteInt32(1005, dest);
 			break;
-		case Cmd.CMD_SCROLL_STOP_5X25:
+		case Cmd.CMD_REQ_MACHINE_INFO:
 			ProtoWriter.WriteInt32(1006, dest);
 			break;
-		case Cmd.CMD_SHOW_BIG_5X25:
+		case Cmd.CMD_CHANGE_FREE_MACHINE:
 			ProtoWriter.WriteInt32(1007, dest);
 			break;
-		case Cmd.CMD_REQ_EXIT_GAME_5X25:
+		case Cmd.CMD_CHANGE_NAME:
 			ProtoWriter.WriteInt32(1008, dest);
 			break;
-		case Cmd.CMD_REQ_SYS_RESET_5X25:
+		case Cmd.CMD_GET_BONUS:
 			ProtoWriter.WriteInt32(1009, dest);
 			break;
-		case Cmd.CMD_XCP_CONBET_BROADCAST_5X25:
+		case Cmd.CMD_GET_DAILY_BONUS:
 			ProtoWriter.WriteInt32(1010, dest);
 			break;
-		case Cmd.CMD_ONLINE_NUM_5X25:
+		case Cmd.CMD_GET_OPEN_HISTORY:
 			ProtoWriter.WriteInt32(1011, dest);
 			break;
-		case Cmd.CMD_XCP_CONBET_FILTER_5X25:
+		case Cmd.CMD_GET_LEADERBOARD:
 			ProtoWriter.WriteInt32(1012, dest);
 			break;
-		case Cmd.CMD_XCP_CONBET_DETAILS_5X25:
+		case Cmd.CMD_GET_LEADERBOARD_BONUS:
 			ProtoWriter.WriteInt32(1013, dest);
 			break;
-		case Cmd.CMD_SYS_MESSAGE_5X25:
+		case Cmd.CMD_REQ_KEEP:
 			ProtoWriter.WriteInt32(1014, dest);
 			break;
-		case Cmd.CMD_XCP_REMOVE_5X25:
+		case Cmd.CMD_REQ_IAP:
 			ProtoWriter.WriteInt32(1015, dest);
 			break;
-		case Cmd.CMD_XCP_ONE_FILTER_5X25:
+		case Cmd.CMD_REQ_RESULT_ANNO_ID:
 			ProtoWriter.WriteInt32(1016, dest);
 			break;
-		case Cmd.CMD_ACTIVITY_ANNOUNCE_5X25:
+		case Cmd.CMD_REQ_EVENT_SERVER_EVNT:
 			ProtoWriter.WriteInt32(1017, dest);
 			break;
-		case Cmd.CMD_JP_WHEEL_START_5X25:
+		case Cmd.CMD_SPIN2:
 			ProtoWriter.WriteInt32(1018, dest);
 			break;
-		case Cmd.CMD_JP_WHEEL_STOP_5X25:
+		case Cmd.CMD_SM_BBS:
 			ProtoWriter.WriteInt32(1019, dest);
 			break;
-		case Cmd.CMD_JP_WHEEL_CONTROL_5X25:
+		case Cmd.CMD_SM_CHANGE_BET:
 			ProtoWriter.WriteInt32(1020, dest);
 			break;
-		case Cmd.CMD_JP_WHEEL_RESULT_5X25:
+		case Cmd.CMD_SM_REQ_MACHINE_INFO:
 			ProtoWriter.WriteInt32(1021, dest);
 			break;
-		case Cmd.CMD_BIGSERVER_ANNOUCNE_5X25:
+		case Cmd.CMD_LUCKY_WHEEL_SPIN:
 			ProtoWriter.WriteInt32(1022, dest);
 			break;
-		case Cmd.CMD_REQ_WATER_POS_5X25:
+		case Cmd.CMD_CHANGE_GAME:
 			ProtoWriter.WriteInt32(1023, dest);
 			break;
-		case Cmd.CMD_RSP_WATER_POS_5X25:
+		case Cmd.CMD_SPIN_SLOT:
 			ProtoWriter.WriteInt32(10024, dest);
 			break;
-		case Cmd.CMD_REQ_JP_WHEEL_PROBABILITY_5X25:
+		case Cmd.CMD_SLOT2_BONUS_ACTION:
 			ProtoWriter.WriteInt32(1025, dest);
 			break;
-		case Cmd.CMD_RSP_JP_WHEEL_PROBABILITY_5X25:
+		case Cmd.CMD_SLOT3_BONUS_ACTION:
 			ProtoWriter.WriteInt32(1026, dest);
 			break;
-		case Cmd.CMD_SYNC_JP_5X25:
+		case Cmd.CMD_SLOT4_BONUS_ACTION:
 			ProtoWriter.WriteInt32(1027, dest);
 			break;
-		case Cmd.MAX_STAGE:
+		case Cmd.CMD_REQ_WATERPOS_DATA:
 			ProtoWriter.WriteInt32(2001, dest);
 			break;
-		case Cmd.CMD_BIGSERVER_LOGIN_STAGE:
+		case Cmd.CMD_REQ_WATERPOS_RELOAD:
 			ProtoWriter.WriteInt32(2002, dest);
 			break;
-		case Cmd.CMD_TRYLOGIN_STAGE:
+		case Cmd.CMD_GM_REQ_GET_ODDS_PATTERN:
 			ProtoWriter.WriteInt32(2003, dest);
 			break;
-		case Cmd.CMD_TABLE_EVE_STAGE:
+		case Cmd.CMD_GM_SET_WORLD_FILL_RATE:
 			ProtoWriter.WriteInt32(2004, dest);
 			break;
-		case Cmd.CMD_XCP_1_STAGE:
+		case Cmd.CMD_GM_FAST_SPIN:
 			ProtoWriter.WriteInt32(2005, dest);
 			break;
-		case Cmd.CMD_XCP_2_STAGE:
+		case Cmd.CMD_REQ_ROBOT_CHARGE:
 			ProtoWriter.WriteInt32(2006, dest);
 			break;
-		case Cmd.CMD_CONBET_OVER_STAGE:
+		case Cmd.CMD_REQ_ROBOT_KEEP:
 			ProtoWriter.WriteInt32(2007, dest);
 			break;
-		case Cmd.CMD_SYS_MESSAGE_STAGE:
+		case Cmd.CMD_ROBOT_CMD_LOGIN:
 			ProtoWriter.WriteInt32(2008, dest);
 			break;
-		case Cmd.CMD_ACTIVITY_ANNOUNCE_STAGE:
+		case Cmd.CMD_GM_SM_FAST_SPIN:
 			ProtoWriter.WriteInt32(2009, dest);
 			break;
-		case Cmd.MAX_INTERFACE:
+		case Cmd.CMD_PING_RET:
 			ProtoWriter.WriteInt32(3000, dest);
 			break;
-		case Cmd.CMD_SET_CTRL_PARAM:
+		case Cmd.CMD_CHECK_ALIVE:
 			ProtoWriter.WriteInt32(3001, dest);
 			break;
-		case Cmd.CMD_ADMIN_INTERFACE_MIN:
+		case Cmd.CMD_MAPSERVER_CHECK_KEEP_VALID:
 			ProtoWriter.WriteInt32(5000, dest);
 			break;
-		case Cmd.CMD_ADMIN_MANUAL_LOCK_CFG:
+		case Cmd.CMD_MAPSERVER_CHANGE_TO_KEEP:
 			ProtoWriter.WriteInt32(5001, dest);
 			break;
-		case Cmd.CMD_ADMIN_CONTINUE_CFG:
+		case Cmd.CMD_MAPSERVER_CLEAR_KEEP:
 			ProtoWriter.WriteInt32(5002, dest);
 			break;
-		case Cmd.CMD_ADMIN_FILE_CFG:
+		case Cmd.CMD_MAPSERVER_ANNO_MSG:
 			ProtoWriter.WriteInt32(5003, dest);
 			break;
 		default:
@@ -658,130 +661,130 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		switch (num)
 		{
 		case 1001:
-			result = Cmd.MAX;
+			result = Cmd.CMD_SPIN1;
 			break;
 		case 1002:
-			result = Cmd.CMD_REQ_SLOT_5X25;
+			result = Cmd.CMD_CHANGE_ROOM;
 			break;
 		case 1003:
-			result = Cmd.CMD_REQ_FREE_5X25;
+			result = Cmd.CMD_CHANGE_MACHINE;
 			break;
 		case 1004:
-			result = Cmd.CMD_FREE_SLOT_RESULT_5X25;
+			result = Cmd.CMD_CHANGE_KEEP;
 			break;
 		case 1005:
-			result = Cmd.CMD_FREE_SLOT_5X25;
+			result = Cmd.CMD_CHANGE_BET;
 			break;
 		case 1006:
-			result = Cmd.CMD_SCROLL_STOP_5X25;
+			result = Cmd.CMD_REQ_MACHINE_INFO;
 			break;
 		case 1007:
-			result = Cmd.CMD_SHOW_BIG_5X25;
+			result = Cmd.CMD_CHANGE_FREE_MACHINE;
 			break;
 		case 1008:
-			result = Cmd.CMD_REQ_EXIT_GAME_5X25;
+			result = Cmd.CMD_CHANGE_NAME;
 			break;
 		case 1009:
-			result = Cmd.CMD_REQ_SYS_RESET_5X25;
+			result = Cmd.CMD_GET_BONUS;
 			break;
 		case 1010:
-			result = Cmd.CMD_XCP_CONBET_BROADCAST_5X25;
+			result = Cmd.CMD_GET_DAILY_BONUS;
 			break;
 		case 1011:
-			result = Cmd.CMD_ONLINE_NUM_5X25;
+			result = Cmd.CMD_GET_OPEN_HISTORY;
 			break;
 		case 1012:
-			result = Cmd.CMD_XCP_CONBET_FILTER_5X25;
+			result = Cmd.CMD_GET_LEADERBOARD;
 			break;
 		case 1013:
-			result = Cmd.CMD_XCP_CONBET_DETAILS_5X25;
+			result = Cmd.CMD_GET_LEADERBOARD_BONUS;
 			break;
 		case 1014:
-			result = Cmd.CMD_SYS_MESSAGE_5X25;
+			result = Cmd.CMD_REQ_KEEP;
 			break;
 		case 1015:
-			result = Cmd.CMD_XCP_REMOVE_5X25;
+			result = Cmd.CMD_REQ_IAP;
 			break;
 		case 1016:
-			result = Cmd.CMD_XCP_ONE_FILTER_5X25;
+			result = Cmd.CMD_REQ_RESULT_ANNO_ID;
 			break;
 		case 1017:
-			result = Cmd.CMD_ACTIVITY_ANNOUNCE_5X25;
+			result = Cmd.CMD_REQ_EVENT_SERVER_EVNT;
 			break;
 		case 1018:
-			result = Cmd.CMD_JP_WHEEL_START_5X25;
+			result = Cmd.CMD_SPIN2;
 			break;
 		case 1019:
-			result = Cmd.CMD_JP_WHEEL_STOP_5X25;
+			result = Cmd.CMD_SM_BBS;
 			break;
 		case 1020:
-			result = Cmd.CMD_JP_WHEEL_CONTROL_5X25;
+			result = Cmd.CMD_SM_CHANGE_BET;
 			break;
 		case 1021:
-			result = Cmd.CMD_JP_WHEEL_RESULT_5X25;
+			result = Cmd.CMD_SM_REQ_MACHINE_INFO;
 			break;
 		case 1022:
-			result = Cmd.CMD_BIGSERVER_ANNOUCNE_5X25;
+			result = Cmd.CMD_LUCKY_WHEEL_SPIN;
 			break;
 		case 1023:
-			result = Cmd.CMD_REQ_WATER_POS_5X25;
+			result = Cmd.CMD_CHANGE_GAME;
 			break;
 		case 10024:
-			result = Cmd.CMD_RSP_WATER_POS_5X25;
+			result = Cmd.CMD_SPIN_SLOT;
 			break;
 		case 1025:
-			result = Cmd.CMD_REQ_JP_WHEEL_PROBABILITY_5X25;
+			result = Cmd.CMD_SLOT2_BONUS_ACTION;
 			break;
 		case 1026:
-			result = Cmd.CMD_RSP_JP_WHEEL_PROBABILITY_5X25;
+			result = Cmd.CMD_SLOT3_BONUS_ACTION;
 			break;
 		case 1027:
-			result = Cmd.CMD_SYNC_JP_5X25;
+			result = Cmd.CMD_SLOT4_BONUS_ACTION;
 			break;
 		case 2001:
-			result = Cmd.MAX_STAGE;
+			result = Cmd.CMD_REQ_WATERPOS_DATA;
 			break;
 		case 2002:
-			result = Cmd.CMD_BIGSERVER_LOGIN_STAGE;
+			result = Cmd.CMD_REQ_WATERPOS_RELOAD;
 			break;
 		case 2003:
-			result = Cmd.CMD_TRYLOGIN_STAGE;
+			result = Cmd.CMD_GM_REQ_GET_ODDS_PATTERN;
 			break;
 		case 2004:
-			result = Cmd.CMD_TABLE_EVE_STAGE;
+			result = Cmd.CMD_GM_SET_WORLD_FILL_RATE;
 			break;
 		case 2005:
-			result = Cmd.CMD_XCP_1_STAGE;
+			result = Cmd.CMD_GM_FAST_SPIN;
 			break;
 		case 2006:
-			result = Cmd.CMD_XCP_2_STAGE;
+			result = Cmd.CMD_REQ_ROBOT_CHARGE;
 			break;
 		case 2007:
-			result = Cmd.CMD_CONBET_OVER_STAGE;
+			result = Cmd.CMD_REQ_ROBOT_KEEP;
 			break;
 		case 2008:
-			result = Cmd.CMD_SYS_MESSAGE_STAGE;
+			result = Cmd.CMD_ROBOT_CMD_LOGIN;
 			break;
 		case 2009:
-			result = Cmd.CMD_ACTIVITY_ANNOUNCE_STAGE;
+			result = Cmd.CMD_GM_SM_FAST_SPIN;
 			break;
 		case 3000:
-			result = Cmd.MAX_INTERFACE;
+			result = Cmd.CMD_PING_RET;
 			break;
 		case 3001:
-			result = Cmd.CMD_SET_CTRL_PARAM;
+			result = Cmd.CMD_CHECK_ALIVE;
 			break;
 		case 5000:
-			result = Cmd.CMD_ADMIN_INTERFACE_MIN;
+			result = Cmd.CMD_MAPSERVER_CHECK_KEEP_VALID;
 			break;
 		case 5001:
-			result = Cmd.CMD_ADMIN_MANUAL_LOCK_CFG;
+			result = Cmd.CMD_MAPSERVER_CHANGE_TO_KEEP;
 			break;
 		case 5002:
-			result = Cmd.CMD_ADMIN_CONTINUE_CFG;
+			result = Cmd.CMD_MAPSERVER_CLEAR_KEEP;
 			break;
 		case 5003:
-			result = Cmd.CMD_ADMIN_FILE_CFG;
+			result = Cmd.CMD_MAPSERVER_ANNO_MSG;
 			break;
 		default:
 			source.ThrowEnumException(typeof(Cmd), num);
@@ -801,7 +804,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CMD_CHANGE_BET_ARG), instance.GetType());
 		}
 		int bet = instance.Bet;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(bet, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -853,7 +856,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CMD_CHANGE_FREE_MACHINE_ARG), instance.GetType());
 		}
 		int index = instance.Index;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(index, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}

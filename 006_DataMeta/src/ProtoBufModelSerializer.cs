@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-public sealed class ProtoBufModelSerializer : TypeModel
+public sealed partial class ProtoBufModelSerializer : TypeModel
 {
 	private static readonly Dictionary<Type, int> knownTypes;
 

@@ -1,5 +1,3 @@
-namespace protocolCore
-{
 	using System;
 	using ProtoBuf.Meta;
 
@@ -10,7 +8,7 @@ namespace protocolCore
 		/// exactly one type, and Deserialize below maps the same number to the same type. Changing
 		/// a key here but not there makes data written as one type read back as another.
 		/// </summary>
-		protected internal override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
+		protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
 		{
 			// Keys are grouped by namespace and, within a namespace, ordered alphabetically by
 			// type name, ignoring case. Each nested type sits right after its outer type.
@@ -418,7 +416,7 @@ namespace protocolCore
 		/// into, or null, and the result is whatever the matching Read overload returns, boxed as
 		/// object.
 		/// </summary>
-		protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+		protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
 		{
 			// Same numbering as in Serialize. A type moved in one switch but not in the other
 			// breaks every round trip for that type and for the type now sharing its key.
@@ -728,4 +726,3 @@ namespace protocolCore
 		internal static object ReadRDXAPIPrt(object value, ProtoBuf.ProtoReader source) { return value == null ? Read(default(protocolCoreRDXAPI.Prt), source) : Read((protocolCoreRDXAPI.Prt)value, source); }
 			
 	}
-}

@@ -3,8 +3,6 @@
 	using System.Collections.Generic;
 	using System.Runtime.CompilerServices;
 	
-	namespace DataMeta
-	{
 	
 		public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.TypeModel
         {
@@ -67,31 +65,31 @@
 		    /// </summary>
 		    private static void Write(global::protocolAccount.Prt value, ProtoBuf.ProtoWriter dest)
 		    {
-			    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			    switch (value)
 			    {
-			    case global::protocolAccount.Prt.ONLINE_NUM:
+			    case global::protocolAccount.Prt.PRT_MANAGED_ROOMS:
 				    ProtoWriter.WriteInt32(1001, dest);
 				    return;
-			    case global::protocolAccount.Prt.CHECK_VERSION_ARG:
+			    case global::protocolAccount.Prt.PRT_ThirdPartyCB_1758Play_423IABResult:
 				    ProtoWriter.WriteInt32(2000, dest);
 				    return;
-			    case global::protocolAccount.Prt.ENTER_TEST_SERVER_ARG:
+			    case global::protocolAccount.Prt.PRT_ThirdPartyCB_1758Play_35BillingResult:
 				    ProtoWriter.WriteInt32(2001, dest);
 				    return;
-			    case global::protocolAccount.Prt.PING_ARG:
+			    case global::protocolAccount.Prt.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult:
 				    ProtoWriter.WriteInt32(2002, dest);
 				    return;
-			    case global::protocolAccount.Prt.MANAGED_ROOMS_ARG:
+			    case global::protocolAccount.Prt.PRT_ThirdPartyCB_9SPlay_IABResult:
 				    ProtoWriter.WriteInt32(3000, dest);
 				    return;
-			    case global::protocolAccount.Prt.CHACK_ACC_ARG:
+			    case global::protocolAccount.Prt.PRT_MAP_ThirdPartyCB_9SPlay_IABResult:
 				    ProtoWriter.WriteInt32(3001, dest);
 				    return;
-			    case global::protocolAccount.Prt.UPDATE_ARG:
+			    case global::protocolAccount.Prt.PRT_ThirdPartyCB_9SPlay_MyCardResult:
 				    ProtoWriter.WriteInt32(3002, dest);
 				    return;
-			    case global::protocolAccount.Prt.BILLING_ARG:
+			    case global::protocolAccount.Prt.PRT_MAP_ThirdPartyCB_9SPlay_MyCardResult:
 				    ProtoWriter.WriteInt32(3003, dest);
 				    return;
 			    }
@@ -109,21 +107,21 @@
 			    switch (num)
 			    {
 			    case 1001:
-				    return global::protocolAccount.Prt.ONLINE_NUM;
+				    return global::protocolAccount.Prt.PRT_MANAGED_ROOMS;
 			    case 2000:
-				    return global::protocolAccount.Prt.CHECK_VERSION_ARG;
+				    return global::protocolAccount.Prt.PRT_ThirdPartyCB_1758Play_423IABResult;
 			    case 2001:
-				    return global::protocolAccount.Prt.ENTER_TEST_SERVER_ARG;
+				    return global::protocolAccount.Prt.PRT_ThirdPartyCB_1758Play_35BillingResult;
 			    case 2002:
-				    return global::protocolAccount.Prt.PING_ARG;
+				    return global::protocolAccount.Prt.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult;
 			    case 3000:
-				    return global::protocolAccount.Prt.MANAGED_ROOMS_ARG;
+				    return global::protocolAccount.Prt.PRT_ThirdPartyCB_9SPlay_IABResult;
 			    case 3001:
-				    return global::protocolAccount.Prt.CHACK_ACC_ARG;
+				    return global::protocolAccount.Prt.PRT_MAP_ThirdPartyCB_9SPlay_IABResult;
 			    case 3002:
-				    return global::protocolAccount.Prt.UPDATE_ARG;
+				    return global::protocolAccount.Prt.PRT_ThirdPartyCB_9SPlay_MyCardResult;
 			    case 3003:
-				    return global::protocolAccount.Prt.BILLING_ARG;
+				    return global::protocolAccount.Prt.PRT_MAP_ThirdPartyCB_9SPlay_MyCardResult;
 			    }
 			    source.ThrowEnumException(typeof(global::protocolAccount.Prt), num);
 			    // This line is only reached to satisfy the compiler, since ThrowEnumException
@@ -156,7 +154,7 @@
 						    // exactly what the inner Write emits.
 						    ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
 						    SubItemToken token = ProtoWriter.StartSubItem(current, dest);
-						    DataMeta.ProtoBufModelSerializer.Write(current, dest);
+						    ProtoBufModelSerializer.Write(current, dest);
 						    ProtoWriter.EndSubItem(token, dest);
 					    }
 				    }
@@ -190,7 +188,7 @@
 						    SubItemToken token = ProtoReader.StartSubItem(source);
 						    // Passing null makes the nested Read create a fresh room for every
 						    // element.
-						    global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData item = DataMeta.ProtoBufModelSerializer.Read((global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData)null, source);
+						    global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData item = ProtoBufModelSerializer.Read((global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData)null, source);
 						    ProtoReader.EndSubItem(token, source);
 						    items.Add(item);
 					    }
@@ -223,7 +221,7 @@
 			    // SubID and Port are written even when zero, while the string fields are skipped
 			    // when null.
 			    int subID = value.SubID;
-			    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			    ProtoWriter.WriteInt32(subID, dest);
 			    string outIP = value.OutIP;
 			    if (outIP != null)
@@ -232,7 +230,7 @@
 				    ProtoWriter.WriteString(outIP, dest);
 			    }
 			    int port = value.Port;
-			    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			    ProtoWriter.WriteInt32(port, dest);
 			    // Room IDs go out unpacked, with one header and one varint per element. A negative
 			    // ID costs ten bytes as an Int32 varint; for example, -1 becomes FF FF FF FF FF FF
@@ -246,7 +244,7 @@
 					    while (enumerator.MoveNext())
 					    {
 						    int current = enumerator.Current;
-						    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+						    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 						    ProtoWriter.WriteInt32(current, dest);
 					    }
 				    }
@@ -320,7 +318,7 @@
 						    SubItemToken token = ProtoReader.StartSubItem(source);
 						    // HasSubValue stops at the end of the packed block's declared length,
 						    // so this loop consumes exactly that block and no following field.
-						    while (ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+						    while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 						    {
 							    list.Add(source.ReadInt32());
 						    }
@@ -366,10 +364,10 @@
 				    global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG), value.GetType());
 			    }
 			    uint aPIAgentID = value.APIAgentID;
-			    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			    ProtoWriter.WriteUInt32(aPIAgentID, dest);
 			    uint aCCAgentID = value.ACCAgentID;
-			    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			    ProtoWriter.WriteUInt32(aCCAgentID, dest);
 			    string tradeSeq = value.TradeSeq;
 			    if (tradeSeq != null)
@@ -404,7 +402,7 @@
 			    ProtoWriter.WriteDouble(price, dest);
 			    // AddMoneyBase is a plain varint, so a negative amount takes ten bytes.
 			    long addMoneyBase = value.AddMoneyBase;
-			    ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+			    ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			    ProtoWriter.WriteInt64(addMoneyBase, dest);
 			    float addMoneyPer = value.AddMoneyPer;
 			    ProtoWriter.WriteFieldHeader(9, WireType.Fixed32, dest);
@@ -519,10 +517,10 @@
 				    global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.PRT_MAP_ThirdPartyCB_9SPlay_IABResult_ARG), value.GetType());
 			    }
 			    uint aPIAgentID = value.APIAgentID;
-			    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			    ProtoWriter.WriteUInt32(aPIAgentID, dest);
 			    uint aCCAgentID = value.ACCAgentID;
-			    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			    ProtoWriter.WriteUInt32(aCCAgentID, dest);
 			    string tradeId = value.TradeId;
 			    if (tradeId != null)
@@ -531,10 +529,10 @@
 				    ProtoWriter.WriteString(tradeId, dest);
 			    }
 			    int billingType = value.BillingType;
-			    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			    ProtoWriter.WriteInt32(billingType, dest);
 			    int tradeType = value.TradeType;
-			    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			    ProtoWriter.WriteInt32(tradeType, dest);
 			    string gameUid = value.GameUid;
 			    if (gameUid != null)
@@ -552,7 +550,7 @@
 			    ProtoWriter.WriteFieldHeader(8, WireType.Fixed64, dest);
 			    ProtoWriter.WriteDouble(price, dest);
 			    long addMoneyBase = value.AddMoneyBase;
-			    ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+			    ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 			    ProtoWriter.WriteInt64(addMoneyBase, dest);
 			    float addMoneyPer = value.AddMoneyPer;
 			    ProtoWriter.WriteFieldHeader(10, WireType.Fixed32, dest);
@@ -677,4 +675,3 @@
 		    }
         }
 
-	}

@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 
 #pragma warning disable CS1591, CS0612, NV1002
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     {
         /// <summary>
@@ -146,7 +144,7 @@ namespace ProtoBuf.Meta
                 int x = a.Flags;
                 if (x != default(int))
                 {
-                    ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
                     ProtoWriter.WriteInt32(x, b);
                 }
             }
@@ -242,12 +240,9 @@ namespace ProtoBuf.Meta
             return a;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, NV1002
 
 #pragma warning disable CS1591, CS0612, NV1002
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     {
         /// <summary>
@@ -262,7 +257,7 @@ namespace ProtoBuf.Meta
                 // Ack has no default check, so field 1 is always emitted, even when zero. A zero
                 // Ack becomes the two bytes 0x08 0x00.
                 int x = a.Ack;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt32(x, b);
             }
             {
@@ -271,7 +266,7 @@ namespace ProtoBuf.Meta
                 // target's value as it was.
                 if (x != uint.MinValue)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                     ProtoWriter.WriteUInt32(x, b);
                 }
             }
@@ -293,7 +288,7 @@ namespace ProtoBuf.Meta
                 uint x = a.CodeStat;
                 if (x != uint.MinValue)
                 {
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                     ProtoWriter.WriteUInt32(x, b);
                 }
             }
@@ -301,7 +296,7 @@ namespace ProtoBuf.Meta
                 uint x = a.CodeMax;
                 if (x != uint.MinValue)
                 {
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
                     ProtoWriter.WriteUInt32(x, b);
                 }
             }
@@ -311,7 +306,7 @@ namespace ProtoBuf.Meta
                 // 0x30.
                 if (x != default(bool))
                 {
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
                     ProtoWriter.WriteBoolean(x, b);
                 }
             }
@@ -319,7 +314,7 @@ namespace ProtoBuf.Meta
                 uint x = a.OwnerReward;
                 if (x != uint.MinValue)
                 {
-                    ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
                     ProtoWriter.WriteUInt32(x, b);
                 }
             }
@@ -327,7 +322,7 @@ namespace ProtoBuf.Meta
                 uint x = a.ShareReward;
                 if (x != uint.MinValue)
                 {
-                    ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
                     ProtoWriter.WriteUInt32(x, b);
                 }
             }
@@ -408,12 +403,9 @@ namespace ProtoBuf.Meta
             return a;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, NV1002
 
 #pragma warning disable CS1591, CS0612, NV1002
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     {
         private static void Write(protocolCoreMap.PRT_GM_ANNO_ARG a, ProtoWriter b)
@@ -455,12 +447,9 @@ namespace ProtoBuf.Meta
             return a;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, NV1002
 
 #pragma warning disable CS1591, CS0612, NV1002
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     {
         /// <summary>
@@ -473,7 +462,7 @@ namespace ProtoBuf.Meta
             else ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_IAP_ARG), a.GetType());
             {
                 int x = a.Ack;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt32(x, b);
             }
             {
@@ -481,18 +470,18 @@ namespace ProtoBuf.Meta
                 // BUY is treated as the unset value and left out, even though it goes on the wire
                 // as 1, not 0. A reader that sees no field 2 keeps Action as it already is, so BUY
                 // survives a round trip only if the target object's Action already starts as BUY.
-                if (x != protocolCoreMap.IAPAction.BUY)
+                if (x != protocolCoreMap.IAPAction.PURCHASE)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                     switch (x)
                     {
-                        case protocolCoreMap.IAPAction.BUY:
+                        case protocolCoreMap.IAPAction.PURCHASE:
                             ProtoWriter.WriteInt32(1, b);
                             break;
                         case protocolCoreMap.IAPAction.CONFIRM:
                             ProtoWriter.WriteInt32(2, b);
                             break;
-                        case protocolCoreMap.IAPAction.QUERY:
+                        case protocolCoreMap.IAPAction.PURCHASE_AND_CONFIRM:
                             ProtoWriter.WriteInt32(3, b);
                             break;
                         default:
@@ -523,7 +512,7 @@ namespace ProtoBuf.Meta
                 long x = a.Points;
                 if (x != default(long))
                 {
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                     ProtoWriter.WriteInt64(x, b);
                 }
             }
@@ -567,13 +556,13 @@ namespace ProtoBuf.Meta
                             switch (x)
                             {
                                 case 1:
-                                    e = protocolCoreMap.IAPAction.BUY;
+                                    e = protocolCoreMap.IAPAction.PURCHASE;
                                     break;
                                 case 2:
                                     e = protocolCoreMap.IAPAction.CONFIRM;
                                     break;
                                 case 3:
-                                    e = protocolCoreMap.IAPAction.QUERY;
+                                    e = protocolCoreMap.IAPAction.PURCHASE_AND_CONFIRM;
                                     break;
                                 default:
                                     // Wire values other than 1, 2 or 3 throw here. The default
@@ -611,12 +600,9 @@ namespace ProtoBuf.Meta
             return a;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, NV1002
 
 #pragma warning disable CS1591, CS0612, NV1002
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     {
         /// <summary>
@@ -629,23 +615,23 @@ namespace ProtoBuf.Meta
             else ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_IAP_CONFIRM_ARG), a.GetType());
             {
                 int x = a.Ack;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt32(x, b);
             }
             {
                 protocolCoreMap.IAPAction x = a.Action;
-                if (x != protocolCoreMap.IAPAction.BUY)
+                if (x != protocolCoreMap.IAPAction.PURCHASE)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                     switch (x)
                     {
-                        case protocolCoreMap.IAPAction.BUY:
+                        case protocolCoreMap.IAPAction.PURCHASE:
                             ProtoWriter.WriteInt32(1, b);
                             break;
                         case protocolCoreMap.IAPAction.CONFIRM:
                             ProtoWriter.WriteInt32(2, b);
                             break;
-                        case protocolCoreMap.IAPAction.QUERY:
+                        case protocolCoreMap.IAPAction.PURCHASE_AND_CONFIRM:
                             ProtoWriter.WriteInt32(3, b);
                             break;
                         default:
@@ -692,13 +678,13 @@ namespace ProtoBuf.Meta
                             switch (x)
                             {
                                 case 1:
-                                    e = protocolCoreMap.IAPAction.BUY;
+                                    e = protocolCoreMap.IAPAction.PURCHASE;
                                     break;
                                 case 2:
                                     e = protocolCoreMap.IAPAction.CONFIRM;
                                     break;
                                 case 3:
-                                    e = protocolCoreMap.IAPAction.QUERY;
+                                    e = protocolCoreMap.IAPAction.PURCHASE_AND_CONFIRM;
                                     break;
                                 default:
                                     b.ThrowEnumException(typeof(protocolCoreMap.IAPAction), x);
@@ -721,12 +707,9 @@ namespace ProtoBuf.Meta
             return a;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, NV1002
 
 #pragma warning disable CS1591, CS0612, NV1002
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     {
         /// <summary>
@@ -739,7 +722,7 @@ namespace ProtoBuf.Meta
             else ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_LOGIN_ARGS), a.GetType());
             {
                 int x = a.ack;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt32(x, b);
             }
             {
@@ -770,7 +753,7 @@ namespace ProtoBuf.Meta
                 int x = a.Type;
                 if (x != default(int))
                 {
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                     ProtoWriter.WriteInt32(x, b);
                 }
             }
@@ -825,5 +808,4 @@ namespace ProtoBuf.Meta
             return a;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, NV1002

@@ -1,0 +1,40 @@
+// A message class that the precompiled serializer reads and writes; its fields, types and
+// numbers follow that serializer.
+namespace protocolCoreAccount
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name = @"PRT_KICK_ACCOUNT_ARG")]
+    public class PRT_KICK_ACCOUNT_ARG : global::ProtoBuf.IExtensible
+    {
+        private uint _AgentID;
+        [global::ProtoBuf.ProtoMemberAttribute(1, Name = @"AgentID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public uint AgentID
+        {
+            get { return _AgentID; }
+            set { _AgentID = value; }
+        }
+        private int _Ack;
+        [global::ProtoBuf.ProtoMemberAttribute(2, Name = @"Ack", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public int Ack
+        {
+            get { return _Ack; }
+            set { _Ack = value; }
+        }
+        private uint _AccountId;
+        [global::ProtoBuf.ProtoMemberAttribute(3, Name = @"AccountId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public uint AccountId
+        {
+            get { return _AccountId; }
+            set { _AccountId = value; }
+        }
+        private bool _OnlineOnly;
+        [global::ProtoBuf.ProtoMemberAttribute(4, Name = @"OnlineOnly", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public bool OnlineOnly
+        {
+            get { return _OnlineOnly; }
+            set { _OnlineOnly = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,32 @@
+// A message class that the precompiled serializer reads and writes; its fields, types and
+// numbers follow that serializer.
+namespace protocolCoreDB
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name = @"PRT_LOAD_WORLD_BIN_ARG")]
+    public class PRT_LOAD_WORLD_BIN_ARG : global::ProtoBuf.IExtensible
+    {
+        private uint _Id1;
+        [global::ProtoBuf.ProtoMemberAttribute(1, Name = @"Id1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public uint Id1
+        {
+            get { return _Id1; }
+            set { _Id1 = value; }
+        }
+        private uint _Id2;
+        [global::ProtoBuf.ProtoMemberAttribute(2, Name = @"Id2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public uint Id2
+        {
+            get { return _Id2; }
+            set { _Id2 = value; }
+        }
+        private readonly global::System.Collections.Generic.List<WorldBinData> _Data = new global::System.Collections.Generic.List<WorldBinData>();
+        [global::ProtoBuf.ProtoMemberAttribute(3, Name = @"Data", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<WorldBinData> Data
+        {
+            get { return _Data; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
