@@ -46,19 +46,19 @@ namespace LorleTor
 
         public void LoginGuest(string customIdentify, string bundleID, string robotAuth, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onSuccess, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onError,object extData=null)
         {
-            // URLBuilder is used as static state. Init must come first, and escapeURL is read only
-            // after every AddParam.
-            URLBuilder.Init(RDXAPIDefine.Define("ALVARIO_API_PATH"));
-            URLBuilder.AddParam("ENV", Env);
-            URLBuilder.AddParam("API", "LoginGuest");
-            URLBuilder.AddParam("ver", "1.0.0");
-            URLBuilder.AddParam("bundleID", bundleID);
-            URLBuilder.AddParam("identify", customIdentify);
-            URLBuilder.AddParam("device", "robot");
-            URLBuilder.AddParam("RobotAuth", robotAuth);
+            // UrlBuilder is used as static state. InitUrl must come first, and ResultUrl is read only
+            // after every AddQuery.
+            UrlBuilder.InitUrl(RDXAPIDefine.Define("ALVARIO_API_PATH"));
+            UrlBuilder.AddQuery("ENV", Env);
+            UrlBuilder.AddQuery("API", "LoginGuest");
+            UrlBuilder.AddQuery("ver", "1.0.0");
+            UrlBuilder.AddQuery("bundleID", bundleID);
+            UrlBuilder.AddQuery("identify", customIdentify);
+            UrlBuilder.AddQuery("device", "robot");
+            UrlBuilder.AddQuery("RobotAuth", robotAuth);
 
             // Nothing is sent here. The processor is queued and only advances when Update runs.
-            RequestHttpUrlAPI(URLBuilder.escapeURL, onSuccess, onError,extData);
+            RequestHttpUrlAPI(UrlBuilder.ResultUrl, onSuccess, onError,extData);
         }
 
         protected void RequestHttpUrlAPI(string url, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onSuccess,

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using AsyncConsole;
+using static LorleTor.AsyncConsole;
 
 namespace LorleTor
 {

@@ -173,7 +173,7 @@ namespace LorleTor
         {
             if (_mySocket != null)
             {
-                if (_mySocket.Stat != SocketControllerBase.status.none && _mySocket.Stat != SocketControllerBase.status.disconnecting)
+                if (_mySocket.Stat != SocketControllerBase.status.disconnect && _mySocket.Stat != SocketControllerBase.status.disconnecting)
                 {
                     _mySocket.Disconnect();
                 }

@@ -19,7 +19,7 @@ namespace LorleTor
 
         public void Start()
         {
-            _startTime = ALVARIODateTime.Now;
+            _startTime = RDXDateTime.Now;
             _costTime = 0;
             _isEnd = false;
         }
@@ -42,7 +42,7 @@ namespace LorleTor
             if (!_isEnd)
             {
                 _isEnd = true;
-                var span = ALVARIODateTime.Now - _startTime;
+                var span = RDXDateTime.Now - _startTime;
                 _costTime = span.TotalMilliseconds;
             }
 

@@ -45,7 +45,7 @@ namespace LorleTor {
         protected override GameDataHolder CreateGameDataHolder() {
             // Only the JsonFile engine mode uses MyGameDataHolder. Every other mode uses the base
             // holder.
-            if (ALVARIOApplicationBase.EngineUsingType == ALVARIOApplicationBase.EEngineUsingType.JsonFile) {
+            if (RDXApplicationBase.EngineUsingType == RDXApplicationBase.EEngineUsingType.JsonFile) {
                 return new MyGameDataHolder();
             }
 
@@ -66,7 +66,7 @@ namespace LorleTor {
             gameDataDefine.USE_ID_CACHE = true;
 
             // 單機分機種使用
-            if (ALVARIOApplicationBase.EngineRunningMode == ALVARIOApplicationBase.EEngineRunningMode.SingleGame) {
+            if (RDXApplicationBase.EngineRunningMode == RDXApplicationBase.EEngineRunningMode.SingleGame) {
                 // All water position files are registered under the same type id. This section is
                 // loaded only in single game mode.
                 RegistGameData(GameDataType.WaterPos, "waterpos", "waterpos1.xml", typeof(WaterPosGameData));
@@ -100,7 +100,7 @@ namespace LorleTor {
                 // The robot file name depends on RDXAPIDefine.ENV.
                 RegistGameData(GameDataType.Robot, "robot", "robot_" + RDXAPIDefine.ENV + ".xml", typeof(RobotGameData));
                 RegistGameData(GameDataType.GameInfo, "gameinfo", "gameinfo.xml", typeof(GameInfoData));
-            }else if (ALVARIOApplicationBase.EngineRunningMode == ALVARIOApplicationBase.EEngineRunningMode.MultiGames) {
+            }else if (RDXApplicationBase.EngineRunningMode == RDXApplicationBase.EEngineRunningMode.MultiGames) {
                 RegistGameData(GameDataType.AppInfo, "appinfo", "appinfo.xml", typeof(AppInfoData)); // APP資訊
             }
 
