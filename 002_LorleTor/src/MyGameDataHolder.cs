@@ -28,15 +28,15 @@ public class MyGameDataHolder : GameDataHolder {
                 checkType = false;
                 XmlNode n1 = xac.GetNamedItem("id");
                 if (n1 != null) {
-                    _gameDataKeyType = EGameDataKeyType.ID1;
+                    _gameDataKeyType = EGameDataKeyType.SINGLE_ID;
                 }
                 n1 = xac.GetNamedItem("id2");
                 if (n1 != null) {
-                    _gameDataKeyType = EGameDataKeyType.ID1ID2;
+                    _gameDataKeyType = EGameDataKeyType.DOULE_ID;
                 }
                 // This check only returns false when the holder's key type is still None when the
                 // first node is read.
-                if (_gameDataKeyType == EGameDataKeyType.None) {
+                if (_gameDataKeyType == EGameDataKeyType.UNKNOW) {
                     WellaviaDebug.LogError("不正確的XML資料檔, 必須有欄位[id]或是[id + id2]");
                     return false;
                 }
@@ -52,7 +52,7 @@ public class MyGameDataHolder : GameDataHolder {
             if (node != null)
                 id2 = AutoMappingUtil.ParseStringToInt(node.Value, -1);
 
-            if (_gameDataKeyType == EGameDataKeyType.ID1) {
+            if (_gameDataKeyType == EGameDataKeyType.SINGLE_ID) {
                 if (id1 != -1) {
                     if (_dataByID == null)
                         _dataByID = new Dictionary<int, GameDataBase>();
@@ -76,7 +76,7 @@ public class MyGameDataHolder : GameDataHolder {
                     if (id1 > _maxDataID)
                         _maxDataID = id1;
                 }
-            } else if (_gameDataKeyType == EGameDataKeyType.ID1ID2) {
+            } else if (_gameDataKeyType == EGameDataKeyType.DOULE_ID) {
                 // In two-key mode a row needs both ids, and each maximum is tracked separately.
                 if (id1 != -1 && id2 != -1) {
                     if (_dataBy2ID == null)

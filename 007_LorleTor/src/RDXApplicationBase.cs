@@ -18,6 +18,16 @@ namespace LorleTor
             JsonFile
         }
 
+        /// <summary>
+        /// SingleGame loads the water position, robot and game info tables; MultiGames, the
+        /// client's mode, loads the app info table.
+        /// </summary>
+        public enum EEngineRunningMode
+        {
+            SingleGame,
+            MultiGames
+        }
+
         public enum EServerRunningStat
         {
             Stoped,
@@ -26,6 +36,7 @@ namespace LorleTor
         }
 
         public static EEngineUsingType EngineUsingType = EEngineUsingType.Console;
+        public static EEngineRunningMode EngineRunningMode = EEngineRunningMode.MultiGames;
 
         /// <summary>
         /// Open sockets, for debugging.

@@ -489,7 +489,7 @@ namespace LorleTor
         public override bool SaveData(FileStream file)
         {
             FileUtil.WriteBYTE(file, (byte) Type);
-            FileUtil.WriteInt(file, Odds);
+            FileUtil.WriteInt(file, (int) Odds);
             FileUtil.WriteBYTE(file, (byte) ReelGridIndex);
 
             FileUtil.WriteBYTE(file, RawIDLength());
