@@ -340,6 +340,7 @@ namespace UnityEngine
             get { return _parent == null ? localPosition : _parent.position + Vector3.Scale(_parent.lossyScale, localPosition); }
             set { localPosition = _parent == null ? value : Vector3.Scale(value - _parent.position, _parent.lossyScale.Inverse()); }
         }
+        public Vector3 InverseTransformPoint(Vector3 p) { return Vector3.Scale(p - position, lossyScale.Inverse()); }
         public Vector3 lossyScale { get { return _parent == null ? localScale : Vector3.Scale(_parent.lossyScale, localScale); } }
         public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
         public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
