@@ -126,7 +126,7 @@ public class AnnoWndHandler : WndHandler
         // the next one run.
         _runningAnno = null;
 
-        WndManager.Instance.MarkUIDirty(EWNDHANDLER_TYPE.WND_LAYER_ANNO);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_ANNO);
     }
     protected override void V_OnUIUpdate()
     {
@@ -192,7 +192,7 @@ public class AnnoWndHandler : WndHandler
             _annoMsgGroups[i].AnnoMsgs.Clear();
         }
 
-        WndManager.Instance.MarkUIDirty(EWNDHANDLER_TYPE.WND_LAYER_ANNO);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_ANNO);
     }
 
     public static void AddAnnoMsg(string msg, EANNO_TYPE type = EANNO_TYPE.NORMAL, EANNO_GROUP group = EANNO_GROUP.NORMAL)
@@ -205,7 +205,7 @@ public class AnnoWndHandler : WndHandler
 
         _annoMsgGroups[(int)group].AnnoMsgs.Enqueue(msgData);
 
-        WndManager.Instance.MarkUIDirty(EWNDHANDLER_TYPE.WND_LAYER_ANNO);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_ANNO);
     }
 
     protected override void V_OnUIUpdateRealTimeBackGroud()

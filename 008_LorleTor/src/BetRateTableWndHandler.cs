@@ -26,7 +26,7 @@ public class BetRateTableWndHandler : WndHandler
 
     void OnClickLIG0Close(EventArgObj arg)
     {
-        WndManager.Instance.RequestGUIHide(EWNDHANDLER_TYPE.WND_BET_RATE_TABLE);
+        WndManager.Instance.RequestGUIHide(WndManager.WND_BET_RATE_TABLE);
     }
     void OnClickLIG0PageUp(EventArgObj arg)
     {

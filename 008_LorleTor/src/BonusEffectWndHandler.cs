@@ -64,7 +64,7 @@ public class BonusEffectWndHandler : WndHandler
         _texts.Clear();
         _toEffect = toEffect;
 
-        WndManager.Instance.RequestGUIShow(WndManager.EGUIWindow.WNDBonusEffect);
+        WndManager.Instance.RequestGUIShow(WndManager.WND_BONUS_EFFECT);
 
     }
 
@@ -275,7 +275,7 @@ public class BonusEffectWndHandler : WndHandler
         if (_counter <= 0)
         {
             _texts.Clear();
-            WndManager.Instance.RequestGUIHide(WndManager.EGUIWindow.WNDBonusEffect);
+            WndManager.Instance.RequestGUIHide(WndManager.WND_BONUS_EFFECT);
         }
     }
 }

@@ -4,9 +4,10 @@ using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 using protocolCoreMap;
+using protocolMap;
 using ProtoBuf;
 using LorleTor;
-using LorleTor.RDXUtils;
+using RDXUtils;
 
 /// <summary>
 /// Proj1 client-side connection agent
@@ -17,47 +18,47 @@ public class ClientAgent : RDXConnAgentBase
     {
         AutoReconnect = true;
         //Regist Net Message and Callback Here
-        RegistNetEvent((int)CMDID.CMD_LOGIN, this.OnLogin);
-        RegistNetEvent((int)CMDID.CMD_GET_INVITE_CODE, this.OnGetInviteCode);
-        RegistNetEvent((int)CMDID.CMD_USE_INVITE_CODE, this.OnUseInviteCode);
-        RegistNetEvent((int)CMDID.CMD_ENTER_GAME, this.OnEnterGame);
-        RegistNetEvent((int)CMDID.CMD_IAP, this.OnIAP);
-        RegistNetEvent((int)CMDID.CMD_SERVER_DISCONNECT, this.OnServerDisconnect);
-        RegistNetEvent((int)CMDID.CMD_SERVER_MSG_BOX, this.OnServerMsgBox);
-        RegistNetEvent((int)CMDID.CMD_ANNO_GM, this.OnGMAnno);
-        RegistNetEvent((int)CMDID.CMD_CHANGE_SERVER, this.OnChangeServer);
-        RegistNetEvent((int)CMDID.CMD_IAP_CONFIRM, this.OnIAPConfirm);
-        RegistNetEvent((int)CMDID.CMD_GAME_INFO, this.OnGameInfo);
+        RegistNetEvent((int)protocolCoreMap.Prt.PRT_LOGIN, this.OnLogin);
+        RegistNetEvent((int)protocolCoreMap.Prt.PRT_GET_INVITE_CODE, this.OnGetInviteCode);
+        RegistNetEvent((int)protocolCoreMap.Prt.PRT_USE_INVITE_CODE, this.OnUseInviteCode);
+        RegistNetEvent((int)protocolCoreMap.Prt.PRT_ENTER_GAME, this.OnEnterGame);
+        RegistNetEvent((int)protocolCoreMap.Prt.PRT_IAP, this.OnIAP);
+        RegistNetEvent((int)protocolCoreMap.Prt.PRT_DISCONNECT, this.OnServerDisconnect);
+        RegistNetEvent((int)protocolCoreMap.Prt.PRT_MSG_BOX, this.OnServerMsgBox);
+        RegistNetEvent((int)protocolCoreMap.Prt.PRT_GM_ANNO, this.OnGMAnno);
+        RegistNetEvent((int)protocolCoreMap.Prt.PRT_CHANGE_SERVER, this.OnChangeServer);
+        RegistNetEvent((int)protocolCoreMap.Prt.PRT_IAP_CONFIRM, this.OnIAPConfirm);
+        RegistNetEvent((int)protocolCoreMap.Prt.PRT_GAME_INFO, this.OnGameInfo);
 
-        RegistNetEvent((int)protocolMap.CMDID.CMD_SPIN1, this.OnSpin1);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_SPIN1_ERROR_RESULT, this.OnSpinErrorResult);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_PLAYER_DATA, this.OnPlayerData);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_UPDATE_LOC, this.OnUpdateLoc);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_MACHINE_LIST_DATA, this.OnUpdateMachineList);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_UPDATE_JACKPOT, this.OnUpdateJackPot);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_UPDATE_FEVER_LEVEL, this.OnUpdateFeverLevel);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_ANNO_MSG, this.OnAnnoMsg);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_UPDATE_TIME_REWARD, this.OnUpdateTimeReward);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_UPDATE_DAILY_BONUS, this.OnUpdateDailyBonus);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_OPEN_HISTORY, this.OnOpenHistory);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_LEVEL_UP, this.OnLevelUp);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_GET_LEADERBOARD, this.OnGetLeaderboard);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_MY_RANK, this.OnMyRank);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_REQ_IAP, this.OnReqIAP);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_UPDATE_IAP_SALE, this.OnUpdateIAPSale);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_CHANGE_NAME, this.OnChangeName);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_GET_BONUS, this.OnGetBonus);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_RENAME_INFO, this.OnRenameInfo);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_VIP_LEVEL_UP, this.OnVipLevelUp);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_EVENT_DATA, this.OnEventData);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_GM_WATERPOS_DATA, this.OnWaterPosData);
-        RegistNetEvent((int)CMDID.CMD_CHECK_ALIVE_RET, this.OnCheckAliveRet);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_LUCKY_WHEEL_DATA, this.OnLuckyWheelData);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_EVENT_ITEM_DATA, this.OnEventItemData);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_LUCKY_WHEEL_SPIN, this.OnLuckyWheelSpin);
-        RegistNetEvent((int)protocolMap.CMDID.CMD_GM_GET_ODDS_PATTERN, this.OnGMGetOddsPattern);        
-        RegistNetEvent((int)protocolMap.CMDID.CMD_GM_UPDATE_WORLD_FILL_RATE, this.OnGMUpdateWorldFillRate);        
-        RegistNetEvent((int)protocolMap.CMDID.CMD_PING, this.OnPing);        
+        RegistNetEvent((int)protocolMap.Prt.PRT_SPIN1, this.OnSpin1);
+        RegistNetEvent((int)protocolMap.Prt.PRT_SPIN1_ERROR_RESULT, this.OnSpinErrorResult);
+        RegistNetEvent((int)protocolMap.Prt.PRT_PLAYER_DATA, this.OnPlayerData);
+        RegistNetEvent((int)protocolMap.Prt.PRT_UPDATE_LOC, this.OnUpdateLoc);
+        RegistNetEvent((int)protocolMap.Prt.PRT_MACHINE_LIST_DATA, this.OnUpdateMachineList);
+        RegistNetEvent((int)protocolMap.Prt.PRT_UPDATE_JACK_POT, this.OnUpdateJackPot);
+        RegistNetEvent((int)protocolMap.Prt.PRT_FEVER_LEVEL, this.OnUpdateFeverLevel);
+        RegistNetEvent((int)protocolMap.Prt.PRT_ANNO_MSG, this.OnAnnoMsg);
+        RegistNetEvent((int)protocolMap.Prt.PRT_UPDATE_TIME_REWARD, this.OnUpdateTimeReward);
+        RegistNetEvent((int)protocolMap.Prt.PRT_UPDATE_DAILY_BONUS, this.OnUpdateDailyBonus);
+        RegistNetEvent((int)protocolMap.Prt.PRT_OPEN_HISTORY, this.OnOpenHistory);
+        RegistNetEvent((int)protocolMap.Prt.PRT_LEVEL_UP, this.OnLevelUp);
+        RegistNetEvent((int)protocolMap.Prt.PRT_GET_LEADERBOARD, this.OnGetLeaderboard);
+        RegistNetEvent((int)protocolMap.Prt.PRT_MY_RANK, this.OnMyRank);
+        RegistNetEvent((int)protocolMap.Prt.PRT_REQ_IAP, this.OnReqIAP);
+        RegistNetEvent((int)protocolMap.Prt.PRT_UPDATE_IAP_SALE, this.OnUpdateIAPSale);
+        RegistNetEvent((int)protocolMap.Prt.PRT_CHANGE_NAME, this.OnChangeName);
+        RegistNetEvent((int)protocolMap.Prt.PRT_GET_BONUS, this.OnGetBonus);
+        RegistNetEvent((int)protocolMap.Prt.PRT_RENAME_INFO, this.OnRenameInfo);
+        RegistNetEvent((int)protocolMap.Prt.PRT_VIP_LEVEL_UP, this.OnVipLevelUp);
+        RegistNetEvent((int)protocolMap.Prt.PRT_EVENT_DATA, this.OnEventData);
+        RegistNetEvent((int)protocolMap.Prt.PRT_WATERPOS_DATA, this.OnWaterPosData);
+        RegistNetEvent((int)protocolMap.Prt.PRT_CHECK_ALIVE_RET, this.OnCheckAliveRet);
+        RegistNetEvent((int)protocolMap.Prt.PRT_LUCKY_WHEEL, this.OnLuckyWheelData);
+        RegistNetEvent((int)protocolMap.Prt.PRT_EVENT_ITEM_DATA, this.OnEventItemData);
+        RegistNetEvent((int)protocolMap.Prt.PRT_LUCKY_WHEEL_SPIN, this.OnLuckyWheelSpin);
+        RegistNetEvent((int)protocolMap.Prt.PRT_GM_GET_ODDS_PATTERN, this.OnGMGetOddsPattern);        
+        RegistNetEvent((int)protocolMap.Prt.PRT_GM_UPDATE_WORLD_FILL_RATE, this.OnGMUpdateWorldFillRate);        
+        RegistNetEvent((int)protocolMap.Prt.PRT_PING, this.OnPing);        
         
         CreateStartProcessLoginAct();
     }
@@ -75,7 +76,7 @@ public class ClientAgent : RDXConnAgentBase
             pingPowerArg.FPS_Min = MainMono.Instance.FPS_min;
             pingPowerArg.FPS_Max = MainMono.Instance.FPS_max;
 
-            this.Send((int)protocolMap.CMDID.CMD_PING_RET, pingPowerArg, false);
+            this.Send((int)protocolMap.Cmd.CMD_PING_RET, pingPowerArg, false);
         }
     }
 
@@ -127,7 +128,7 @@ public class ClientAgent : RDXConnAgentBase
         arg.InitLogin = !OnEnterGameFinal;
         argV5.RobotAuthCode = string.Empty;
         
-        LorleTor.SendData sendData = new LorleTor.SendData((int)CMDID.CMD_LOGIN);// Login Message
+        LorleTor.SendData sendData = new LorleTor.SendData((int)protocolCoreMap.Cmd.CMD_LOGIN);// Login Message
         // The login message carries two protobuf payloads in this order, the core arguments first
         // and then the protocolMap arguments. The receiver reads them in the same order.
         sendData.AddProtoBuf(arg, true);
@@ -135,7 +136,7 @@ public class ClientAgent : RDXConnAgentBase
 
         this.Send(sendData);
 
-        WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.CONNECT_TIP);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_CONNECT_TIP);
     }
 
 	protected void OnChangeServer(LorleTor.RecvData recvData)
@@ -168,10 +169,10 @@ public class ClientAgent : RDXConnAgentBase
             _processTask = null;
         }
 
-        WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.DAILYBONUS);
-        WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.EVENT);
-        WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.SALE);
-        WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.CONNECT_TIP);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_DAILY_BONUS);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_EVENT);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_SALE);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_CONNECT_TIP);
         // Spin history is cleared on every disconnect, so it is refetched after reconnecting.
         OpenHistoryWndHandler.ResetHistory();        
         // A server switch only clears the flag and keeps the agent registered, so the SetConnect
@@ -193,8 +194,8 @@ public class ClientAgent : RDXConnAgentBase
                 if (string.IsNullOrEmpty(GlobalWndData.ConnectError))
                     GlobalWndData.ConnectError = WndManager.GetWndString(2, 12);
 
-                WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.GAME);
-                WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.GAME);
+                WndManager.Instance.RequestGUIShow(WndManager.WND_TITLE);
+                WndManager.Instance.MarkUIDirty(WndManager.WND_TITLE);
                 this.AutoReconnect = false;
                 MainMono.ClientM.UnRegistConnAgent(this);
                 MainMono.ClientM.MainAgent = null;
@@ -205,8 +206,8 @@ public class ClientAgent : RDXConnAgentBase
                 ForceToTitle = 0;
                 AnnoWndHandler.ClearAnnoMsg();
                 GlobalWndData.ConnectError = string.Empty;
-                WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.GAME);
-                WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.GAME);
+                WndManager.Instance.RequestGUIShow(WndManager.WND_TITLE);
+                WndManager.Instance.MarkUIDirty(WndManager.WND_TITLE);
                 this.AutoReconnect = false;
                 MainMono.ClientM.UnRegistConnAgent(this);
                 MainMono.ClientM.MainAgent = null;
@@ -220,8 +221,8 @@ public class ClientAgent : RDXConnAgentBase
                 if (string.IsNullOrEmpty(GlobalWndData.ConnectError))
                     GlobalWndData.ConnectError = WndManager.GetWndString(2, 12);
 
-                WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.GAME);
-                WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.GAME);
+                WndManager.Instance.RequestGUIShow(WndManager.WND_TITLE);
+                WndManager.Instance.MarkUIDirty(WndManager.WND_TITLE);
                 this.AutoReconnect = false;
                 MainMono.ClientM.UnRegistConnAgent(this);
                 MainMono.ClientM.MainAgent = null;
@@ -235,8 +236,8 @@ public class ClientAgent : RDXConnAgentBase
                 if (string.IsNullOrEmpty(GlobalWndData.ConnectError))
                     GlobalWndData.ConnectError = WndManager.GetWndString(2, 12);
 
-                WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.GAME);
-                WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.GAME);
+                WndManager.Instance.RequestGUIShow(WndManager.WND_TITLE);
+                WndManager.Instance.MarkUIDirty(WndManager.WND_TITLE);
                 this.AutoReconnect = false;
                 MainMono.ClientM.UnRegistConnAgent(this);
                 MainMono.ClientM.MainAgent = null;
@@ -256,7 +257,7 @@ public class ClientAgent : RDXConnAgentBase
         LorleTor.WellaviaDebug.Log("StartProcessLoginAct() start!");
         TopDoorAnimWndHandler.Show();
         yield return new WaitForSeconds(1f);
-        WndManager.Instance.RequestGUIHide(WndManager.UIWNDTYPE.GAME);
+        WndManager.Instance.RequestGUIHide(WndManager.WND_TITLE);
         while (!OnEnterGameGot)
         {
             yield return new WaitForSeconds(0.1f);
@@ -265,7 +266,7 @@ public class ClientAgent : RDXConnAgentBase
         if (DailyBonusWndHandler.DataValid && DailyBonusWndHandler.Rewards != null)
         {
             DailyBonusWndHandler.BlockBack = false;
-            WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.DAILYBONUS);
+            WndManager.Instance.RequestGUIShow(WndManager.WND_DAILY_BONUS);
             while (DailyBonusWndHandler.DataValid)
             {
                 yield return new WaitForSeconds(0.1f);
@@ -277,8 +278,8 @@ public class ClientAgent : RDXConnAgentBase
         if (EventWndHandler.EventDefines.Count > 0)
         {
             EventWndHandler.RunAnim = true;
-            WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.EVENT);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.EVENT);
+            WndManager.Instance.RequestGUIShow(WndManager.WND_EVENT);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_EVENT);
             while (EventWndHandler.EventDefines.Count > 0 || EventWndHandler._currEventDefineData != null)
             {
                 yield return new WaitForSeconds(0.1f);
@@ -289,7 +290,7 @@ public class ClientAgent : RDXConnAgentBase
         if (SaleWndHandler.DataValid)
         {
             SaleWndHandler.BlockBack = false;
-            WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.SALE);
+            WndManager.Instance.RequestGUIShow(WndManager.WND_SALE);
             while (SaleWndHandler.DataValid)
             {
                 yield return new WaitForSeconds(0.1f);
@@ -365,16 +366,16 @@ public class ClientAgent : RDXConnAgentBase
                 if (GlobalWndData.InitLogin)
                 {
                     GlobalWndData.ConnectError = GetErrorString(retValue.ack);
-                    WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.GAME);
-                    WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.GAME);
+                    WndManager.Instance.RequestGUIShow(WndManager.WND_TITLE);
+                    WndManager.Instance.MarkUIDirty(WndManager.WND_TITLE);
                 }
             }
         }
         else if (GlobalWndData.InitLogin)
         {
             GlobalWndData.ConnectError = WndManager.GetWndString(2, 12);
-            WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.GAME);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.GAME);
+            WndManager.Instance.RequestGUIShow(WndManager.WND_TITLE);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_TITLE);
         }
     }
 
@@ -404,7 +405,7 @@ public class ClientAgent : RDXConnAgentBase
             {
                 TestWndHandler.ReConnectSpin = true;
             }
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
         }
     }
 
@@ -427,7 +428,7 @@ public class ClientAgent : RDXConnAgentBase
                 {
                     GlobalPlayData.Instance.MainPlayerData.UserInviteCodeShareReward = retValue.ShareReward;
                 }
-                    WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.SETTING);
+                    WndManager.Instance.MarkUIDirty(WndManager.WND_SETTINGS);
             }
         }
     }
@@ -452,7 +453,7 @@ public class ClientAgent : RDXConnAgentBase
                 MsgBoxWndHandler.MsgBox(WndManager.GetWndString(9, 3), GetErrorString(retValue.Ack),
                     WndManager.GetWndString(0, 0));                    
             }
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.SETTING);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_SETTINGS);
         }
     }
 
@@ -462,15 +463,15 @@ public class ClientAgent : RDXConnAgentBase
         if (retValue != null)
         {
             List<LeaderBoardWndHandler.LeaderboardItem> boardData;
-            if (retValue.Type == LeaderBoardType.LBT_MAXWIN)
+            if (retValue.Type == LeaderBoardType.OVERALL)
             {
                 boardData = LeaderBoardWndHandler.Leaderboards[(int) LeaderBoardWndHandler.WndType.LR_MAXWIN];
             }
-            else if (retValue.Type == LeaderBoardType.LBT_SEVEN)
+            else if (retValue.Type == LeaderBoardType.GAME_CURRENT)
             {
                 boardData = LeaderBoardWndHandler.Leaderboards[(int)LeaderBoardWndHandler.WndType.LR_SEVEN];
             }
-            else if (retValue.Type == LeaderBoardType.LBT_SERIES_VICTORY)
+            else if (retValue.Type == LeaderBoardType.LAST)
             {
                 // Series-victory results are stored in the last-week board.
                 boardData = LeaderBoardWndHandler.Leaderboards[(int) LeaderBoardWndHandler.WndType.LR_LASTWEEK];
@@ -502,7 +503,7 @@ public class ClientAgent : RDXConnAgentBase
                     Reward = data.Bonus
                 });
             }
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.LEADERBOARD);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_LEADERBOARD);
         }
     }
 
@@ -512,15 +513,15 @@ public class ClientAgent : RDXConnAgentBase
         if (retValue != null)
         {
             int type;
-            if (retValue.Type == LeaderBoardType.LBT_MAXWIN)
+            if (retValue.Type == LeaderBoardType.OVERALL)
             {
                 type = (int) LeaderBoardWndHandler.WndType.LR_MAXWIN;
             }
-            else if (retValue.Type == LeaderBoardType.LBT_SEVEN)
+            else if (retValue.Type == LeaderBoardType.GAME_CURRENT)
             {
                 type = (int)LeaderBoardWndHandler.WndType.LR_SEVEN;
             }
-            else if (retValue.Type == LeaderBoardType.LBT_SERIES_VICTORY)
+            else if (retValue.Type == LeaderBoardType.LAST)
             {
                 type = (int) LeaderBoardWndHandler.WndType.LR_LASTWEEK;
                 LeaderBoardWndHandler.HaveBonus = retValue.HaveBonus;
@@ -534,7 +535,7 @@ public class ClientAgent : RDXConnAgentBase
             LeaderBoardWndHandler.MyRankDatas[type].Name = retValue.Data.Name;
             LeaderBoardWndHandler.MyRankDatas[type].Score = retValue.Data.Score;
             LeaderBoardWndHandler.MyRankDatas[type].Reward = retValue.Data.Bonus;
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.LEADERBOARD);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_LEADERBOARD);
         }
     }
 
@@ -547,7 +548,7 @@ public class ClientAgent : RDXConnAgentBase
         PRT_REQ_IAP_ARG retValue = recvData.readProtoBuf<PRT_REQ_IAP_ARG>();
         if (retValue != null)
         {
-            if (retValue.Type == IAPType.IAPT_POINTS)
+            if (retValue.Type == protocolMap.IAPType.NORMAL)
             {
                 // The id array is sized to the item count so UpdateIAP gets exactly the ids in
                 // server order.
@@ -607,7 +608,7 @@ public class ClientAgent : RDXConnAgentBase
             if (retValue.SuperSaleNow)
             {
                 SaleWndHandler.UpdateSuperSale();
-                WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.SALE);
+                WndManager.Instance.RequestGUIShow(WndManager.WND_SALE);
             }
             else
             {
@@ -623,15 +624,15 @@ public class ClientAgent : RDXConnAgentBase
                     SaleWndHandler.UpdateEventSale();
                     if (retValue.EventSaleNow)
                     {
-                        WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.SALE);
+                        WndManager.Instance.RequestGUIShow(WndManager.WND_SALE);
                     }
                 }
                 else
                 {
                     SaleWndHandler.UpdateNoSale();
                 }
-                WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
-                WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE_SEL);
+                WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
+                WndManager.Instance.MarkUIDirty(WndManager.WND_MACHINE_SEL);
             }
         }
         else
@@ -654,7 +655,7 @@ public class ClientAgent : RDXConnAgentBase
             WellaviaDebug.Log("OnIAP Action: {0}, Ack:{1}, ", retValue.Action, retValue.Ack);
             if (retValue.Ack == 0)
             {
-                if (retValue.Action == IAPAction.IA_CHARGE || retValue.Action == IAPAction.IA_CONSUME_WITH_DEVICE_INFO)
+                if (retValue.Action == IAPAction.CONFIRM || retValue.Action == IAPAction.PURCHASE_AND_CONFIRM)
                 {
                     // A charge with Points above 0 shows the amount. Zero points shows a generic
                     // success message.
@@ -720,7 +721,7 @@ public class ClientAgent : RDXConnAgentBase
         {
             var str = string.Format(WndManager.GetWndString(9, 46), retValue.InvalidChar);
             MsgBoxWndHandler.MsgBox(WndManager.GetWndString(0, 3), str, WndManager.GetWndString(0, 0));
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.SETTING);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_SETTINGS);
         }
     }
 
@@ -729,28 +730,28 @@ public class ClientAgent : RDXConnAgentBase
         protocolMap.PRT_GET_BONUS_ARG retValue = recvData.readProtoBuf<protocolMap.PRT_GET_BONUS_ARG>();
         if (retValue != null)
         {
-            if (retValue.Type == protocolMap.BonusType.BT_MACHINE_REENTER_BONUS)
+            if (retValue.Type == protocolMap.BonusType.RETURN)
             {
                 MachineSelWndHandler.ReturnBonus = retValue.Money;
             }
-            else if (retValue.Type == protocolMap.BonusType.BT_LEADERBOARD)
+            else if (retValue.Type == protocolMap.BonusType.LEACERBOARD)
             {
                 BonusEffectWndHandler.ShowText(String.Format("+{0:n0}", retValue.Money));
             }
-            else if (retValue.Type == protocolMap.BonusType.BT_TIME_REWARD)
+            else if (retValue.Type == protocolMap.BonusType.TIME_REWARD)
             {
                 BonusEffectWndHandler.ShowText(String.Format("+{0:n0}", retValue.Money));
             }
-            else if (retValue.Type == protocolMap.BonusType.BT_FNAE_BONUS || retValue.Type == protocolMap.BonusType.BT_INVITE)
+            else if (retValue.Type == protocolMap.BonusType.FREE_POINTS || retValue.Type == protocolMap.BonusType.POINTS)
             {
                 var str = string.Format(WndManager.GetWndString(0, 21), retValue.Money);
                 MsgBoxWndHandler.MsgBox(WndManager.GetWndString(0, 4), str, WndManager.GetWndString(0, 0));
             }
-            else if (retValue.Type == protocolMap.BonusType.BT_DAILY_BONUS)
+            else if (retValue.Type == protocolMap.BonusType.MONEY)
             {
                 BonusEffectWndHandler.ShowText(String.Format("+{0:n0}", retValue.Money));
             }
-            else if (retValue.Type == protocolMap.BonusType.BT_LUCKYWHEEL && LuckyWheelWndHandler.ServerEventDefine.Items != null)
+            else if (retValue.Type == protocolMap.BonusType.LUCKY_WHEEL && LuckyWheelWndHandler.ServerEventDefine.Items != null)
             {
                 // Lines are joined with newlines, and no line break comes before the first. Item
                 // ids without a local definition are skipped. The box appears only if at least one
@@ -791,10 +792,10 @@ public class ClientAgent : RDXConnAgentBase
             if (!String.IsNullOrEmpty(retValue.Name))
             {
                 GlobalPlayData.Instance.MainPlayerData.Name = retValue.Name;
-                WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
-                WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE_SEL);
+                WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
+                WndManager.Instance.MarkUIDirty(WndManager.WND_MACHINE_SEL);
             }
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.SETTING);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_SETTINGS);
         }
     }
 
@@ -821,7 +822,7 @@ public class ClientAgent : RDXConnAgentBase
         TestWndHandler.FeverAutoSpin = false;
         TestWndHandler.IsSpining = false;
         TestWndHandler.ResetStat = true;
-        WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
     }
     
     protected void OnLuckyWheelSpin(RecvData recvData)
@@ -836,8 +837,8 @@ public class ClientAgent : RDXConnAgentBase
         LuckyWheelWndHandler.ResultWinMoney = retValue.RewardMoney;
         // The masked win amount stays hidden until the wheel animation reveals it.
         LuckyWheelWndHandler.ResultFakeMoneyMask = true;
-        WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.LUCKYWHEEL);
-        WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_LUCKYWHEEL);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
     }
 
     protected void OnSpin1(RecvData recvData)
@@ -898,7 +899,7 @@ public class ClientAgent : RDXConnAgentBase
                 TestWndHandler.EventItemNumMask = true;
             }
 
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
         }
     }
     
@@ -914,7 +915,7 @@ public class ClientAgent : RDXConnAgentBase
             GMWndHandler.GMWorldFillRateFever = retValue.rateFever;
             GMWndHandler.GMWorldFillRateMachine = retValue.rateMachine;
             GMWndHandler.GMWorldFillRatePersonal = retValue.ratePersonal;
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.OPTION);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_GM);
         }
     }
 
@@ -929,7 +930,7 @@ public class ClientAgent : RDXConnAgentBase
             TestWndHandler.GotGMGetOddsResult = true;
 
             TestWndHandler.ResultPatternData.RawID = rawid;
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
         }
     }
 
@@ -987,7 +988,7 @@ public class ClientAgent : RDXConnAgentBase
                     }
                 }
             }
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE_SEL);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_MACHINE_SEL);
         }
     }
 
@@ -1041,8 +1042,8 @@ public class ClientAgent : RDXConnAgentBase
                     }
                 }
             }
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.LUCKYWHEEL);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_LUCKYWHEEL);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
         }
     }
 
@@ -1057,8 +1058,8 @@ public class ClientAgent : RDXConnAgentBase
                 // as the server sends.
                 LuckyWheelWndHandler.ItemDatas[i].Num = retValue.ItemDatas[i];
             }
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.LUCKYWHEEL);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_LUCKYWHEEL);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
         }
     }
     
@@ -1098,7 +1099,7 @@ public class ClientAgent : RDXConnAgentBase
                 EventWndHandler.EventDefines.Add(eventDefineData);
             }
             EventWndHandler.RunAnim = true;
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.EVENT);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_EVENT);
         }
     }
 
@@ -1148,7 +1149,7 @@ public class ClientAgent : RDXConnAgentBase
             TestWndHandler.FeverLevel1 = retValue.Fever1;
             TestWndHandler.FeverLevel2 = retValue.Fever2;
             TestWndHandler.FeverLevel3 = retValue.Fever3;
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
         }
     }
 
@@ -1161,8 +1162,8 @@ public class ClientAgent : RDXConnAgentBase
             // minutes.
             GlobalPlayData.Instance.MainPlayerData.TimeGetReward = RDXDateTime.Now.AddSeconds(retValue.RemainTime);
             GlobalPlayData.Instance.MainPlayerData.TimeRewardInterval = retValue.Interval;
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE_SEL);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_MACHINE_SEL);
         }
     }
 
@@ -1184,7 +1185,7 @@ public class ClientAgent : RDXConnAgentBase
             // until the bonus window clears it, and the login coroutine waits on that.
             if (retValue.Index != -1)
             {                
-                WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.DAILYBONUS);
+                WndManager.Instance.MarkUIDirty(WndManager.WND_DAILY_BONUS);
             }
             else
             {
@@ -1195,12 +1196,12 @@ public class ClientAgent : RDXConnAgentBase
                 {
                     if (DailyBonusWndHandler.Rewards != null)
                     {
-                        WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.DAILYBONUS);
+                        WndManager.Instance.RequestGUIShow(WndManager.WND_DAILY_BONUS);
                     }
                 }
                 else
                 {
-                    WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.DAILYBONUS);
+                    WndManager.Instance.MarkUIDirty(WndManager.WND_DAILY_BONUS);
                 }
             }
         }
@@ -1240,7 +1241,7 @@ public class ClientAgent : RDXConnAgentBase
             // History entries are sorted after the whole batch is added, so sorting happens once
             // per message.
             OpenHistoryWndHandler.Sort(retValue.Type);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.HISTORY);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_OPEN_HISTORY);
         }
     }
 
@@ -1251,8 +1252,8 @@ public class ClientAgent : RDXConnAgentBase
         {
             TestWndHandler.BigJPMoney = retValue.BigJP;
             TestWndHandler.SmallJPMoney = retValue.SmallJP;
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE_SEL);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_MACHINE_SEL);
         }
     }
     
@@ -1268,23 +1269,23 @@ public class ClientAgent : RDXConnAgentBase
             // other index shows the machine. Exactly one of the three windows is shown.
             if (GlobalPlayData.Instance.MainPlayerData.RoomID == 0)
             {
-                WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.HALL);
-                WndManager.Instance.RequestGUIHide(WndManager.UIWNDTYPE.MACHINE_SEL);
-                WndManager.Instance.RequestGUIHide(WndManager.UIWNDTYPE.MACHINE);
+                WndManager.Instance.RequestGUIShow(WndManager.WND_ROOM_SEL);
+                WndManager.Instance.RequestGUIHide(WndManager.WND_MACHINE_SEL);
+                WndManager.Instance.RequestGUIHide(WndManager.WND_TEST);
             }
             else
             {
                 if (GlobalPlayData.Instance.MainPlayerData.MachineIndex == -1)
                 {
-                    WndManager.Instance.RequestGUIHide(WndManager.UIWNDTYPE.HALL);
-                    WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.MACHINE_SEL);
-                    WndManager.Instance.RequestGUIHide(WndManager.UIWNDTYPE.MACHINE);
+                    WndManager.Instance.RequestGUIHide(WndManager.WND_ROOM_SEL);
+                    WndManager.Instance.RequestGUIShow(WndManager.WND_MACHINE_SEL);
+                    WndManager.Instance.RequestGUIHide(WndManager.WND_TEST);
                 }
                 else
                 {
-                    WndManager.Instance.RequestGUIHide(WndManager.UIWNDTYPE.HALL);
-                    WndManager.Instance.RequestGUIHide(WndManager.UIWNDTYPE.MACHINE_SEL);
-                    WndManager.Instance.RequestGUIShow(WndManager.UIWNDTYPE.MACHINE);
+                    WndManager.Instance.RequestGUIHide(WndManager.WND_ROOM_SEL);
+                    WndManager.Instance.RequestGUIHide(WndManager.WND_MACHINE_SEL);
+                    WndManager.Instance.RequestGUIShow(WndManager.WND_TEST);
                 }
             }
         }
@@ -1312,12 +1313,12 @@ public class ClientAgent : RDXConnAgentBase
             GlobalPlayData.Instance.MainPlayerData.KeepMachineID = retValue.KeepMachineIndex;
             GlobalPlayData.Instance.MainPlayerData.KeepDateTime =
                 DateTimeUtil.UnNetProtocolTime(retValue.KeepDateTime);            
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE_SEL);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE_SWITCH);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE_EXIT);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.TIP_MSG);
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.SETTING);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_TEST);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_MACHINE_SEL);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_MACHINE_SWITCH);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_MACHINE_EXIT);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_TIP_MSG);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_SETTINGS);
             // A GM account turns on the dev UI and debug logging for the rest of the session.
             if (GlobalPlayData.Instance.MainPlayerData.IsGM)
             {
@@ -1340,33 +1341,33 @@ public class ClientAgent : RDXConnAgentBase
         if (retValue != null)
         {
             WellaviaDebug.Log("OnIAPConfirm Action: {0}, Ack:{1}, ", retValue.Action, retValue.Ack);            
-            if (retValue.Action == IAPAction.IA_BUY)
+            if (retValue.Action == IAPAction.PURCHASE)
             {
                 // For a buy, ack 1028 is treated like 0 and moves the order to the server-checked
                 // state.
                 if (retValue.Ack == 0 || retValue.Ack == 1028)
                 {
-                    MainMono.ClientIAP.UpdatePurchasedItem(retValue.OrderId, IAPStateType.IAPST_SERVER_CHECKED);
+                    MainMono.ClientIAP.UpdatePurchasedItem(retValue.OrderId, ClientIAPManagerBase.PurchasedItem.PurchasedSend);
                 }
             }
-            else if (retValue.Action == IAPAction.IA_CHARGE)
+            else if (retValue.Action == IAPAction.CONFIRM)
             {
                 // For a charge, ack 1029 is treated like 0 and moves the order to the consumed
                 // state. The wait window is hidden whatever the ack.
                 if (retValue.Ack == 0 || retValue.Ack == 1029)
                 {
-                    MainMono.ClientIAP.UpdatePurchasedItem(retValue.OrderId, IAPStateType.IAPST_CLIENT_CONSUMED);
+                    MainMono.ClientIAP.UpdatePurchasedItem(retValue.OrderId, ClientIAPManagerBase.PurchasedItem.ConsumedSend);
                 }
                 WaitWndHandler.Show(false);
             }
-            else if (retValue.Action == IAPAction.IA_CONSUME_WITH_DEVICE_INFO)
+            else if (retValue.Action == IAPAction.PURCHASE_AND_CONFIRM)
             {
                 // Device-info consumption accepts either code. The order passes through
                 // server-checked and then consumed, in that order.
                 if (retValue.Ack == 0 || retValue.Ack == 1028 || retValue.Ack == 1029)
                 {
-                    MainMono.ClientIAP.UpdatePurchasedItem(retValue.OrderId, IAPStateType.IAPST_SERVER_CHECKED);
-                    MainMono.ClientIAP.UpdatePurchasedItem(retValue.OrderId, IAPStateType.IAPST_CLIENT_CONSUMED);
+                    MainMono.ClientIAP.UpdatePurchasedItem(retValue.OrderId, ClientIAPManagerBase.PurchasedItem.PurchasedSend);
+                    MainMono.ClientIAP.UpdatePurchasedItem(retValue.OrderId, ClientIAPManagerBase.PurchasedItem.ConsumedSend);
                 }
                 WaitWndHandler.Show(false);
             }
@@ -1379,7 +1380,7 @@ public class ClientAgent : RDXConnAgentBase
         if (retValue != null)
         {
             GMWaterPosInfoWndHandler.WaterPosData = retValue;
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.WATER_POSITION_INFO);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_GM_WATER_POS_INFO);
         }
     }
 
@@ -1422,7 +1423,7 @@ public class ClientAgent : RDXConnAgentBase
                 if (index == 0)
                 {
                     MachineSelWndHandler.DirtyGameLanch = true;
-                    WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE_SEL);
+                    WndManager.Instance.MarkUIDirty(WndManager.WND_MACHINE_SEL);
                 }
             });
 
@@ -1458,7 +1459,7 @@ public class ClientAgent : RDXConnAgentBase
             }
             GameLancher.Instance.Version = retValue.Version;
             MachineSelWndHandler.DirtyGameLanch = true;
-            WndManager.Instance.MarkUIDirty(WndManager.UIWNDTYPE.MACHINE_SEL);
+            WndManager.Instance.MarkUIDirty(WndManager.WND_MACHINE_SEL);
         }
     }
 
@@ -1492,7 +1493,7 @@ public class ClientAgent : RDXConnAgentBase
         {
             var arg = new protocolCoreMap.CMD_GET_GAME_INFO_ARG();
             arg.Version = GameLancher.Instance.Version;
-            Send((int)protocolCoreMap.CMDID.CMD_GET_GAME_INFO, arg);
+            Send((int)protocolCoreMap.Cmd.CMD_GET_GAME_INFO, arg);
         }
     }
 

@@ -21,12 +21,12 @@ public class ClientIAPManager : ClientIAPManagerBase
     {
         // With andConfirm the server gets purchase and consume as one action; otherwise
         // IA_PURCHASED is followed later by a separate IA_CONSUME.
-        SendAction(andConfirm ? IAPAction.IA_PURCHASED_AND_CONSUME : IAPAction.IA_PURCHASED, IAPType.IT_GOOGLE_PLAY,
+        SendAction(andConfirm ? IAPAction.PURCHASE_AND_CONFIRM : IAPAction.PURCHASE, IAPType.ANDROID,
             orderId, productId, data, signature);
     }
     public override void SendConfirm(string orderId, string productId, string data, string signature)
     {
-        SendAction(IAPAction.IA_CONSUME, IAPType.IT_GOOGLE_PLAY,
+        SendAction(IAPAction.CONFIRM, IAPType.ANDROID,
             orderId, productId, data, signature);
     }
     private void SendAction(IAPAction action, IAPType type, string orderId, string productId, string data, string signature)

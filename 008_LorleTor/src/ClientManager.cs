@@ -139,7 +139,7 @@ public class ClientManager : RDXApplicationBase
         }
         if(MainAgent != null)
         {
-            if (MainAgent.Status == SocketControllerBase.status.Connected && _aliveCheckTimer.IsTimeOut())
+            if (MainAgent.Status == SocketControllerBase.status.connected && _aliveCheckTimer.IsTimeOut())
             {
                 // Idle under 30 seconds needs nothing, from 30 up to 90 a ping is sent, and at 90
                 // or more the connection is dropped.

@@ -34,7 +34,7 @@ public class CriticalErrorWndHandler : WndHandler
     {
         DetailMsg = msg;
         AnalyticsManager.LogException(msg);
-        WndManager.Instance.RequestGUIShow(WndManager.EGUIWindow.WNDCriticalError);
+        WndManager.Instance.RequestGUIShow(WndManager.WND_CRITICAL_ERROR);
     }
 
     /// <summary>
@@ -81,10 +81,10 @@ public class CriticalErrorWndHandler : WndHandler
 
     protected override void V_OnStaticUIUpdate()
     {
-        _lbTitle.text = GetWndString((int)WndManager.EGUIWindow.WNDCriticalError, (int)LabelReflectionType.AlertTitle);
-        _btnClose.Label.text = GetWndString((int)WndManager.EGUIWindow.WNDCriticalError, (int)LabelReflectionType.BtnClose);
-        _btnDetail.Label.text = GetWndString((int)WndManager.EGUIWindow.WNDCriticalError, (int)LabelReflectionType.BtnDetail);
-        _btnContinue.Label.text = GetWndString((int)WndManager.EGUIWindow.WNDCriticalError, (int)LabelReflectionType.BtnContinue);
+        _lbTitle.text = GetWndString((int)WndManager.WND_CRITICAL_ERROR, (int)LabelReflectionType.AlertTitle);
+        _btnClose.Label.text = GetWndString((int)WndManager.WND_CRITICAL_ERROR, (int)LabelReflectionType.BtnClose);
+        _btnDetail.Label.text = GetWndString((int)WndManager.WND_CRITICAL_ERROR, (int)LabelReflectionType.BtnDetail);
+        _btnContinue.Label.text = GetWndString((int)WndManager.WND_CRITICAL_ERROR, (int)LabelReflectionType.BtnContinue);
     }
 
     protected override void V_OnUIUpdate()

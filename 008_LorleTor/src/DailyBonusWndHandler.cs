@@ -177,29 +177,29 @@ public class DailyBonusWndHandler : WndHandler
 
     protected override void V_OnStaticUIUpdate()
     {
-        _lbTitle.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.Title);
-        _btnFinish.Label.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.BtnFinish);
+        _lbTitle.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.Title);
+        _btnFinish.Label.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.BtnFinish);
         int i = 0;
         foreach (var group in _tabDaysGroup.Days)
         {
-            group.lbText.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.Info);
-            group.lbInfo.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.Day1 + i);
+            group.lbText.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.Info);
+            group.lbInfo.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.Day1 + i);
             if (group.lbInfo2 != null)
-                group.lbInfo2.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.IncreaseText);
+                group.lbInfo2.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.IncreaseText);
 
             ++i;
         }
 
-        _tabInfoGroup.lbText1.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.InfoTotal);
-        _tabInfoGroup.lbText2.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.InfoFan);
-        _tabInfoGroup.lbText3.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.InfoVip);
-        _tabInfoGroup.lbText4.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.EndText);
-        _tabInfoGroup.lbText5.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.Bl1);
-        _tabInfoGroup.lbText6.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.Bl1);
-        _tabInfoGroup.lbText7.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.Bl1);
-        _tabInfoGroup.lbText8.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.Bl1);
-        _tabInfoGroup.btnFan.Label.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.BtnFan);
-        _tabInfoGroup.btnShare.Label.text = GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.BtnShare);
+        _tabInfoGroup.lbText1.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.InfoTotal);
+        _tabInfoGroup.lbText2.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.InfoFan);
+        _tabInfoGroup.lbText3.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.InfoVip);
+        _tabInfoGroup.lbText4.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.EndText);
+        _tabInfoGroup.lbText5.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.Bl1);
+        _tabInfoGroup.lbText6.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.Bl1);
+        _tabInfoGroup.lbText7.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.Bl1);
+        _tabInfoGroup.lbText8.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.Bl1);
+        _tabInfoGroup.btnFan.Label.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.BtnFan);
+        _tabInfoGroup.btnShare.Label.text = GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.BtnShare);
     }
 
     protected override void V_OnUIUpdate()
@@ -213,7 +213,7 @@ public class DailyBonusWndHandler : WndHandler
             return;
         }
 
-        _lbStatus.text = string.Format(GetWndString((int)WndManager.EGUIWindow.WNDBonus, (int)LabelReflectionType.Status), BonusNum, BonusNumLeft);
+        _lbStatus.text = string.Format(GetWndString((int)WndManager.WND_DAILY_BONUS, (int)LabelReflectionType.Status), BonusNum, BonusNumLeft);
 
         int day = 0;
         foreach (var group in _tabDaysGroup.Days)
@@ -458,7 +458,7 @@ public class DailyBonusWndHandler : WndHandler
     /// </summary>
     void OnClickFinish(EventArgObj arg)
     {
-        WndManager.Instance.RequestGUIHide(WndManager.EGUIWindow.WNDBonus);
+        WndManager.Instance.RequestGUIHide(WndManager.WND_DAILY_BONUS);
         DataValid = false;
         foreach (var tween in _tweenList)
         {

@@ -116,7 +116,7 @@ public class EventWndHandler : WndHandler
                     arg1.EventArg5 = _currEventDefineData.EventDefine.ClientDef.BtnDefines[arg.EventIndex].GetExtValueStr("eventArg5", string.Empty);
                     arg1.EventArg6 = _currEventDefineData.EventDefine.ClientDef.BtnDefines[arg.EventIndex].GetExtValueStr("eventArg6", string.Empty);
                     eventArgStr = arg1.EventArg1 + "," + arg1.EventArg2 + "," + arg1.EventArg3 + "," + arg1.EventArg4 + "," + arg1.EventArg5 + "," + arg1.EventArg6;
-                    MainMono.ClientM.Send((int)CmdNo.CMD_REQ_EVENT_SERVER_EVENT, arg1);
+                    MainMono.ClientM.Send((int)protocolMap.Cmd.CMD_REQ_EVENT_SERVER_EVNT, arg1);
                     backgroundEffect = _currEventDefineData.EventDefine.ClientDef.BtnDefines[arg.EventIndex].GetExtValueStr("effect", string.Empty);
                     if (!string.IsNullOrEmpty(backgroundEffect))
                     {
@@ -173,7 +173,7 @@ public class EventWndHandler : WndHandler
             {
                 SendEventDebugLog("Event:" + _currEventDefineData.EventDefine.ID + " btn:" + arg.EventIndex + " [" + action + "]");
                 //打開IAP
-                WndManager.Instance.RequestGUIShow((int)GUITypes.IAP);
+                WndManager.Instance.RequestGUIShow((int)WndManager.WND_IAP);
                 Exit();
                 string breakEvent = _currEventDefineData.EventDefine.ClientDef.BtnDefines[arg.EventIndex].GetExtValueStr("breakEvent", "true");
                 if (!string.IsNullOrEmpty(breakEvent) && breakEvent == "true")
@@ -196,7 +196,7 @@ public class EventWndHandler : WndHandler
             {
                 SendEventDebugLog("Event:" + _currEventDefineData.EventDefine.ID + " btn:" + arg.EventIndex + " [" + action + "]");
                 //打開VIP
-                WndManager.Instance.RequestGUIShow((int)GUITypes.VIP);
+                WndManager.Instance.RequestGUIShow((int)WndManager.WND_VIP_INFO);
                 Exit();
                 string breakEvent = _currEventDefineData.EventDefine.ClientDef.BtnDefines[arg.EventIndex].GetExtValueStr("breakEvent", "true");
                 if (!string.IsNullOrEmpty(breakEvent) && breakEvent == "true")
@@ -256,11 +256,11 @@ public class EventWndHandler : WndHandler
         if (EventDefines.Count > 0)
         {
             RunAnim = true;
-            WndManager.Instance.MarkUIDirty((int)GUITypes.EventBubble);
+            WndManager.Instance.MarkUIDirty((int)WndManager.WND_EVENT);
         }
         else
         {
-            WndManager.Instance.RequestGUIHide((int)GUITypes.EventBubble);
+            WndManager.Instance.RequestGUIHide((int)WndManager.WND_EVENT);
         }
     }
 
@@ -377,7 +377,7 @@ public class EventWndHandler : WndHandler
         bool isServerOffLine = !MainMono.Instance.IsConnectToServer;
         if (isServerOffLine)
         {
-            WndManager.Instance.RequestGUIHide((int)GUITypes.EventBubble);
+            WndManager.Instance.RequestGUIHide((int)WndManager.WND_EVENT);
             return;
         }
 
@@ -431,7 +431,7 @@ public class EventWndHandler : WndHandler
             }
             else
             {
-                WndManager.Instance.RequestGUIHide((int)GUITypes.EventBubble);
+                WndManager.Instance.RequestGUIHide((int)WndManager.WND_EVENT);
             }
         }
     }

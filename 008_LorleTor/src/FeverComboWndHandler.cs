@@ -39,7 +39,7 @@ public class FeverComboWndHandler : WndHandler
     public static void ShowCombo(int combo)
     {
         _comboNum = combo;
-        WndManager.Instance.RequestGUIShow((int)GUITypes.ComboEffect);
+        WndManager.Instance.RequestGUIShow((int)WndManager.WND_FEVER_COMBO);
     }
 
     protected override void V_OnCreate()

@@ -55,7 +55,7 @@ public class GMWaterPosInfoWndHandler : WndHandler
                 (int)GlobalPlayData.Instance.MainPlayerData.Level, true);
             cmd.BetMoney = betMoney;
             cmd.ReloadLevel = 1; 
-            MainMono.ClientM.Send((int)CmdNo.CMD_REQ_WATERPOS_RELOAD, cmd);
+            MainMono.ClientM.Send((int)protocolMap.Cmd.CMD_REQ_WATERPOS_RELOAD, cmd);
         }
     }
 
@@ -68,7 +68,7 @@ public class GMWaterPosInfoWndHandler : WndHandler
                 (int)GlobalPlayData.Instance.MainPlayerData.Level, true);
             cmd.BetMoney = betMoney;
             cmd.ReloadLevel = 0;
-            MainMono.ClientM.Send((int)CmdNo.CMD_REQ_WATERPOS_RELOAD, cmd);
+            MainMono.ClientM.Send((int)protocolMap.Cmd.CMD_REQ_WATERPOS_RELOAD, cmd);
         }
     }
 

@@ -143,11 +143,11 @@ public class GMWndHandler : WndHandler
     _show = show;
     if (_show)
     {
-      WndManager.Instance.RequestGUIShow((int)WndManager.WndEnum.GMPANEL);
+      WndManager.Instance.RequestGUIShow((int)WndManager.WND_GM);
     }
     else
     {
-      WndManager.Instance.RequestGUIHide((int)WndManager.WndEnum.GMPANEL);
+      WndManager.Instance.RequestGUIHide((int)WndManager.WND_GM);
     }
   }
 
@@ -181,7 +181,7 @@ public class GMWndHandler : WndHandler
       // Rows are labelled with their absolute index, so the requested odds are the first visible
       // index plus the clicked row offset. For example, StartIndex 300 and row 2 request odds 302.
       data_sending.Odds = _GMPanel.Sub0.OddsList.StartIndex + arg.EventIndex;
-      MainMono.ClientM.Send((int)protocolMap.CMD_TYPE_DEFINE.GM_REQ_GET_ODDS_PATTERN, data_sending, false);
+      MainMono.ClientM.Send((int)protocolMap.Cmd.CMD_GM_REQ_GET_ODDS_PATTERN, data_sending, false);
   }
 
   void OnClickGMSub2Go(EventArgObj arg)
@@ -191,7 +191,7 @@ public class GMWndHandler : WndHandler
       // The typed text is converted with ToInt before sending as the spin count.
       data_sending.num = _GMPanel.Sub2.edtFastSpinNum.InputComp.value.ToInt();
 
-      MainMono.ClientM.Send((int)protocolMap.CMD_TYPE_DEFINE.GM_FAST_SPIN, data_sending, false);
+      MainMono.ClientM.Send((int)protocolMap.Cmd.CMD_GM_FAST_SPIN, data_sending, false);
   }
 
   void OnClickGMSub1SendUpdate(EventArgObj arg)
@@ -207,7 +207,7 @@ public class GMWndHandler : WndHandler
       data_sending.rateMachine = _GMPanel.Sub1.edtWorldFillRates[5].InputComp.value.ToFloat() / 100f;
       data_sending.ratePersonal = _GMPanel.Sub1.edtWorldFillRates[6].InputComp.value.ToFloat() / 100f;
 
-      MainMono.ClientM.Send((int)protocolMap.CMD_TYPE_DEFINE.GM_SET_WORLD_FILL_RATE, data_sending, false);
+      MainMono.ClientM.Send((int)protocolMap.Cmd.CMD_GM_SET_WORLD_FILL_RATE, data_sending, false);
   }
 
   void OnClickGMSubPanelSel(EventArgObj arg)
@@ -284,7 +284,7 @@ public class GMWndHandler : WndHandler
           _btnGoBack.OwnerObj.SetActive(true);
       }
       // Marks the window dirty so V_OnUIUpdate refills the fields of the newly shown sub-panel.
-      WndManager.Instance.MarkUIDirty((int)WndManager.WndEnum.GMPANEL);
+      WndManager.Instance.MarkUIDirty((int)WndManager.WND_GM);
   }
 
     void UpdateGMSubListItem(int index, GameObject itemGO, object itemDataObj)

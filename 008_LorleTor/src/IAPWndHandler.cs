@@ -78,7 +78,7 @@ public class IAPWndHandler : WndHandler
         {
             var data_sending = new protocolCoreMap.CMD_CLIENT_LOG_ARG();
             data_sending.message = log;
-            MainMono.ClientM.Send((int)protocolCoreMap.CORE_CMD_TYPE_DEFINE.CLIENT_LOG, data_sending, true);
+            MainMono.ClientM.Send((int)protocolCoreMap.Cmd.CMD_CLIENT_LOG, data_sending, true);
         }
 
         if (productList != null && productList.Count > 0)
@@ -99,12 +99,12 @@ public class IAPWndHandler : WndHandler
         else
         {
             MsgBoxWndHandler.MsgBox(WndManager.GetWndString((int)WndManager.CommStringIndex.IAP), 
-                GetWndString((int)WndManager.WndEnum.IAP,(int)WndManager.WndStringEnum.IAAAPINITFAILED),
+                GetWndString((int)WndManager.WND_IAP,(int)WndManager.WndStringEnum.IAAAPINITFAILED),
                 WndManager.GetWndString((int)WndManager.CommStringIndex.YES));
         }
 
         // Refresh IAP list
-        WndManager.Instance.MarkUIDirty((int)WndManager.WndEnum.IAP);
+        WndManager.Instance.MarkUIDirty((int)WndManager.WND_IAP);
     });
   }
 
@@ -119,11 +119,11 @@ public class IAPWndHandler : WndHandler
   {
 
       // VIP
-      _btnVip.Label.text = GetWndString((int)WndManager.WndEnum.VIP, (int)WndManager.WndStringEnum.IAVIP);
-      _btnBuy.Label.text = GetWndString((int)WndManager.WndEnum.IAP, (int)WndManager.WndStringEnum.IABUY);
-      _btnBuy2.Label.text = GetWndString((int)WndManager.WndEnum.IAP, (int)WndManager.WndStringEnum.IABUY2);
+      _btnVip.Label.text = GetWndString((int)WndManager.WND_VIP_INFO, (int)WndManager.WndStringEnum.IAVIP);
+      _btnBuy.Label.text = GetWndString((int)WndManager.WND_IAP, (int)WndManager.WndStringEnum.IABUY);
+      _btnBuy2.Label.text = GetWndString((int)WndManager.WND_IAP, (int)WndManager.WndStringEnum.IABUY2);
 
-      _btnReturn.Label.text = GetWndString((int)WndManager.WndEnum.SETTING, (int)WndManager.WndStringEnum.ReturnGameBtnText);
+      _btnReturn.Label.text = GetWndString((int)WndManager.WND_SETTINGS, (int)WndManager.WndStringEnum.ReturnGameBtnText);
 
   }
 
@@ -201,8 +201,8 @@ public class IAPWndHandler : WndHandler
       {
           // Request IAP
           var data_sending = new protocolMap.CMD_REQ_IAP_ARG();
-          data_sending.Type = protocolMap.IAPType.Android_Google;
-          MainMono.ClientM.Send((int)protocolMap.CMD_TYPE_DEFINE.REQ_IAP, data_sending, true);
+          data_sending.Type = protocolMap.IAPType.NORMAL;
+          MainMono.ClientM.Send((int)protocolMap.Cmd.CMD_REQ_IAP, data_sending, true);
       }
 
       if (visiable)
@@ -223,7 +223,7 @@ public class IAPWndHandler : WndHandler
   {
       WellaviaDebug.Log("IAPWndHandler.OnClickVip: ");
       RequestGUIHide(WndType);
-      RequestGUIShow((int)WndManager.WndEnum.VIP);
+      RequestGUIShow((int)WndManager.WND_VIP_INFO);
   }
 
   private void OnClickBuy2(EventArgObj arg)
@@ -250,7 +250,7 @@ public class IAPWndHandler : WndHandler
       if (GlobalPlayData.Instance.MainAccountData.DenyTopup)
       {
           MsgBoxWndHandler.MsgBox(WndManager.GetWndString((int)WndManager.CommStringIndex.NOTIFICATION), 
-              WndManager.GetWndString((int)WndManager.WndEnum.IAP,(int) WndManager.WndStringEnum.DENYTOPUP),
+              WndManager.GetWndString((int)WndManager.WND_IAP,(int) WndManager.WndStringEnum.DENYTOPUP),
               WndManager.GetWndString((int)WndManager.CommStringIndex.YES));
           return;
       }
@@ -259,7 +259,7 @@ public class IAPWndHandler : WndHandler
       if (!MainMono.Instance.IsConnectToServer)
       {
           MsgBoxWndHandler.MsgBox(WndManager.GetWndString((int)WndManager.CommStringIndex.NOTIFICATION),
-              WndManager.GetWndString((int)WndManager.WndEnum.IAP, (int)WndManager.WndStringEnum.NOTCONNECTTOSERVER),
+              WndManager.GetWndString((int)WndManager.WND_IAP, (int)WndManager.WndStringEnum.NOTCONNECTTOSERVER),
               WndManager.GetWndString((int)WndManager.CommStringIndex.YES));
           return;
       }
@@ -282,7 +282,7 @@ public class IAPWndHandler : WndHandler
 
                   if (!string.IsNullOrEmpty(error))
                   {
-                      string msg = string.Format(WndManager.GetWndString((int)WndManager.WndEnum.IAP, (int)WndManager.WndStringEnum.PURCHASEERROR), error);
+                      string msg = string.Format(WndManager.GetWndString((int)WndManager.WND_IAP, (int)WndManager.WndStringEnum.PURCHASEERROR), error);
                       MsgBoxWndHandler.MsgBox(WndManager.GetWndString((int)WndManager.CommStringIndex.IAP),
                           msg,
                           WndManager.GetWndString((int)WndManager.CommStringIndex.YES));

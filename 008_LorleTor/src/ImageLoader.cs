@@ -62,7 +62,7 @@ public class ImageLoader
             var dirInfo = new DirectoryInfo(Application.temporaryCachePath);
             if (dirInfo.Exists)
             {
-                var now = ALVARIODateTime.Now;
+                var now = RDXDateTime.Now;
                 FileInfo[] files = dirInfo.GetFiles("*.dat");
                 foreach (var file in files)
                 {

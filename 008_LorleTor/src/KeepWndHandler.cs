@@ -144,7 +144,7 @@ public class KeepWndHandler : WndHandler
     data_sending.Hours = _keepHour;
 
     // The window hides right after sending, without waiting for the server reply.
-    MainMono.ClientM.Send((int)protocolMap.CMD_TYPE_DEFINE.REQ_KEEP, data_sending, false);
+    MainMono.ClientM.Send((int)protocolMap.Cmd.CMD_REQ_KEEP, data_sending, false);
     WndManager.Instance.RequestGUIHide(WndType);
   }
 

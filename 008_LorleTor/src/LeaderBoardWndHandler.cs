@@ -104,6 +104,16 @@ public class LeaderBoardWndHandler : WndHandler {
 	//
 	// Static Fields
 	//
+	/// <summary>
+	/// The boards, indexing Leaderboards, MyRanks and MyRankDatas.
+	/// </summary>
+	public enum WndType {
+		LR_NOW,
+		LR_LASTWEEK,
+		LR_MAXWIN,
+		LR_SEVEN
+	}
+
 	public static List<LeaderboardItem>[] Leaderboards = new List<LeaderboardItem>[] {
 		new List<LeaderboardItem>(100),
 		new List<LeaderboardItem>(100),
@@ -314,20 +324,20 @@ public class LeaderBoardWndHandler : WndHandler {
 					|| _lastEnv != RDXAPI.Env || _lastUserAcc != GlobalPlayData.Instance.MainAccountData.UserAccount) {
 					Clear();
 					CMD_GET_LEADERBOARD_ARG arg = new CMD_GET_LEADERBOARD_ARG();
-					arg.Type = OldVersion ? LeaderBoardType.ALL_LEADER_BOARD : LeaderBoardType.TOTAL_LEADER_BOARD;
+					arg.Type = OldVersion ? LeaderBoardType.ALL : LeaderBoardType.NEW_ALL;
 					MainMono.ClientM.Send(1012, arg, true);
 				} else {
 					CMD_GET_LEADERBOARD_ARG arg = new CMD_GET_LEADERBOARD_ARG();
-					arg.Type = LeaderBoardType.WEEK_LEADER_BOARD;
+					arg.Type = LeaderBoardType.CURRENT;
 					MainMono.ClientM.Send(1012, arg, true);
 
 					CMD_GET_LEADERBOARD_ARG arg2 = new CMD_GET_LEADERBOARD_ARG();
-					arg2.Type = LeaderBoardType.LASTWEEK_LEADER_BOARD;
+					arg2.Type = LeaderBoardType.LAST;
 					MainMono.ClientM.Send(1012, arg2, true);
 
 					if (!OldVersion) {
 						CMD_GET_LEADERBOARD_ARG arg3 = new CMD_GET_LEADERBOARD_ARG();
-						arg3.Type = LeaderBoardType.GAMEID_LEADER_BOARD;
+						arg3.Type = LeaderBoardType.GAME_CURRENT;
 						MainMono.ClientM.Send(1012, arg3, true);
 					}
 				}
@@ -372,7 +382,7 @@ public class LeaderBoardWndHandler : WndHandler {
 
 	private void OnClickClose(EventArgObj arg) {
 		WellaviaDebug.Log("LeaderBoardWndHandler.OnClickClose: ");
-		RequestGUIHide(WndType);
+		RequestGUIHide(base.WndType);
 	}
 
 	private void OnClickReward(EventArgObj arg) {

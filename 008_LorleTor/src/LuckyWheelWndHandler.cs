@@ -161,7 +161,7 @@ public class LuckyWheelWndHandler : WndHandler
         _btnClose.Btn.isEnabled = false;
 
         // Frame rate is boosted for the wheel animation and set back to NORMAL in OnRollEnd.
-        RDXFps.FpsType = RDXFps.EFPS_TYPE.BOOST;
+        ALVARIOFps.FpsType = ALVARIOFps.EFPS_TYPE.BOOST;
 
         // The highlighted item follows the server's ResultItemIndex, not the player's last click.
         CurrSelItem = ResultItemIndex;
@@ -186,7 +186,7 @@ public class LuckyWheelWndHandler : WndHandler
 
     void OnRollEnd()
     {
-        RDXFps.FpsType = RDXFps.EFPS_TYPE.NORMAL;
+        ALVARIOFps.FpsType = ALVARIOFps.EFPS_TYPE.NORMAL;
         BonusEffectWndHandler.Show(65, 11.0f, 0.0f, 80, 40, 0.0f, 55.0f, 120, 40, 10, true);
         BonusEffectWndHandler.ShowText("+" + ResultWinMoney);
         SoundManager.Instance.PlaySound("ResultWin", SoundManager.EChannelType.Normal);

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using LorleTor;
-using LorleTor.RDXUtils;
+using RDXUtils;
 using RDXRuleDLL;
 using ProtoBuf;
 using protocolCoreMap;
@@ -332,13 +332,13 @@ public class MachineSelWndHandler : WndHandler
             return true;         
         }
 
-        if(WndManager.Instance.IsWndVisiable((int)EGUIWindow.Sale))
+        if(WndManager.Instance.IsWndVisiable((int)WndManager.WND_SALE))
         {
             // The sale window is not closed here; it is flagged to close itself.
             SaleWndHandler.AutoClose.Enable = true;
             return true;
         }
-        if(WndManager.Instance.IsWndVisiable((int)EGUIWindow.MsgBox))
+        if(WndManager.Instance.IsWndVisiable((int)WndManager.WND_MSGBOX))
             return true;
         if(MachineInfoPanel.Panel.gameObject.activeSelf)
         {
@@ -371,7 +371,7 @@ public class MachineSelWndHandler : WndHandler
     {
         CurrentShowMachineIndex = index;
         CurrentShowMachineIndexNow = now;
-        WndManager.Instance.MarkUIDirty((int)EGUIWindow.MachineSel);
+        WndManager.Instance.MarkUIDirty((int)WndManager.WND_MACHINE_SEL);
     }
 
     /// <summary>
@@ -630,11 +630,11 @@ public class MachineSelWndHandler : WndHandler
             MachineList.SetCurrentPosByItemIndex(bestStartIndex);
         }
 
-        WndManager.Instance.RequestGUIShow((int)EGUIWindow.UI_MainRoom_Top);
+        WndManager.Instance.RequestGUIShow((int)WndManager.WND_MAIN_ROOM_TOP);
         AnnoWndHandler.ClearAnnoMsg();
-        WndManager.Instance.RequestGUIHide((int)EGUIWindow.Anno_Display);
-        WndManager.Instance.RequestGUIHide((int)EGUIWindow.Lobby_Top);
-        WndManager.Instance.RequestGUIHide((int)EGUIWindow.Lobby_Bottom);
+        WndManager.Instance.RequestGUIHide((int)WndManager.WND_ANNO_DISPLAY);
+        WndManager.Instance.RequestGUIHide((int)WndManager.WND_LOBBY_TOP);
+        WndManager.Instance.RequestGUIHide((int)WndManager.WND_LOBBY_BOTTOM);
 
         if(AutoSelectBet)
         {
@@ -680,8 +680,8 @@ public class MachineSelWndHandler : WndHandler
         // GetBetMoney takes the index by ref and may change it, based on the player level, after
         // the money-based choice.
         Proj1Define.GetBetMoney(ref TestWndHandler.CurrentBetIndex, GlobalPlayData.Instance.MainPlayerData.Level, true);
-        WndManager.Instance.MarkUIDirty((int)EGUIWindow.MachineSel);
-        WndManager.Instance.MarkUIDirty((int)EGUIWindow.UI_MainRoom_Bottom);
+        WndManager.Instance.MarkUIDirty((int)WndManager.WND_MACHINE_SEL);
+        WndManager.Instance.MarkUIDirty((int)WndManager.WND_MAIN_ROOM_BOTTOM);
     }
 
     //data change but need one second interval to get new data
@@ -800,7 +800,7 @@ public class MachineSelWndHandler : WndHandler
         if(GetKeepMachineTimeLeft() > 0)
         {
             //has been keeped
-            MainMono.ClientM.Send((ushort)CMD.CMD_GO_TO_KEEP_MACHINE, null);
+            MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_CHANGE_KEEP, null);
         }
         else
         {
@@ -810,7 +810,7 @@ public class MachineSelWndHandler : WndHandler
             {
                 CMD_CHANGE_FREE_MACHINE_ARG arg1 = new CMD_CHANGE_FREE_MACHINE_ARG();
                 arg1.Index = (Int16)bestMachineIndex;
-                MainMono.ClientM.Send((ushort)CMD.CMD_CHANGE_FREE_MACHINE, arg1);
+                MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_CHANGE_FREE_MACHINE, arg1);
             }
             else
             {
@@ -864,7 +864,7 @@ public class MachineSelWndHandler : WndHandler
         {
             CMD_CHANGE_MACHINE_ARG arg1 = new CMD_CHANGE_MACHINE_ARG();
             arg1.MachineIndex = (Int16)CurrentShowMachineIndex;
-            MainMono.ClientM.Send((ushort)CMD.CMD_CHANGE_MACHINE, arg1);
+            MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_CHANGE_MACHINE, arg1);
         }
 
         // Closes the info panel at once, with no fade, in all three branches.
@@ -877,7 +877,7 @@ public class MachineSelWndHandler : WndHandler
         // Uses the index stored with the message box rather than CurrentShowMachineIndex, which is
         // already reset to -1 when the box is confirmed.
         arg.MachineIndex = (Int16)MsgBoxWndHandler.CurrentExtValue;
-        MainMono.ClientM.Send((ushort)CMD.CMD_CHANGE_MACHINE, arg);
+        MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_CHANGE_MACHINE, arg);
     }
 
     void OnClickSelMachine(EventArgObj arg)
@@ -899,7 +899,7 @@ public class MachineSelWndHandler : WndHandler
                 // clicked machine, so one request refreshes every shown machine.
                 arg1.MachineID = (UInt16)MachineList.StartIndex;
                 arg1.Range = (UInt16)(MachineList.DisplayItemNum * MachineList.WidthDividNum);
-                MainMono.ClientM.Send((ushort)CMD.CMD_REQ_MACHINE_INFO, arg1);
+                MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_REQ_MACHINE_INFO, arg1);
             }
             SetCurrSelMachineInfoIndex(index);
         }
@@ -940,37 +940,37 @@ public class MachineSelWndHandler : WndHandler
         else
             arg1.RoomID = 1;
 
-        MainMono.ClientM.Send((ushort)CMD.CMD_CHANGE_ROOM, arg1);
+        MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_CHANGE_ROOM, arg1);
     }
 
     void OnClickSystem(EventArgObj arg)
     {
-        RequestGUIShow((int)EGUIWindow.System);
+        RequestGUIShow((int)WndManager.WND_SETTINGS);
     }
 
     void OnGetTimeReward(EventArgObj arg)
     {
         SoundManager.Instance.PlaySound("TimeReward", SoundManager.EChannelType.Normal);
         CMD_GET_BONUS_ARG arg1 = new CMD_GET_BONUS_ARG();
-        arg1.Type = BonusType.BONUS_TYPE_1MIN;
-        MainMono.ClientM.Send((ushort)CMD.CMD_GET_BONUS, arg1);
+        arg1.Type = BonusType.TIME_REWARD;
+        MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_GET_BONUS, arg1);
 
         BonusEffectWndHandler.Show(6, 358.0f, 250.0f, 80, 40, -168.0f, -289.0f, 120, 40, 346, true);
     }
 
     void OnClickLeaderBoard(EventArgObj arg)
     {
-        RequestGUIShow((int)EGUIWindow.LeaderBoard);
+        RequestGUIShow((int)WndManager.WND_LEADERBOARD);
     }
 
     void OnClickIAP(EventArgObj arg)
     {
-        RequestGUIShow((int)EGUIWindow.IAP);
+        RequestGUIShow((int)WndManager.WND_IAP);
     }
 
     void OnClickVip(EventArgObj arg)
     {
-        RequestGUIShow((int)EGUIWindow.Vip);
+        RequestGUIShow((int)WndManager.WND_VIP_INFO);
     }
 
     void OnClickBetAdd(EventArgObj arg)
@@ -990,7 +990,7 @@ public class MachineSelWndHandler : WndHandler
     void OnOpenSuperSale(EventArgObj arg)
     {
         SaleWndHandler.UpdateSuperSale();
-        RequestGUIShow((int)EGUIWindow.Sale);
+        RequestGUIShow((int)WndManager.WND_SALE);
     }
 
     void UpdateSuperSaleRemainTime()
@@ -1019,7 +1019,7 @@ public class MachineSelWndHandler : WndHandler
     void OnOpenEventSale(EventArgObj arg)
     {
         SaleWndHandler.UpdateEventSale();
-        RequestGUIShow((int)EGUIWindow.Sale);
+        RequestGUIShow((int)WndManager.WND_SALE);
     }
 
     void UpdateEventSaleRemainTime()
@@ -1056,7 +1056,7 @@ public class MachineSelWndHandler : WndHandler
         {
             CMD_CHANGE_NAME_ARG arg1 = new CMD_CHANGE_NAME_ARG();
             arg1.Name = txt;
-            MainMono.ClientM.Send((ushort)CMD.CMD_CHANGE_NAME, arg1);
+            MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_CHANGE_NAME, arg1);
         }
 
         _renamePanel.Close();
@@ -1115,7 +1115,7 @@ public class MachineSelWndHandler : WndHandler
                     PlayerPrefs.SetString(_INST_INVITE_CODE, nvc_invite_code);
                     CMD_USE_INVITE_CODE_ARG inviteCodeArg = new CMD_USE_INVITE_CODE_ARG();
                     inviteCodeArg.Code = nvc_invite_code;
-                    MainMono.ClientM.Send((ushort)CMD.CMD_USE_INVITE_CODE, inviteCodeArg, true);
+                    MainMono.ClientM.Send((ushort)protocolCoreMap.Cmd.CMD_USE_INVITE_CODE, inviteCodeArg, true);
                     return true;
                 }
             }

@@ -235,8 +235,8 @@ public class MainMono : MonoBehaviour {
         RDXApplicationBase.EngineUsingType = RDXApplicationBase.EEngineUsingType.MainMono;
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
-        RDXFps.FpsMode = RDXFps.EFPS_MODE.NORMAL;
-        RDXFps.FpsType = RDXFps.EFPS_TYPE.NORMAL;
+        ALVARIOFps.FpsMode = ALVARIOFps.EFPS_MODE.NORMAL;
+        ALVARIOFps.FpsType = ALVARIOFps.EFPS_TYPE.NORMAL;
         _clientManager.Init(null);
 
         SettingWndHandler.InitSetting();
@@ -339,7 +339,7 @@ public class MainMono : MonoBehaviour {
             // reconnects.
             if (bNotConnected && _clientManager.ServerRunningStat == RDXApplicationBase.EServerRunningStat.Running) {
                 InitAppInfo();
-                WndManager.Instance.RequestGUIShow((int) MainWndEnum.GUIMainMainMenu);
+                WndManager.Instance.RequestGUIShow((int) WndManager.WND_TITLE);
             }
         }
 
@@ -369,7 +369,7 @@ public class MainMono : MonoBehaviour {
             yield return new WaitForSeconds(3f);
             duck.SetActive(false);
         }
-        WndManager.Instance.RequestGUIShow((int) MainWndEnum.GUIMainMainMenu);
+        WndManager.Instance.RequestGUIShow((int) WndManager.WND_TITLE);
     }
 
     /// <summary>
@@ -475,7 +475,7 @@ public class MainMono : MonoBehaviour {
     /// </summary>
     public bool IsConnectToServer {
         get {
-            if (ClientM.MainAgent == null || ClientM.MainAgent.Status != SocketControllerBase.status.CONNECTED) {
+            if (ClientM.MainAgent == null || ClientM.MainAgent.Status != SocketControllerBase.status.connected) {
                 return false;
             }
             return ClientAgent.OnEnterGameGot;
@@ -484,7 +484,7 @@ public class MainMono : MonoBehaviour {
 
     public bool IsConnectToServerIgnoreEnterGame {
         get {
-            if (ClientM.MainAgent == null || ClientM.MainAgent.Status != SocketControllerBase.status.CONNECTED) {
+            if (ClientM.MainAgent == null || ClientM.MainAgent.Status != SocketControllerBase.status.connected) {
                 return false;
             }
             return true;
@@ -518,7 +518,7 @@ public class MainMono : MonoBehaviour {
                         _lastAppLinkAcc = GlobalPlayData.Instance.MainAccountData.UserAccount;
                         protocolCoreMap.CMD_USE_INVITE_CODE_ARG arg = new protocolCoreMap.CMD_USE_INVITE_CODE_ARG();
                         arg.Code = args[1];
-                        ClientM.Send((int) ProtocolEnum.CMD_USE_INVITE_CODE, arg, true);
+                        ClientM.Send((int) protocolCoreMap.Cmd.CMD_USE_INVITE_CODE, arg, true);
                         AnalyticsManager.LogEvent(WellaviaAnalyticsEvent.AppLink, args[0], args[1], 1);
                     }
                 }

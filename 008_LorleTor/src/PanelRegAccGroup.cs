@@ -91,7 +91,7 @@ public class PanelRegAccGroup
 	/// <summary>
 	/// Shows the dialog with cleared account and password fields and fades it in over 0.3 seconds.
 	/// </summary>
-	public void Open(string defaultName,bool canEditName)
+	public void Open(string defaultName = "",bool canEditName = true)
 	{
         _canEditName = canEditName;
         // The button uses string 51 when a default name is supplied and string 30 otherwise.

@@ -130,7 +130,7 @@ public class ResultEffectWndHandler : WndHandler
         _currentMoney = money;
         _currentExtValue = extValue;
         _eventOnEffectEnd = onEffectEnd;
-        WndManager.Instance.RequestGUIShow((int)EWndID.RESULT_EFFECT);
+        WndManager.Instance.RequestGUIShow((int)WndManager.WND_RESULT_EFFECT);
     }
 
     private void OnClickClose(EventArgObj arg)
@@ -152,7 +152,7 @@ public class ResultEffectWndHandler : WndHandler
             _eventOnEffectEnd();
             _eventOnEffectEnd = null;
         }
-        WndManager.Instance.RequestGUIHide((int)EWndID.RESULT_EFFECT);
+        WndManager.Instance.RequestGUIHide((int)WndManager.WND_RESULT_EFFECT);
     }
 
     //////////////////////////////////////////////////////////////////////////

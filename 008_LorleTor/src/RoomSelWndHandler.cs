@@ -36,7 +36,7 @@ public class RoomSelWndHandler : WndHandler
         CMD_CHANGE_ROOM_ARG arg0 = new CMD_CHANGE_ROOM_ARG();
         // Button indices are 0-based while room IDs start at 1, so button 0 asks for room 1.
         arg0.RoomID = arg.EventIndex+1;
-        MainMono.ClientM.Send((int)EDefine.CMD_PUBLIC_CHANGE_ROOM, arg0);
+        MainMono.ClientM.Send((int)protocolMap.Cmd.CMD_CHANGE_ROOM, arg0);
         MachineSelWndHandler.FindBestFreeStartIndex = true;
     }
 }

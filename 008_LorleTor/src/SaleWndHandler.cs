@@ -60,7 +60,7 @@ public class SaleWndHandler : WndHandler
     private ImageLoader _imageLoader = new ImageLoader();
     private string _curUrl;
 
-    public static CloseWnd AutoClose = new CloseWnd((int)EWndID.SALE);
+    public static CloseWnd AutoClose = new CloseWnd((int)WndManager.WND_SALE);
     public static bool DataValid = false;
     public static bool BlockBack = true;
     /// <summary>
@@ -99,11 +99,11 @@ public class SaleWndHandler : WndHandler
             {
                 CMD_CLIENT_LOG_ARG arg = new CMD_CLIENT_LOG_ARG();
                 arg.message = msg;
-                MainMono.ClientM.Send((int)EDefine.CMD_CLIENT_LOG, arg, true);
+                MainMono.ClientM.Send((int)protocolCoreMap.Cmd.CMD_CLIENT_LOG, arg, true);
             }
         });
 
-        WndManager.Instance.MarkUIDirty((int)EWndID.SALE);
+        WndManager.Instance.MarkUIDirty((int)WndManager.WND_SALE);
     }
 
     public static void UpdateEventSale()
@@ -127,11 +127,11 @@ public class SaleWndHandler : WndHandler
             {
                 CMD_CLIENT_LOG_ARG arg = new CMD_CLIENT_LOG_ARG();
                 arg.message = msg;
-                MainMono.ClientM.Send((int)EDefine.CMD_CLIENT_LOG, arg, true); 
+                MainMono.ClientM.Send((int)protocolCoreMap.Cmd.CMD_CLIENT_LOG, arg, true); 
             }
         });
 
-        WndManager.Instance.MarkUIDirty((int)EWndID.SALE);
+        WndManager.Instance.MarkUIDirty((int)WndManager.WND_SALE);
     }
 
     public static void UpdateNoSale()
@@ -141,7 +141,7 @@ public class SaleWndHandler : WndHandler
         // check.
         RemainTime = DateTime.MinValue;
         SaleNum = 0;
-        WndManager.Instance.MarkUIDirty((int)EWndID.SALE);
+        WndManager.Instance.MarkUIDirty((int)WndManager.WND_SALE);
     }
 
     protected override void V_OnCreate()
@@ -151,9 +151,9 @@ public class SaleWndHandler : WndHandler
     protected override void V_OnStaticUIUpdate()
     {
         foreach (CButtonHolder info in btnBuys)
-            info.btn.Label.text = GetWndString((int)EWndID.SALE, 1);
-        lbText.text = GetWndString((int)EWndID.SALE, 3);
-        _btnClose.Label.text = GetWndString((int)EWndID.MSGBOX, 27);
+            info.btn.Label.text = GetWndString((int)WndManager.WND_SALE, 1);
+        lbText.text = GetWndString((int)WndManager.WND_SALE, 3);
+        _btnClose.Label.text = GetWndString((int)WndManager.WND_MSGBOX, 27);
     }
 
     protected override void V_OnUIUpdate()
@@ -194,7 +194,7 @@ public class SaleWndHandler : WndHandler
         if (SaleNum > 1)
         {
             lbNum.gameObject.SetActive(true);
-            lbNum.text = String.Format(GetWndString((int)EWndID.SALE, 2), SaleNum);
+            lbNum.text = String.Format(GetWndString((int)WndManager.WND_SALE, 2), SaleNum);
         }
         else
         {
@@ -307,7 +307,7 @@ public class SaleWndHandler : WndHandler
                 }
             }
             info.btn.Btn.isEnabled = enableOne;
-            info.btn.Label.text = enableOne ? GetWndString((int)EWndID.SALE, 1) : GetWndString((int)EWndID.SALE, 4);
+            info.btn.Label.text = enableOne ? GetWndString((int)WndManager.WND_SALE, 1) : GetWndString((int)WndManager.WND_SALE, 4);
             ++i;
         }
     }
@@ -341,6 +341,6 @@ public class SaleWndHandler : WndHandler
     {
         _imageLoader.Stop();
         DataValid = false;
-        RequestGUIHide((int)EWndID.SALE);
+        RequestGUIHide((int)WndManager.WND_SALE);
     }
 }

@@ -166,7 +166,7 @@ public class SettingWndHandler : WndHandler
         if (PlayerPrefs.HasKey(POWER_SAVE))
         {
             // Falls back to the current flag when parsing fails. EnablePowerSave is still called,
-            // so RDXFps is set in every case once the key exists.
+            // so ALVARIOFps is set in every case once the key exists.
             bool powerSave = _powerSave;
             try
             {
@@ -331,7 +331,7 @@ public class SettingWndHandler : WndHandler
         // Request invite code
 		CMD_GET_INVITE_CODE_ARG arg = new CMD_GET_INVITE_CODE_ARG();
 		arg.Type = 1;
-		MainMono.ClientM.Send((ushort)protocolCoreMap.Type.CMD_GET_INVITE_CODE, arg, true);
+		MainMono.ClientM.Send((ushort)protocolCoreMap.Cmd.CMD_GET_INVITE_CODE, arg, true);
 		
 		// The toggles show the current state every time the window becomes visible. Any volume
 		// above 0 counts as sound on.
@@ -414,9 +414,9 @@ public class SettingWndHandler : WndHandler
 		if (GlobalPlayData.Instance.MainPlayerData.RenameCount > 0) // 設定最後登入fb
 			ChangeName(SocialNetwork.Instance.Me.Name);
 		
-		WndManager.Instance.MarkUIDirty((int)WndType.Setting);
-		WndManager.Instance.MarkUIDirty((int)WndType.MainStatus);
-		WndManager.Instance.MarkUIDirty((int)WndType.Mail);
+		WndManager.Instance.MarkUIDirty((int)WndManager.WND_SETTINGS);
+		WndManager.Instance.MarkUIDirty((int)WndManager.WND_MAIN_STATUS);
+		WndManager.Instance.MarkUIDirty((int)WndManager.WND_MAIL);
 	}
 	
 	private void onBinFacebookError(string msg, JSONObject jsonData, object extData)
@@ -454,7 +454,7 @@ public class SettingWndHandler : WndHandler
             // GUID訪客模式, msgbox需要在hide太久之後
             if (GlobalPlayData.Instance.MainPlayerData.MachineIndex == -1)
             {
-                RequestGUIShow((int)WndType.MsgBox);
+                RequestGUIShow((int)WndManager.WND_MSGBOX);
             }
 		}
 	}
@@ -506,7 +506,7 @@ public class SettingWndHandler : WndHandler
             
             CMD_USE_INVITE_CODE_ARG useArg = new CMD_USE_INVITE_CODE_ARG();
             useArg.Code = strCode;
-            MainMono.ClientM.Send((ushort)protocolCoreMap.Type.CMD_USE_INVITE_CODE, useArg, true);
+            MainMono.ClientM.Send((ushort)protocolCoreMap.Cmd.CMD_USE_INVITE_CODE, useArg, true);
         }
 	}
     
@@ -522,7 +522,7 @@ public class SettingWndHandler : WndHandler
             
             CMD_USE_INVITE_CODE_ARG useArg = new CMD_USE_INVITE_CODE_ARG();
             useArg.Code = strCode;
-            MainMono.ClientM.Send((ushort)protocolCoreMap.Type.CMD_USE_INVITE_CODE, useArg, true);
+            MainMono.ClientM.Send((ushort)protocolCoreMap.Cmd.CMD_USE_INVITE_CODE, useArg, true);
         }
     }
 
@@ -566,7 +566,7 @@ public class SettingWndHandler : WndHandler
 		if (GlobalPlayData.Instance.MainPlayerData.RenameCount > 0)
 			ChangeName(extData as string);
 		
-		WndManager.Instance.MarkUIDirty((int)WndType.Setting);
+		WndManager.Instance.MarkUIDirty((int)WndManager.WND_SETTINGS);
 		_panelRegAccgGroup.Close();
 	}
 	
@@ -613,7 +613,7 @@ public class SettingWndHandler : WndHandler
     }
     
     /// <summary>
-    /// Power save only switches the RDXFps frame mode. The static flag keeps the toggle state in
+    /// Power save only switches the ALVARIOFps frame mode. The static flag keeps the toggle state in
     /// step with it when the window is shown again.
     /// </summary>
     private static void EnablePowerSave(bool enable)
@@ -622,11 +622,11 @@ public class SettingWndHandler : WndHandler
         
         if (enable)
         {
-            RDXFps.FpsMode = RDXFps.EFPS_MODE.SAVE_MODE;
+            ALVARIOFps.FpsMode = ALVARIOFps.EFPS_MODE.SAVE_MODE;
         }
         else
         {
-            RDXFps.FpsMode = RDXFps.EFPS_MODE.NORMAL;
+            ALVARIOFps.FpsMode = ALVARIOFps.EFPS_MODE.NORMAL;
         }
     }
     
@@ -664,7 +664,7 @@ public class SettingWndHandler : WndHandler
             protocolMap.CMD_CHANGE_NAME_ARG arg = new protocolMap.CMD_CHANGE_NAME_ARG();
             arg.Name = name;
             arg.Force = force;
-            MainMono.ClientM.Send((ushort)protocolMap.Type.CMD_CHANGE_NAME, arg, false);
+            MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_CHANGE_NAME, arg, false);
         }
 	}
 }

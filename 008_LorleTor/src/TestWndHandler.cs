@@ -156,7 +156,7 @@ public class TestWndHandler : WndHandler {
     {
         if (!IsSpining)
         {
-            WndManager.Instance.RequestGUIShow((int)WndDefine.E_WND.LUCKY_WHEEL);
+            WndManager.Instance.RequestGUIShow((int)WndManager.WND_LUCKYWHEEL);
         }
     }
 
@@ -198,15 +198,15 @@ public class TestWndHandler : WndHandler {
         }
     }
     void OnClickLeftTable(EventArgObj arg) {
-        WndManager.Instance.RequestGUI((int)WndDefine.E_WND.TABLE); //view reward
+        WndManager.Instance.RequestGUI((int)WndManager.WND_BET_RATE_TABLE); //view reward
     }
     void OnClickLeftRecord(EventArgObj arg) {
         if (GlobalPlayData.StandAlongMode) { return; }
-        WndManager.Instance.RequestGUI((int)WndDefine.E_WND.RECORD);
+        WndManager.Instance.RequestGUI((int)WndManager.WND_OPEN_HISTORY);
     }
     void OnClickLeftWaterPos(EventArgObj arg) {
         if (GlobalPlayData.StandAlongMode) { return; }
-        WndManager.Instance.RequestGUI((int)WndDefine.E_WND.WPOS);
+        WndManager.Instance.RequestGUI((int)WndManager.WND_GM_WATER_POS_INFO);
     }
     void OnClickLeftGM(EventArgObj arg) {
         if (GlobalPlayData.StandAlongMode) { return; }
@@ -254,14 +254,14 @@ public class TestWndHandler : WndHandler {
             //send water pos
             CMD_REQ_WATERPOS_DATA_ARG arg1 = new CMD_REQ_WATERPOS_DATA_ARG();
             arg1.BetMoney = money;
-            MainMono.ClientM.Send((ushort)CMD.CMD_REQ_WATERPOS_DATA, arg1);
+            MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_REQ_WATERPOS_DATA, arg1);
         }
 
         // The bet change is always sent to the server, even when the index was clamped back to its
         // old value.
         CMD_CHANGE_BET_ARG betArg = new CMD_CHANGE_BET_ARG();
         betArg.Bet = CurrentBetIndex;
-        MainMono.ClientM.Send((ushort)CMD.CMD_CHANGE_BET, betArg);
+        MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_CHANGE_BET, betArg);
     }
     void OnClickBetAdd(EventArgObj arg) {
         int oldBet = CurrentBetIndex;
@@ -275,12 +275,12 @@ public class TestWndHandler : WndHandler {
             //send water pos
             CMD_REQ_WATERPOS_DATA_ARG arg1 = new CMD_REQ_WATERPOS_DATA_ARG();
             arg1.BetMoney = money;
-            MainMono.ClientM.Send((ushort)CMD.CMD_REQ_WATERPOS_DATA, arg1);
+            MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_REQ_WATERPOS_DATA, arg1);
         }
 
         CMD_CHANGE_BET_ARG betArg = new CMD_CHANGE_BET_ARG();
         betArg.Bet = CurrentBetIndex;
-        MainMono.ClientM.Send((ushort)CMD.CMD_CHANGE_BET, betArg);
+        MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_CHANGE_BET, betArg);
     }
 
     void OnClickExit(EventArgObj arg) {
@@ -297,23 +297,23 @@ public class TestWndHandler : WndHandler {
         } else {
             CMD_CHANGE_MACHINE_ARG arg2 = new CMD_CHANGE_MACHINE_ARG();
             arg2.MachineIndex = -1;
-            MainMono.ClientM.Send((ushort)CMD.CMD_CHANGE_MACHINE, arg2);
+            MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_CHANGE_MACHINE, arg2);
         }
     }
     void OnClickSystem(EventArgObj arg) {
-        RequestGUIShow((int)WndDefine.E_WND.SYSTEM);
+        RequestGUIShow((int)WndManager.WND_SETTINGS);
     }
     void OnMsgBoxExit() {
         CMD_CHANGE_MACHINE_ARG arg = new CMD_CHANGE_MACHINE_ARG();
         arg.MachineIndex = -1;
-        MainMono.ClientM.Send((ushort)CMD.CMD_CHANGE_MACHINE, arg);
+        MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_CHANGE_MACHINE, arg);
     }
 
     void OnClickStopAll(EventArgObj arg) {
         _doStopRoller0 = true;
         _doStopRoller1 = true;
         _doStopRoller2 = true;
-        WndManager.Instance.MarkUIDirty((int)WndDefine.E_WND.TEST);
+        WndManager.Instance.MarkUIDirty((int)WndManager.WND_TEST);
     }
 
     void OnClickSpin(EventArgObj arg) {
@@ -366,7 +366,7 @@ public class TestWndHandler : WndHandler {
             IsSpining = false;
             ResetStat = true;
             
-            WndManager.Instance.MarkUIDirty((int)WndDefine.E_WND.TEST);
+            WndManager.Instance.MarkUIDirty((int)WndManager.WND_TEST);
             return;
         }
         // Spins are logged in batches of 50, once every 50th spin.
@@ -386,7 +386,7 @@ public class TestWndHandler : WndHandler {
             IsSpining = true;
             CMD_SPIN1_ARG arg = new CMD_SPIN1_ARG();
             arg.Bet = CurrentBetIndex;
-            MainMono.ClientM.Send((ushort)CMD.CMD_SPIN1, arg);
+            MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_SPIN1, arg);
             ResultFakeMoneyMask = false;
             EventItemNumMask = false;
             WndManager.Instance.MarkUIDirty(WndType);
@@ -395,7 +395,7 @@ public class TestWndHandler : WndHandler {
             GotResult = true;
             IsSpining = true;
             // Standalone mode draws a random pattern and pays odds × line bet locally.
-            ResultPatternData.RawID = LorleTor.RDXUtils.RandUtil.RandUint64(0, 100000000);
+            ResultPatternData.RawID = RDXUtils.RandUtil.RandUint64(0, 100000000);
             ResultPatternData.Odds = _rule.CalcOdds(ResultPatternData, _extraInfo);
             ResultWinMoney = (UInt64)(ResultPatternData.Odds * money);
             // The fake-money mask keeps the win out of the displayed balance until the reward is
@@ -688,7 +688,7 @@ public class TestWndHandler : WndHandler {
         btnSpin.gameObject.SetActive(false);
         btnStopAll.gameObject.SetActive(true);
 
-        RDXFps.FpsType = RDXFps.EFPS_TYPE.BOOST;
+        ALVARIOFps.FpsType = ALVARIOFps.EFPS_TYPE.BOOST;
         // Types 4–6 are the fever rolling modes; each one adds one to the combo counter, and any
         // other type resets it to 1.
         if (RewardEffType == 4) {
@@ -752,17 +752,17 @@ public class TestWndHandler : WndHandler {
     private bool _doStopRoller0 = false;
     void OnSlickStopRoll0(EventArgObj arg) {
         _doStopRoller0 = true;
-        WndManager.Instance.MarkUIDirty((int)WndDefine.E_WND.TEST);
+        WndManager.Instance.MarkUIDirty((int)WndManager.WND_TEST);
     }
     private bool _doStopRoller1 = false;
     void OnSlickStopRoll1(EventArgObj arg) {
         _doStopRoller1 = true;
-        WndManager.Instance.MarkUIDirty((int)WndDefine.E_WND.TEST);
+        WndManager.Instance.MarkUIDirty((int)WndManager.WND_TEST);
     }
     private bool _doStopRoller2 = false;
     void OnSlickStopRoll2(EventArgObj arg) {
         _doStopRoller2 = true;
-        WndManager.Instance.MarkUIDirty((int)WndDefine.E_WND.TEST);
+        WndManager.Instance.MarkUIDirty((int)WndManager.WND_TEST);
     }
 
     void UpdateRollingPic(int index, GameObject itemGO, object itemDataObj) {
@@ -956,7 +956,7 @@ public class TestWndHandler : WndHandler {
         _doStopRoller1 = false;
         _doStopRoller2 = false;
 
-        WndManager.Instance.RequestGUIShow((int)WndDefine.E_WND.LEVELUPBUTTON);
+        WndManager.Instance.RequestGUIShow((int)WndManager.WND_LEVELUP_BUTTON);
         if (visiable) {
             //初始化
             _btnTimeReward.Reset();
@@ -1067,7 +1067,7 @@ public class TestWndHandler : WndHandler {
         }
     }
     IEnumerator OnRollEndProcess() {
-        RDXFps.FpsType = RDXFps.EFPS_TYPE.NORMAL;
+        ALVARIOFps.FpsType = ALVARIOFps.EFPS_TYPE.NORMAL;
         if (RewardEffType == GOT_RESULT_TYPE_NORMAL) {
             SoundManager.Instance.PlayMusic(string.Empty, SongChannel.Music, true);
         }
@@ -1617,7 +1617,7 @@ public class TestWndHandler : WndHandler {
         if (ResultAnnoID > 0) {
             CMD_REQ_RESULT_ANNO_ID_ARG arg = new CMD_REQ_RESULT_ANNO_ID_ARG();
             arg.AnnoID = ResultAnnoID;
-            MainMono.ClientM.Send((ushort)CMD.CMD_REQ_RESULT_ANNO_ID, arg);
+            MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_REQ_RESULT_ANNO_ID, arg);
             ResultAnnoID = 0;
         }
 
@@ -1698,9 +1698,9 @@ public class TestWndHandler : WndHandler {
         if (FeverLevel1 == 0) {
             ResultEffectWndHandler.ShowEffect(ResultEffectWndHandler.EResultEffectType.FEVER, 0, 0, OnPlayRollResultEffect_Fever1Up_EffectEnd);
             FeverLevelFake1 = 5;
-            WndManager.Instance.MarkUIDirty((int)WndDefine.E_WND.TEST);
+            WndManager.Instance.MarkUIDirty((int)WndManager.WND_TEST);
         } else {
-            WndManager.Instance.MarkUIDirty((int)WndDefine.E_WND.TEST);
+            WndManager.Instance.MarkUIDirty((int)WndManager.WND_TEST);
             MainMono.Instance.StartCoroutine(OnSpinEnd());
         }
     }
@@ -1754,9 +1754,9 @@ public class TestWndHandler : WndHandler {
         if (FeverLevel2 == 0) {
             ResultEffectWndHandler.ShowEffect(ResultEffectWndHandler.EResultEffectType.FEVER, 0, 1, OnPlayRollResultEffect_Fever2Up_EffectEnd);
             FeverLevelFake2 = 5;
-            WndManager.Instance.MarkUIDirty((int)WndDefine.E_WND.TEST);
+            WndManager.Instance.MarkUIDirty((int)WndManager.WND_TEST);
         } else {
-            WndManager.Instance.MarkUIDirty((int)WndDefine.E_WND.TEST);
+            WndManager.Instance.MarkUIDirty((int)WndManager.WND_TEST);
             MainMono.Instance.StartCoroutine(OnSpinEnd());
         }
     }
@@ -1803,10 +1803,10 @@ public class TestWndHandler : WndHandler {
         if (FeverLevel3 == 0) {
             ResultEffectWndHandler.ShowEffect(ResultEffectWndHandler.EResultEffectType.FEVER, 0, 2, OnPlayRollResultEffect_Fever3Up_EffectEnd);
             FeverLevelFake3 = 5;
-            WndManager.Instance.MarkUIDirty((int)WndDefine.E_WND.TEST);
+            WndManager.Instance.MarkUIDirty((int)WndManager.WND_TEST);
         }
         else {
-            WndManager.Instance.MarkUIDirty((int)WndDefine.E_WND.TEST);
+            WndManager.Instance.MarkUIDirty((int)WndManager.WND_TEST);
             MainMono.Instance.StartCoroutine(OnSpinEnd());
         }
     }
@@ -1832,7 +1832,7 @@ public class TestWndHandler : WndHandler {
             waitLevelupCnt++;
         }
         if(waitLevelupCnt>=35){
-            WndManager.Instance.RequestGUIHide((int)WndDefine.E_WND.LEVELUP);
+            WndManager.Instance.RequestGUIHide((int)WndManager.WND_LEVELUP);
         }
         _btnBetDec.Btn.isEnabled = true;
         _btnBetAdd.Btn.isEnabled = true;
@@ -1883,24 +1883,24 @@ public class TestWndHandler : WndHandler {
     void OnGetTimeReward(EventArgObj arg) {
         SoundManager.Instance.PlaySound("TimeReward", SoundManager.EChannelType.Normal);
         CMD_GET_BONUS_ARG arg2 = new CMD_GET_BONUS_ARG();
-        arg2.Type = BonusType.BT_TIME;
-        MainMono.ClientM.Send((ushort)CMD.CMD_GET_BONUS, arg2);
+        arg2.Type = BonusType.TIME_REWARD;
+        MainMono.ClientM.Send((ushort)protocolMap.Cmd.CMD_GET_BONUS, arg2);
 
         BonusEffectWndHandler.Show(6, 423, 197, 80, 40, -242, -295, 120, 40, 413, true);
     }
     void OnClickLeaderBoard(EventArgObj arg) {
-        RequestGUIShow((int)WndDefine.E_WND.LEADERBOARD);
+        RequestGUIShow((int)WndManager.WND_LEADERBOARD);
     }
     void OnClickIAP(EventArgObj arg) {
-        RequestGUIShow((int)WndDefine.E_WND.IAP);
+        RequestGUIShow((int)WndManager.WND_IAP);
     }
     void OnClickKeep(EventArgObj arg) {
-        RequestGUIShow((int)WndDefine.E_WND.KEEP);
+        RequestGUIShow((int)WndManager.WND_KEEP);
     }
 
     void OnOpenSuperSale(EventArgObj arg) {
         SaleWndHandler.UpdateSuperSale();
-        RequestGUIShow((int)WndDefine.E_WND.SUPERSALE);
+        RequestGUIShow((int)WndManager.WND_SALE);
     }
     void UpdateSuperSaleRemainTime() {
         int remainTimeSec = GlobalPlayData.Instance.MainPlayerData.TimeSuperSale.LeftSec().CeilToInt();
@@ -1922,7 +1922,7 @@ public class TestWndHandler : WndHandler {
 
     void OnOpenEventSale(EventArgObj arg) {
         SaleWndHandler.UpdateEventSale();
-        RequestGUIShow((int)WndDefine.E_WND.SUPERSALE);
+        RequestGUIShow((int)WndManager.WND_SALE);
     }
     void UpdateEventSaleRemainTime() {
         int remainTimeSec = GlobalPlayData.Instance.MainPlayerData.TimeEventSale.LeftSec().CeilToInt();
@@ -2029,11 +2029,11 @@ public class TestWndHandler : WndHandler {
     /// exit flow, which asks for confirmation during a spin.
     /// </summary>
     public override bool OnEscapeClick() {
-        if (WndManager.Instance.IsWndVisiable((int)WndDefine.E_WND.LUCKY_WHEEL))
+        if (WndManager.Instance.IsWndVisiable((int)WndManager.WND_LUCKYWHEEL))
         {
             if (!LuckyWheelWndHandler.IsSpining)
             {
-                WndManager.Instance.RequestGUIHide((int)WndDefine.E_WND.LUCKY_WHEEL);
+                WndManager.Instance.RequestGUIHide((int)WndManager.WND_LUCKYWHEEL);
             }
             return true;
         }

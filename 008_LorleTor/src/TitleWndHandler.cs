@@ -347,14 +347,14 @@ public class TitleWndHandler : WndHandler
     {
         ShowStatus(false);
         RequestGUIHide(WndType);
-        RequestGUIShow((int)WND_TYPE.ROBOT_ID);
+        RequestGUIShow((int)WndManager.WND_ROBOT);
     }
 
     void OnClickLoginStandAlong(EventArgObj arg)
     {
         ShowStatus(false);
         RequestGUIHide(WndType);
-        RequestGUIShow((int)WND_TYPE.STANDALONE_ID);
+        RequestGUIShow((int)WndManager.WND_STANDALONE);
     }
 
     void OnClickLoginFB(EventArgObj arg)

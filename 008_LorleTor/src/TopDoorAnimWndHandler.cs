@@ -36,15 +36,15 @@ public class TopDoorAnimWndHandler : WndHandler
     public static void Show(deleOnFinish onFinish = null)
     {
         AnimStart = true;
-        WndManager.Instance.RequestGUIShow(EWNDTYPE.WND_DOOR_ANIM);
-        WndManager.Instance.MarkUIDirty(EWNDTYPE.WND_DOOR_ANIM);
+        WndManager.Instance.RequestGUIShow(WndManager.WND_TOP_DOOR_ANIM);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_TOP_DOOR_ANIM);
     }
 
     public static void Close()
     {
         AnimClose = true;
-        WndManager.Instance.RequestGUIShow(EWNDTYPE.WND_DOOR_ANIM);
-        WndManager.Instance.MarkUIDirty(EWNDTYPE.WND_DOOR_ANIM);
+        WndManager.Instance.RequestGUIShow(WndManager.WND_TOP_DOOR_ANIM);
+        WndManager.Instance.MarkUIDirty(WndManager.WND_TOP_DOOR_ANIM);
     }
 
     protected override void V_OnCreate()
@@ -127,7 +127,7 @@ public class TopDoorAnimWndHandler : WndHandler
 
     private void OnCloseFinish()
     {
-        WndManager.Instance.RequestGUIHide(EWNDTYPE.WND_DOOR_ANIM);
+        WndManager.Instance.RequestGUIHide(WndManager.WND_TOP_DOOR_ANIM);
     }
 
     protected override void V_OnVisiable(bool visiable)

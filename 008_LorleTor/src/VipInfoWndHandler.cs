@@ -182,7 +182,7 @@ public class VipInfoWndHandler : WndHandler
     void OnClickTopUp(EventArgObj arg)
     {
         WndManager.Instance.RequestGUIHide(this.WndType);
-        WndManager.Instance.RequestGUIShow(EWNDTYPE.WND_SHOP);
+        WndManager.Instance.RequestGUIShow(WndManager.WND_IAP);
     }
 
     void OnClickClose(EventArgObj arg)

@@ -47,7 +47,7 @@ public class VipLevelUpWndHandler : WndHandler
     {
         if (VipLevelUPLevel != 0)
         {
-            WndManager.Instance.RequestGUIShow(EWNDTYPE.VIP_LV);
+            WndManager.Instance.RequestGUIShow(WndManager.WND_VIPLEVELUP);
         }
 
     }
@@ -116,7 +116,7 @@ public class VipLevelUpWndHandler : WndHandler
         else
         {
             // With no pending tier the popup hides itself immediately.
-            WndManager.Instance.RequestGUIHide(EWNDTYPE.VIP_LV);
+            WndManager.Instance.RequestGUIHide(WndManager.WND_VIPLEVELUP);
         }
     }
 
@@ -126,7 +126,7 @@ public class VipLevelUpWndHandler : WndHandler
         // re-anchors the close label.
         if (_tweenState == 3)
         {
-            WndManager.Instance.RequestGUIHide(EWNDTYPE.VIP_LV);
+            WndManager.Instance.RequestGUIHide(WndManager.WND_VIPLEVELUP);
             VipLevelUPLevel = 0;
         }
         else

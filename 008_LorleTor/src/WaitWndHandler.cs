@@ -32,11 +32,11 @@ public class WaitWndHandler : WndHandler
             _time = RDXDateTime.Now;
             _callback = callback;
             _text = text;
-            WndManager.Instance.RequestGUIShow(EWNDTYPE.WND_WAIT);
+            WndManager.Instance.RequestGUIShow(WndManager.WND_WAIT);
         }
         else 
         {
-            WndManager.Instance.RequestGUIHide(EWNDTYPE.WND_WAIT);
+            WndManager.Instance.RequestGUIHide(WndManager.WND_WAIT);
         }
 
     }
@@ -73,7 +73,7 @@ public class WaitWndHandler : WndHandler
 
                 // Clear the timeout so the callback fires at most once per Show.
                 _timeout = 0;
-                RequestGUIHide(EWNDTYPE.WND_WAIT);
+                RequestGUIHide(WndManager.WND_WAIT);
             }
         }
     }

@@ -42,6 +42,49 @@ public class WndManager : WndManagerBase
     /// </summary>
     public const int WND_MAXID = 29;
 
+    /// <summary>
+    /// Windows that callers name and this build has no panel for: none is registered, so a show
+    /// request logs that the window is missing and a dirty mark does nothing.
+    /// </summary>
+    public const int WND_CONNECT_TIP = 101;
+    public const int WND_MACHINE_SWITCH = 102;
+    public const int WND_MACHINE_EXIT = 103;
+    public const int WND_TIP_MSG = 104;
+    public const int WND_LEVELUP_BUTTON = 105;
+    public const int WND_MAIN_ROOM_TOP = 106;
+    public const int WND_MAIN_ROOM_BOTTOM = 107;
+    public const int WND_ANNO_DISPLAY = 108;
+    public const int WND_LOBBY_TOP = 109;
+    public const int WND_LOBBY_BOTTOM = 110;
+    public const int WND_STANDALONE = 111;
+    public const int WND_MAIN_STATUS = 112;
+    public const int WND_MAIL = 113;
+
+    /// <summary>
+    /// Common strings: ids in string window 0 (GetWndString(id)).
+    /// </summary>
+    public enum CommStringIndex
+    {
+        YES = 0,
+        IAP = 26,
+        NOTIFICATION = 27
+    }
+
+    /// <summary>
+    /// Shop and VIP strings: ids in the shop, VIP and settings string windows.
+    /// </summary>
+    public enum WndStringEnum
+    {
+        IAAAPINITFAILED = 70,
+        IAVIP = 71,
+        IABUY = 72,
+        IABUY2 = 73,
+        ReturnGameBtnText = 74,
+        DENYTOPUP = 75,
+        NOTCONNECTTOSERVER = 76,
+        PURCHASEERROR = 77
+    }
+
     private WndManager()
         : base()
     {
@@ -76,6 +119,14 @@ public class WndManager : WndManagerBase
             return wndData.text;
         }
         return "null(" + wndType + "," + id + ")";
+    }
+
+    /// <summary>
+    /// A common string: GetWndString(0, id).
+    /// </summary>
+    public static string GetWndString(int id)
+    {
+        return GetWndString(0, id);
     }
 
     /// <summary>

@@ -170,7 +170,7 @@ public class WndManagerBase
 	/// Registering the same type again overwrites its settings and marks it dirty, but keeps any
 	/// created panel and handler.
 	/// </summary>
-	protected WndInfo AddInfo(int wndType, string handlerClassName, string name, EWndGroup group)
+	protected WndInfo AddInfo(int wndType, string handlerClassName, string name, EWndGroup group = EWndGroup.Normal)
 	{
 		WndInfo curInfo;
 		if (!_wndInfos.ContainsKey(wndType))

@@ -37,9 +37,14 @@ namespace Boomlagoon.JSON
 
         public string GetString(string key)
         {
+            return GetString(key, null);
+        }
+
+        public string GetString(string key, string defaultValue)
+        {
             JsonElement value;
             if (!_root.TryGetProperty(key, out value))
-                return null;
+                return defaultValue;
             return value.ValueKind == JsonValueKind.String ? value.GetString() : value.ToString();
         }
 

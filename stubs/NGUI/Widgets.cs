@@ -102,6 +102,8 @@ public class UIPanel : MonoBehaviour
     public UIDrawCall.Clipping clipping = UIDrawCall.Clipping.None;
     public Vector4 baseClipRegion = new Vector4(0, 0, 300, 200);
     public Vector2 clipOffset = Vector2.zero;
+    // Anchors are not laid out here, so there is nothing to redo.
+    public void Invalidate(bool includeChildren) { }
     public UIRoot root { get { var t = transform; while (t != null) { var r = t.gameObject.GetComponent<UIRoot>(); if (r != null) return r; t = t.parent; } return null; } }
 }
 

@@ -33,6 +33,10 @@ namespace UnityEngine
         public float yMin { get { return y; } }
         public float xMax { get { return x + width; } }
         public float yMax { get { return y + height; } }
+        public static bool operator ==(Rect a, Rect b) { return a.x == b.x && a.y == b.y && a.width == b.width && a.height == b.height; }
+        public static bool operator !=(Rect a, Rect b) { return !(a == b); }
+        public override bool Equals(object o) { return o is Rect r && this == r; }
+        public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() ^ width.GetHashCode() ^ height.GetHashCode(); }
     }
 
     public struct Color
@@ -82,13 +86,13 @@ namespace UnityEngine
         }
     }
 
-    public enum SleepTimeout { NeverSleep = -1, SystemSetting = -2 }
+    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
     public static class Screen
     {
         public static int width = 1280;
         public static int height = 720;
-        public static int sleepTimeout = (int)SleepTimeout.SystemSetting;
+        public static int sleepTimeout = SleepTimeout.SystemSetting;
         public static bool fullScreen = true;
     }
 
@@ -126,6 +130,7 @@ namespace UnityEngine
         public Matrix4x4 projectionMatrix = Matrix4x4.identity;
         public void ResetProjectionMatrix() { projectionMatrix = Matrix4x4.identity; }
         public Vector3 WorldToScreenPoint(Vector3 position) { return new Vector3(position.x + Screen.width / 2f, position.y + Screen.height / 2f, position.z); }
+        public Vector3 ScreenToWorldPoint(Vector3 position) { return new Vector3(position.x - Screen.width / 2f, position.y - Screen.height / 2f, position.z); }
     }
 
     public class Texture : Object

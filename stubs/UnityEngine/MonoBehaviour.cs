@@ -165,7 +165,8 @@ namespace UnityEngine
             foreach (var obj in queue) obj.DestroyNow();
         }
 
-        // Runs frames at the target frame rate until the application quits or the condition holds.
+        // Runs frames until the condition holds or the application quits, which sends every
+        // MonoBehaviour OnApplicationQuit.
         public static void Run(Func<bool> until = null, int frameMilliseconds = 16)
         {
             while (!Application.quitting && (until == null || !until()))
@@ -173,6 +174,8 @@ namespace UnityEngine
                 RunFrame();
                 System.Threading.Thread.Sleep(frameMilliseconds);
             }
+            if (Application.quitting)
+                foreach (var mb in MonoBehaviour.live.ToArray()) mb.Message("OnApplicationQuit");
         }
 
         // Forgets every object, for a fresh start in the same process.

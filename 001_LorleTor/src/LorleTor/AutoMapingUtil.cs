@@ -736,6 +736,24 @@ namespace LorleTor
             this.ObjectName = objectName;
             this.ArrayIndexSize = arrayIndexSize;
         }
+        public AutoMapping(string objectName, int arrayIndexSize) : this(objectName, null, arrayIndexSize)
+        {
+        }
+        /// <summary>
+        /// A list whose size comes from the child names; the map type only says what it holds.
+        /// </summary>
+        public AutoMapping(string objectName, string callback, EAutoMapType mapType) : this(objectName, callback, 0)
+        {
+        }
+    }
+
+    /// <summary>
+    /// What a mapped list holds: data classes mapped onto children, or components.
+    /// </summary>
+    public enum EAutoMapType
+    {
+        CLASSLIST,
+        COMPLIST
     }
 
     [AttributeUsage(AttributeTargets.Field, Inherited = false)]

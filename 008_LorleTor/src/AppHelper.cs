@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public static class AppHelper
+{
+    public static void Quit()
+    {
+        Application.Quit();
+    }
+}

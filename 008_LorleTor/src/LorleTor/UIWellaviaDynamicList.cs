@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace LorleTor
+{
+    /// <summary>
+    /// A virtual NGUI list: DisplayItemNum rows of WidthDividNum items are made once from the
+    /// "Grid/Item" template, and show the data items from StartIndex on. Init maps an object of
+    /// the item type onto each of them (clicks carry the slot as EventIndex); RefreshItem calls the
+    /// update callback with each shown data index. The position runs in pixels, ListItemSize a row.
+    /// </summary>
+    public class UIWellaviaDynamicList : MonoBehaviour
+    {
+        public class CListItemCompInfo
+        {
+            public GameObject ItemGO;
+            public object DataObj;
+        }
+
+        public int DisplayItemNum = 5;
+        public int WidthDividNum = 1;
+        public float ListItemSize = 100f;
+        public int DynamicItemNum = 0;
+
+        protected float _currentPos = 0f;
+        private List<CListItemCompInfo> _items = new List<CListItemCompInfo>();
+        private Action<int, GameObject, object> _onUpdateItem;
+
+        public int StartIndex
+        {
+            get { return Math.Max(0, (int)(_currentPos / ListItemSize)) * WidthDividNum; }
+        }
+
+        public void Init(Type itemCompType, object handler, Action<int, GameObject, object> onUpdateItem)
+        {
+            _onUpdateItem = onUpdateItem;
+            Transform template = transform.Find("Grid/Item");
+            template.gameObject.SetActive(false);
+            for (int i = _items.Count; i < DisplayItemNum * WidthDividNum; i++)
+            {
+                GameObject go = (GameObject)UnityEngine.Object.Instantiate(template.gameObject, template.parent);
+                go.name = "Item" + i;
+                go.transform.localPosition = new Vector3((i % WidthDividNum) * ListItemSize, -(i / WidthDividNum) * ListItemSize, 0f);
+                go.SetActive(true);
+                object data = Activator.CreateInstance(itemCompType);
+                AutoMappingUtil.PushEventIndex(i);
+                AutoMappingUtil.ProcessAutoMapping(data, handler, go.transform);
+                AutoMappingUtil.PopEventIndex();
+                _items.Add(new CListItemCompInfo { ItemGO = go, DataObj = data });
+            }
+        }
+
+        public float GetCurrentPos()
+        {
+            return _currentPos;
+        }
+
+        public void SetCurrentPos(float pos, bool refresh = true)
+        {
+            _currentPos = pos;
+            if (refresh)
+                RefreshItem();
+        }
+
+        public void SetCurrentPosByItemIndex(int index, bool refresh = true)
+        {
+            SetCurrentPos(index / WidthDividNum * ListItemSize, refresh);
+        }
+
+        /// <summary>
+        /// Shows the data items from StartIndex; with resetPos the list first goes back to the top.
+        /// </summary>
+        public void RefreshItem(bool resetPos = false)
+        {
+            if (resetPos)
+                _currentPos = 0f;
+            for (int i = 0; i < _items.Count; i++)
+            {
+                int index = StartIndex + i;
+                bool shown = index < DynamicItemNum;
+                _items[i].ItemGO.SetActive(shown);
+                if (shown && _onUpdateItem != null)
+                    _onUpdateItem(index, _items[i].ItemGO, _items[i].DataObj);
+            }
+        }
+
+        public CListItemCompInfo GetListItemCompInfo(int slot)
+        {
+            return _items[slot];
+        }
+
+        public object GetListItemCompInfoDataObj(int slot)
+        {
+            return _items[slot].DataObj;
+        }
+    }
+}
