@@ -10,12 +10,20 @@ using UnityEngine;
 // class, invoked by name inside the context; assertion failures come back out as they are.
 public static class ProgramRun
 {
-    static readonly string[] own = { "Tests", "host", "LorleTor", "UnityEngine", "NGUI", "HOTween", "Prime31", "Services", "ProtoBufModel", "ProtoBufModelCore", "protobuf-net" };
+    static readonly string[] own = { "Tests", "host", "GameServer", "LorleTor", "UnityEngine", "NGUI", "HOTween", "Prime31", "Services", "ProtoBufModel", "ProtoBufModelCore", "protobuf-net" };
+
+    class Context : AssemblyLoadContext
+    {
+        public Context() : base("program", true) { }
+        protected override Assembly Load(AssemblyName name)
+        {
+            return Array.IndexOf(own, name.Name) >= 0 ? LoadFromAssemblyPath(Path.Combine(AppContext.BaseDirectory, name.Name + ".dll")) : null;
+        }
+    }
 
     public static void Isolated(Type type, string method)
     {
-        var context = new AssemblyLoadContext("program", true);
-        context.Resolving += (ctx, name) => Array.IndexOf(own, name.Name) >= 0 ? ctx.LoadFromAssemblyPath(Path.Combine(AppContext.BaseDirectory, name.Name + ".dll")) : null;
+        var context = new Context();
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "slot-" + Guid.NewGuid().ToString("N")));
         try
         {

@@ -1,0 +1,124 @@
+using System;
+using System.Linq;
+using LorleTor;
+using UnityEngine;
+using Xunit;
+
+// From the start to a spin and back, as a user runs it: host/'s scene, stubs/GameServer on free
+// loopback ports, clicks on the windows.
+public class ProgramFlowTests
+{
+    const string Camera = "UI Root/Camera/";
+
+    static GameServer StartWithServer()
+    {
+        var server = new GameServer(0, 0);
+        Environment.SetEnvironmentVariable("RDX_API_PATH", "http://127.0.0.1:" + server.HttpPort + "/api");
+        ProgramRun.Start();
+        return server;
+    }
+
+    static bool Shown(int wnd) { return WndManager.Instance.IsWndVisiable(wnd); }
+
+    static void LoginAsGuestToTheHall(GameServer server)
+    {
+        ProgramRun.RunUntil(() => server.ApiCalls.Contains("CheckVer") && GameObject.Find(Camera + "TitlePanel(Clone)/page0") != null, "the version check");
+        ProgramRun.RunFor(0.3);
+        ProgramRun.Click(Camera + "TitlePanel(Clone)/page0/btnLoginGuest");
+        ProgramRun.RunUntil(() => Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
+    }
+
+    static void EnterRoomAndMachine()
+    {
+        ProgramRun.Click(Camera + "RoomSelPanel(Clone)/btnRoom0");
+        ProgramRun.RunUntil(() => Shown(WndManager.WND_MACHINE_SEL) && MachineSelWndHandler.MachineDatas[2] != null, "the lobby's machines");
+        ProgramRun.Click(Camera + "MachineSelPanel(Clone)/MachineListPanel/MachineList/Grid/Item2/btnMachine");
+        ProgramRun.Click(Camera + "MachineSelPanel(Clone)/MachineInfoPanel/win/btnEnter");
+        ProgramRun.RunUntil(() => Shown(WndManager.WND_TEST), "the machine");
+    }
+
+    [Fact]
+    public void TheStartReachesTheTitleAndChecksTheVersion() { ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(StartScenario)); }
+
+    static void StartScenario()
+    {
+        using (var server = StartWithServer())
+        {
+            ProgramRun.RunUntil(() => server.ApiCalls.Contains("CheckVer"), "the version check");
+            ProgramRun.RunFor(0.5);
+            Assert.True(Shown(WndManager.WND_TITLE));
+            Assert.True(GameObject.Find(Camera + "TitlePanel(Clone)/page0").activeSelf);
+            Assert.Equal("快速登入", ProgramRun.Text(Camera + "TitlePanel(Clone)/page0/btnLoginGuest/Label"));
+            ProgramRun.Quit();
+        }
+    }
+
+    [Fact]
+    public void GuestLoginReachesTheLobby() { ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(GuestLoginScenario)); }
+
+    static void GuestLoginScenario()
+    {
+        using (var server = StartWithServer())
+        {
+            LoginAsGuestToTheHall(server);
+            var player = server.Players.Values.Single();
+            Assert.Equal(player.Money, GlobalPlayData.Instance.MainPlayerData.Money);
+            ProgramRun.Click(Camera + "RoomSelPanel(Clone)/btnRoom0");
+            ProgramRun.RunUntil(() => Shown(WndManager.WND_MACHINE_SEL), "the lobby");
+            Assert.Equal(1001, player.RoomID);
+            Assert.False(Shown(WndManager.WND_ROOM_SEL));
+            ProgramRun.Quit();
+        }
+    }
+
+    [Fact]
+    public void ASpinShowsTheServersBoardAndChangesTheBalance() { ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(SpinScenario)); }
+
+    static void SpinScenario()
+    {
+        using (var server = StartWithServer())
+        {
+            LoginAsGuestToTheHall(server);
+            EnterRoomAndMachine();
+            var player = server.Players.Values.Single();
+            Assert.Equal(2, player.MachineIndex);
+            ulong before = GlobalPlayData.Instance.MainPlayerData.Money;
+            ProgramRun.Click(Camera + "TestPanel(Clone)/Right/btnSpin");
+            Assert.True(TestWndHandler.IsSpining);
+            ProgramRun.RunUntil(() => !TestWndHandler.IsSpining, "the reels to stop", 30);
+            ProgramRun.RunFor(1.2);
+
+            var board = TestWndHandler.ResultPatternData;
+            var handler = (TestWndHandler)WndManager.Instance.GetWndInfo(WndManager.WND_TEST).WndHandlerObj;
+            for (int cell = 0; cell < 9; cell++)
+                Assert.Equal(board.GetBlockElemData(cell), handler._RollerLists[cell].RollItemData[1].PicIndex);
+            ulong lineBet = (ulong)Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex];
+            Assert.Equal((ulong)(board.Odds * lineBet), TestWndHandler.ResultWinMoney);
+            Assert.Equal(before - lineBet * 8 + TestWndHandler.ResultWinMoney, GlobalPlayData.Instance.MainPlayerData.Money);
+            Assert.Equal(player.Money, GlobalPlayData.Instance.MainPlayerData.Money);
+            Assert.Equal(TestWndHandler.ResultWinMoney.ToString(), ProgramRun.Text(Camera + "TestPanel(Clone)/Down/lbInfo3Value"));
+            ProgramRun.Quit();
+        }
+    }
+
+    [Fact]
+    public void LeavingTheMachineReturnsToTheLobbyAndThenTheTitle() { ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(LeaveScenario)); }
+
+    static void LeaveScenario()
+    {
+        using (var server = StartWithServer())
+        {
+            LoginAsGuestToTheHall(server);
+            EnterRoomAndMachine();
+            ProgramRun.Click(Camera + "TestPanel(Clone)/Top/btnExit");
+            ProgramRun.RunUntil(() => Shown(WndManager.WND_MACHINE_SEL) && !Shown(WndManager.WND_TEST), "the lobby again");
+            Assert.Equal(-1, server.Players.Values.Single().MachineIndex);
+
+            // And from the lobby back to the title: the back button asks, OK logs out.
+            ProgramRun.Click(Camera + "MachineSelPanel(Clone)/btnBack");
+            ProgramRun.Click(Camera + "MsgBoxPanel(Clone)/win/btnOK");
+            ProgramRun.RunUntil(() => Shown(WndManager.WND_TITLE) && !Shown(WndManager.WND_MACHINE_SEL), "the title");
+            ProgramRun.Quit();
+        }
+    }
+}
