@@ -31,7 +31,6 @@ public class UIWidget : MonoBehaviour
     {
         public Transform target;
         public float relative;
-        public int absolute;
     }
 
     public int width = 100;
@@ -107,10 +106,7 @@ public class UIPanel : MonoBehaviour
     public UIRoot root { get { var t = transform; while (t != null) { var r = t.gameObject.GetComponent<UIRoot>(); if (r != null) return r; t = t.parent; } return null; } }
 }
 
-public class UIScrollView : MonoBehaviour
-{
-    public void ResetPosition() { }
-}
+public class UIScrollView : MonoBehaviour { }
 
 public class UIStretch : MonoBehaviour
 {
@@ -167,7 +163,6 @@ public class UIToggle : MonoBehaviour
 public class UIInput : MonoBehaviour
 {
     private string _value = "";
-    public UILabel label;
     public string defaultText = "";
     public Color activeTextColor = Color.white;
     public bool isSelected;
@@ -176,10 +171,10 @@ public class UIInput : MonoBehaviour
     public string value
     {
         get { return _value; }
-        set { string v = value ?? ""; if (v != _value) { _value = v; UpdateLabel(); EventDelegate.Execute(onChange); } }
+        set { string v = value ?? ""; if (v != _value) { _value = v; EventDelegate.Execute(onChange); } }
     }
-    public void UpdateLabel() { if (label != null) label.text = string.IsNullOrEmpty(_value) ? defaultText : _value; }
-    public void Submit() { EventDelegate.Execute(onSubmit); }
+    // The input draws its own text; there is no separate label to refresh.
+    public void UpdateLabel() { }
 }
 
 public static class NGUITools

@@ -36,11 +36,9 @@ namespace UnityEngine
             if (delay > 0f) { EngineLoop.Later(delay, () => Destroy(obj, 0f)); return; }
             EngineLoop.QueueDestroy(obj);
         }
-        public static void DestroyImmediate(Object obj) { if (obj != null) obj.DestroyNow(); }
         public static void DontDestroyOnLoad(Object obj) { }
         internal virtual void DestroyNow() { destroyed = true; }
 
-        public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
         public static Object Instantiate(Object original)
         {
             if (original is GameObject go) { var copy = go.Clone(null); copy.name = go.name + "(Clone)"; return copy; }
@@ -92,7 +90,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return _activeSelf; } }
         public bool activeInHierarchy { get { return !destroyed && _activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-        public bool active { get { return activeSelf; } set { SetActive(value); } }
 
         public void SetActive(bool value)
         {
@@ -122,8 +119,6 @@ namespace UnityEngine
         }
         public Component GetComponent(string typeName) { return components.FirstOrDefault(x => x.GetType().Name == typeName && !x.destroyed); }
         public T[] GetComponents<T>() { return components.Where(x => x is T && !x.destroyed).Cast<T>().ToArray(); }
-        public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>(false).FirstOrDefault(); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return GetComponentsInChildren<T>(includeInactive).FirstOrDefault(); }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
@@ -152,10 +147,6 @@ namespace UnityEngine
             }
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            foreach (var c in GetComponentsInChildren<Component>(false)) Call(c, methodName, value);
         }
         internal static bool Call(object target, string methodName, object value)
         {
@@ -252,13 +243,11 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
         public Component GetComponent(string type) { return gameObject.GetComponent(type); }
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-        public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
         public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { gameObject.SendMessage(methodName, value, options); }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { gameObject.BroadcastMessage(methodName, value, options); }
         internal override void DestroyNow()
         {
             if (this is Transform) { gameObject.DestroyNow(); return; }
@@ -282,7 +271,6 @@ namespace UnityEngine
                 if (this is MonoBehaviour mb && gameObject.activeInHierarchy) mb.EnabledChanged(value);
             }
         }
-        public bool isActiveAndEnabled { get { return enabled && gameObject.activeInHierarchy; } }
     }
 
     public class Transform : Component, IEnumerable
@@ -310,9 +298,6 @@ namespace UnityEngine
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
-        public void DetachChildren() { foreach (var c in children.ToArray()) c.SetParent(null); }
-        public int GetSiblingIndex() { return _parent == null ? 0 : _parent.children.IndexOf(this); }
-        public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t._parent) if (t == p) return true; return false; }
 
         // Finds a descendant by a "a/b/c" path; inside a placeholder a missing child is made on demand.
         public Transform Find(string path)
@@ -333,7 +318,6 @@ namespace UnityEngine
             }
             return t;
         }
-        public Transform FindChild(string path) { return Find(path); }
 
         public Vector3 position
         {
@@ -342,9 +326,6 @@ namespace UnityEngine
         }
         public Vector3 InverseTransformPoint(Vector3 p) { return Vector3.Scale(p - position, lossyScale.Inverse()); }
         public Vector3 lossyScale { get { return _parent == null ? localScale : Vector3.Scale(_parent.lossyScale, localScale); } }
-        public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
-        public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
-        public Vector3 eulerAngles { get { return localEulerAngles; } set { localEulerAngles = value; } }
 
         internal void NotifyActive(bool active)
         {

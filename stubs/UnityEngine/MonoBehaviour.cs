@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine): MonoBehaviour's lifecycle, coroutines, Invoke and
-// the frame loop. Not Unity: a plain stand-in that lets the project's code run without the engine.
+// Stand-in for the Unity engine (UnityEngine): MonoBehaviour's lifecycle, coroutines and the frame
+// loop. Not Unity: a plain stand-in that lets the project's code run without the engine.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,8 +14,6 @@ namespace UnityEngine
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -59,17 +57,13 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal static readonly List<MonoBehaviour> live = new List<MonoBehaviour>();
-        internal readonly List<Coroutine> coroutines = new List<Coroutine>();
-        private readonly List<KeyValuePair<string, float>> invokes = new List<KeyValuePair<string, float>>();
-        private readonly Dictionary<string, float> repeats = new Dictionary<string, float>();
+        internal List<Coroutine> coroutines = new List<Coroutine>();
         internal bool awoken, started;
         public bool useGUILayout = true;
 
         internal void ResetRuntimeState()
         {
-            typeof(MonoBehaviour).GetField("coroutines", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, new List<Coroutine>());
-            typeof(MonoBehaviour).GetField("invokes", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, new List<KeyValuePair<string, float>>());
-            typeof(MonoBehaviour).GetField("repeats", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, new Dictionary<string, float>());
+            coroutines = new List<Coroutine>();
             awoken = started = false;
         }
 
@@ -109,14 +103,6 @@ namespace UnityEngine
             if (destroyed || !gameObject.activeInHierarchy) return;
             foreach (var c in coroutines.ToArray()) c.Step();
             coroutines.RemoveAll(c => c.done);
-            if (!enabled) return;
-            foreach (var inv in invokes.ToArray())
-            {
-                if (Time.time < inv.Value) continue;
-                invokes.Remove(inv);
-                if (repeats.TryGetValue(inv.Key, out var rate)) invokes.Add(new KeyValuePair<string, float>(inv.Key, Time.time + rate));
-                Message(inv.Key);
-            }
         }
 
         public Coroutine StartCoroutine(IEnumerator routine)
@@ -126,23 +112,6 @@ namespace UnityEngine
             c.Step();
             return c;
         }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            var m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            return StartCoroutine((IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }));
-        }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) { routine.done = true; coroutines.Remove(routine); } }
-        public void StopCoroutine(IEnumerator routine) { foreach (var c in coroutines.Where(c => c.stack.Contains(routine)).ToArray()) StopCoroutine(c); }
-        public void StopCoroutine(string methodName) { }
-        public void StopAllCoroutines() { foreach (var c in coroutines) c.done = true; coroutines.Clear(); }
-
-        public void Invoke(string methodName, float time) { invokes.Add(new KeyValuePair<string, float>(methodName, Time.time + time)); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { repeats[methodName] = repeatRate; Invoke(methodName, time); }
-        public void CancelInvoke() { invokes.Clear(); repeats.Clear(); }
-        public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.Key == methodName); repeats.Remove(methodName); }
-        public bool IsInvoking(string methodName) { return invokes.Any(i => i.Key == methodName); }
-        public static void print(object message) { Debug.Log(message); }
     }
 
     // The frame loop that Unity runs: the start calls RunFrame once a frame.
@@ -176,14 +145,6 @@ namespace UnityEngine
             }
             if (Application.quitting)
                 foreach (var mb in MonoBehaviour.live.ToArray()) mb.Message("OnApplicationQuit");
-        }
-
-        // Forgets every object, for a fresh start in the same process.
-        public static void Reset()
-        {
-            foreach (var go in GameObject.all.ToArray()) go.DestroyNow();
-            MonoBehaviour.live.Clear(); destroyQueue.Clear(); later.Clear();
-            Application.quitting = false;
         }
     }
 }

@@ -16,7 +16,6 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledTime { get { return realtimeSinceStartup; } }
         public static float unscaledDeltaTime { get; private set; }
         public static float timeSinceLevelLoad { get { return time; } }
         public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
@@ -36,7 +35,6 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static bool isDebugBuild { get { return true; } }
         static void Write(LogType type, string text, string stack)
         {
             Console.WriteLine((type == LogType.Log ? "" : type + ": ") + text);
@@ -44,18 +42,14 @@ namespace UnityEngine
         }
         public static void Log(object message) { Write(LogType.Log, message + "", null); }
         public static void Log(object message, Object context) { Log(message); }
-        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogWarning(object message) { Write(LogType.Warning, message + "", null); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Write(LogType.Error, message + "", null); }
         public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
         public static void LogException(Exception e) { Write(LogType.Exception, e.GetType().Name + ": " + e.Message, e.StackTrace); }
         public static void LogException(Exception e, Object context) { LogException(e); }
         public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed", null); }
         public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message + "", null); }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void Break() { }
     }
 
     public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, LinuxEditor, WebGLPlayer }
@@ -81,19 +75,13 @@ namespace UnityEngine
             }
         }
         public static string temporaryCachePath { get { var p = Path.Combine(persistentDataPath, "cache"); Directory.CreateDirectory(p); return p; } }
-        public static string dataPath { get { return AppContext.BaseDirectory; } }
-        public static string streamingAssetsPath { get { return Path.Combine(AppContext.BaseDirectory, "StreamingAssets"); } }
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-        public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isMobilePlatform { get { return true; } }
         public static bool isWebPlayer { get { return false; } }
         public static string version { get { return "1.0.0"; } }
         public static string bundleIdentifier { get { return "com.lorletor.slot"; } }
-        public static string identifier { get { return bundleIdentifier; } }
         public static int targetFrameRate = 60;
         public static bool runInBackground;
-        public static bool isQuitting { get { return quitting; } }
         // The addresses the program asked the system to open, newest last.
         public static readonly List<string> openedUrls = new List<string>();
         public static void OpenURL(string url) { openedUrls.Add(url); Debug.Log("OpenURL " + url); }
@@ -124,17 +112,12 @@ namespace UnityEngine
         static void Set(string key, string value) { Values[key] = value; Save(); }
         public static void Save() { System.IO.File.WriteAllText(File, JsonSerializer.Serialize(Values)); }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return Values.TryGetValue(key, out var v) ? v : defaultValue; }
         public static void SetInt(string key, int value) { Set(key, value.ToString()); }
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { return Values.TryGetValue(key, out var v) && int.TryParse(v, out var i) ? i : defaultValue; }
-        public static void SetFloat(string key, float value) { Set(key, value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { return Values.TryGetValue(key, out var v) && float.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : defaultValue; }
     }
 
     public class TextAsset : Object
@@ -169,11 +152,9 @@ namespace UnityEngine
             }
             return null;
         }
-        public static void UnloadUnusedAssets() { }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public sealed class RequireComponent : Attribute { public RequireComponent(Type t) { } }
     [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
     [AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
