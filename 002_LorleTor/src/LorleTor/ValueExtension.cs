@@ -93,13 +93,11 @@ namespace LorleTor {
 
     public static class StringExtension {
         public static int ToInt(this string value, int defaultValue = 0) {
-            int result;
-            return int.TryParse(value, out result) ? result : defaultValue;
+            return AutoMappingUtil.ParseStringToInt(value, defaultValue);
         }
 
         public static long ToInt64(this string value, long defaultValue = 0) {
-            long result;
-            return long.TryParse(value, out result) ? result : defaultValue;
+            return AutoMappingUtil.ParseStringToInt64(value, defaultValue);
         }
 
         public static float ToFloat(this string value, float defaultValue = 0) {

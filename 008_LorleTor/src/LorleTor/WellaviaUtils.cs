@@ -6,14 +6,12 @@ namespace LorleTor
 {
     public static class WellaviaUtils
     {
-        private static readonly System.Random _random = new System.Random();
-
         /// <summary>
         /// A number from min up to, not including, max.
         /// </summary>
         public static int RandomInt(int min, int max)
         {
-            return max <= min ? min : _random.Next(min, max);
+            return max <= min ? min : RDXUtils.RandUtil.RandInt(min, max);
         }
 
         /// <summary>
