@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using LorleTor;
 using UnityEngine;
@@ -20,11 +21,17 @@ public class ProgramFlowTests
 
     static bool Shown(int wnd) { return WndManager.Instance.IsWndVisiable(wnd); }
 
-    static void LoginAsGuestToTheHall(GameServer server)
+    static void WaitForTheTitlePage(GameServer server)
     {
         ProgramRun.RunUntil(() => server.ApiCalls.Contains("CheckVer") && GameObject.Find(Camera + "TitlePanel(Clone)/page0") != null, "the version check");
         ProgramRun.RunFor(0.3);
-        ProgramRun.Click(Camera + "TitlePanel(Clone)/page0/btnLoginGuest");
+    }
+
+    // A fresh install offers Facebook login (through the sign-in stand-in), not guest login.
+    static void LoginToTheHall(GameServer server)
+    {
+        WaitForTheTitlePage(server);
+        ProgramRun.Click(Camera + "TitlePanel(Clone)/page0/btnLoginFB");
         ProgramRun.RunUntil(() => Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
     }
 
@@ -33,6 +40,7 @@ public class ProgramFlowTests
         ProgramRun.Click(Camera + "RoomSelPanel(Clone)/btnRoom0");
         ProgramRun.RunUntil(() => Shown(WndManager.WND_MACHINE_SEL) && MachineSelWndHandler.MachineDatas[2] != null, "the lobby's machines");
         ProgramRun.Click(Camera + "MachineSelPanel(Clone)/MachineListPanel/MachineList/Grid/Item2/btnMachine");
+        ProgramRun.RunUntil(() => GameObject.Find(Camera + "MachineSelPanel(Clone)/MachineInfoPanel/win/btnEnter") != null, "the machine's info");
         ProgramRun.Click(Camera + "MachineSelPanel(Clone)/MachineInfoPanel/win/btnEnter");
         ProgramRun.RunUntil(() => Shown(WndManager.WND_TEST), "the machine");
     }
@@ -48,7 +56,9 @@ public class ProgramFlowTests
             ProgramRun.RunFor(0.5);
             Assert.True(Shown(WndManager.WND_TITLE));
             Assert.True(GameObject.Find(Camera + "TitlePanel(Clone)/page0").activeSelf);
-            Assert.Equal("快速登入", ProgramRun.Text(Camera + "TitlePanel(Clone)/page0/btnLoginGuest/Label"));
+            // A fresh install offers no guest login, and a finger can't reach the hidden button.
+            Assert.Equal("Facebook 登入", ProgramRun.Text(Camera + "TitlePanel(Clone)/page0/btnLoginFB/Label"));
+            Assert.Throws<InvalidOperationException>(() => ProgramRun.Click(Camera + "TitlePanel(Clone)/page0/btnLoginGuest"));
             ProgramRun.Quit();
         }
     }
@@ -60,7 +70,15 @@ public class ProgramFlowTests
     {
         using (var server = StartWithServer())
         {
-            LoginAsGuestToTheHall(server);
+            // The dev area's environment buttons take their names from the prefab; the shield
+            // environment offers guest login on a fresh install.
+            server.Dev = true;
+            WaitForTheTitlePage(server);
+            ProgramRun.Click(Camera + "TitlePanel(Clone)/DevArea/EvnGroup/btnEvn4");
+            Assert.Equal("APPLE_TEST", RDXAPI.Env);
+            ProgramRun.RunUntil(() => GameObject.Find(Camera + "TitlePanel(Clone)/page0/btnLoginGuest") != null, "guest login");
+            ProgramRun.Click(Camera + "TitlePanel(Clone)/page0/btnLoginGuest");
+            ProgramRun.RunUntil(() => Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
             var player = server.Players.Values.Single();
             Assert.Equal(player.Money, GlobalPlayData.Instance.MainPlayerData.Money);
             ProgramRun.Click(Camera + "RoomSelPanel(Clone)/btnRoom0");
@@ -71,6 +89,54 @@ public class ProgramFlowTests
         }
     }
 
+    // Registering by typing into the register panel: a mismatched second password is refused,
+    // the account reaches the hall, and the next start logs in with it by itself.
+    [Fact]
+    public void AnAccountRegisteredByTypingLogsInAgainByItself()
+    {
+        using (var server = new GameServer(0, 0))
+        {
+            Environment.SetEnvironmentVariable("RDX_API_PATH", "http://127.0.0.1:" + server.HttpPort + "/api");
+            string phone = Path.Combine(Path.GetTempPath(), "slot-" + Guid.NewGuid().ToString("N"));
+            ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(RegisterScenario), phone);
+            Assert.Equal("secret", server.Players["player01"].Password);
+            ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(AutoLoginScenario), phone);
+            Assert.Equal(1, server.ApiCalls.Count(a => a == "CreateNativeAccount"));
+            Assert.Equal(1, server.ApiCalls.Count(a => a == "LoginNativeAccount"));
+        }
+    }
+
+    static void RegisterScenario()
+    {
+        const string win = Camera + "TitlePanel(Clone)/RegAccPanel/win/";
+        ProgramRun.Start();
+        ProgramRun.RunUntil(() => GameObject.Find(Camera + "TitlePanel(Clone)/page0/btnGoPage1") != null, "the title");
+        Assert.Null(GameObject.Find(Camera + "TitlePanel(Clone)/RegAccPanel"));
+        ProgramRun.Click(Camera + "TitlePanel(Clone)/page0/btnGoPage1");
+        ProgramRun.Click(Camera + "TitlePanel(Clone)/page1/btnCreateNative");
+        ProgramRun.Type(win + "editAcc", "player01");
+        ProgramRun.Type(win + "editPwd", "secret");
+        ProgramRun.Type(win + "editPwd2", "secreX");
+        ProgramRun.Type(win + "editName", "Tom");
+        ProgramRun.Click(win + "btnCreate");
+        ProgramRun.RunFor(0.3);
+        Assert.Equal("兩次輸入的密碼不同", ProgramRun.Text(Camera + "MsgBoxPanel(Clone)/win/lbInfo"));
+        ProgramRun.Click(Camera + "MsgBoxPanel(Clone)/win/btnOK");
+        ProgramRun.Type(win + "editPwd2", "secret");
+        ProgramRun.Click(win + "btnCreate");
+        ProgramRun.RunUntil(() => Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
+        Assert.Equal("player01", GlobalPlayData.Instance.MainAccountData.UserAccount);
+        ProgramRun.Quit();
+    }
+
+    static void AutoLoginScenario()
+    {
+        ProgramRun.Start();
+        ProgramRun.RunUntil(() => Shown(WndManager.WND_ROOM_SEL), "the hall by itself", 20);
+        Assert.Equal("player01", GlobalPlayData.Instance.MainAccountData.UserAccount);
+        ProgramRun.Quit();
+    }
+
     [Fact]
     public void ASpinShowsTheServersBoardAndChangesTheBalance() { ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(SpinScenario)); }
 
@@ -78,7 +144,7 @@ public class ProgramFlowTests
     {
         using (var server = StartWithServer())
         {
-            LoginAsGuestToTheHall(server);
+            LoginToTheHall(server);
             EnterRoomAndMachine();
             var player = server.Players.Values.Single();
             Assert.Equal(2, player.MachineIndex);
@@ -108,7 +174,7 @@ public class ProgramFlowTests
     {
         using (var server = StartWithServer())
         {
-            LoginAsGuestToTheHall(server);
+            LoginToTheHall(server);
             EnterRoomAndMachine();
             ProgramRun.Click(Camera + "TestPanel(Clone)/Top/btnExit");
             ProgramRun.RunUntil(() => Shown(WndManager.WND_MACHINE_SEL) && !Shown(WndManager.WND_TEST), "the lobby again");

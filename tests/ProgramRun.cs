@@ -21,10 +21,11 @@ public static class ProgramRun
         }
     }
 
-    public static void Isolated(Type type, string method)
+    // A data folder given again is the same phone started again.
+    public static void Isolated(Type type, string method, string dataFolder = null)
     {
         var context = new Context();
-        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "slot-" + Guid.NewGuid().ToString("N")));
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataFolder ?? Path.Combine(Path.GetTempPath(), "slot-" + Guid.NewGuid().ToString("N")));
         try
         {
             var assembly = context.LoadFromAssemblyPath(type.Assembly.Location);
@@ -71,11 +72,17 @@ public static class ProgramRun
         EngineLoop.Run();
     }
 
+    // A tap as host/ makes it: only what a finger can reach.
     public static void Click(string path)
     {
-        var go = GameObject.Find(path);
-        if (go == null) throw new InvalidOperationException("nothing at " + path);
-        go.SendMessage("OnClick");
+        string error = Host.Tap(path);
+        if (error != null) throw new InvalidOperationException(error);
+    }
+
+    public static void Type(string path, string text)
+    {
+        string error = Host.Type(path, text);
+        if (error != null) throw new InvalidOperationException(error);
     }
 
     public static string Text(string path)

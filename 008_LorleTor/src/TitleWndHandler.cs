@@ -930,6 +930,7 @@ public class TitleWndHandler : WndHandler
     void ShowPages()
     {
         _noGuestLogin = !MainMono.IsShieldEnv && (GlobalWndData.Is1758Play() || string.IsNullOrEmpty(RDXAPI.DeviceIdentify));
+        WndManager.Instance.MarkUIDirty(WndType); // V_OnUIUpdate shows or hides guest login by it
         if (_noGuestLogin)
         {
             _btnLoginFB.OwnerObj.transform.localPosition = new Vector3(0, -100, 0);

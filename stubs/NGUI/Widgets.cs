@@ -59,7 +59,9 @@ public class UILabel : UIWidget
 {
     public enum Effect { None, Shadow, Outline, Outline8 }
     public enum Crispness { Never, OnDesktop, Always }
-    public string text = "";
+    private string _text = "";
+    // Like NGUI's, never null.
+    public string text { get { return _text; } set { _text = value ?? ""; } }
     public FontStyle fontStyle = FontStyle.Normal;
     public Font trueTypeFont;
     public UIFont bitmapFont;

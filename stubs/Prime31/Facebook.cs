@@ -55,7 +55,9 @@ namespace Prime31
         }
         public static void logout() { session = false; Facebook.instance.accessToken = null; }
         public static List<object> getSessionPermissions() { return permissions.ConvertAll(p => (object)p); }
-        public static string getAppLaunchUrl() { return null; }
+        // The link the app was last opened with (host/'s "open <url>").
+        public static string launchUrl;
+        public static string getAppLaunchUrl() { return launchUrl; }
         public static void showFacebookShareDialog(Dictionary<string, object> parameters)
         {
             sharedPosts.Add(parameters);

@@ -1,6 +1,7 @@
 // Stand-ins for the Pushwoosh plugin and the maker's Android bridge RdxPlugin: plain stand-ins with
 // no device. Shared strings, tags and scheduled notifications are kept in memory so the code that
-// sets them can read them back; the install referrer, AdWords track and deferred link are empty.
+// sets them can read them back. The install referrer comes from the INSTALL_REFERRER setting (an
+// environment variable, e.g. "invite_code=ABC&utm_campaign=x"); AdWords track and deferred link are empty.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,7 +30,7 @@ public static class RdxPlugin
 
     public static readonly List<Notification> ScheduledNotifications = new List<Notification>();
     private static readonly Dictionary<string, string> sharedStrings = new Dictionary<string, string>();
-    public static string InstallReferrer = "";
+    public static string InstallReferrer = Environment.GetEnvironmentVariable("INSTALL_REFERRER") ?? "";
     public static string AdWordsTrack = "";
     public static event Action<string> onDeferredAppLinkDataFetchedEvent;
 

@@ -165,6 +165,7 @@ namespace UnityEngine
             return false;
         }
 
+        // Like Unity: only objects active in the hierarchy are found, and nothing is made on demand.
         public static GameObject Find(string name)
         {
             if (name.StartsWith("/")) name = name.Substring(1);
@@ -172,8 +173,8 @@ namespace UnityEngine
             foreach (var go in all.ToArray())
             {
                 if (go.destroyed || !go.activeInHierarchy || go.name != parts[0] || go.transform.parent != null) continue;
-                if (parts.Length == 1) return go;
-                var t = go.transform.Find(string.Join("/", parts.Skip(1)));
+                Transform t = go.transform;
+                foreach (var part in parts.Skip(1)) if (t != null) t = t.children.FirstOrDefault(c => c.name == part && c.gameObject.activeSelf);
                 if (t != null) return t.gameObject;
             }
             if (parts.Length == 1)

@@ -206,7 +206,8 @@ namespace UnityEngine
         public WWW(string url)
         {
             this.url = url;
-            task = url.StartsWith("file://") ? Task.Run(() => System.IO.File.ReadAllBytes(new Uri(url).LocalPath)) : client.GetByteArrayAsync(url);
+            // A bad or relative address fails the download, reported in error when done, as Unity's does.
+            task = Task.Run(() => url.StartsWith("file://") ? Task.FromResult(System.IO.File.ReadAllBytes(new Uri(url).LocalPath)) : client.GetByteArrayAsync(url));
         }
         public bool isDone { get { return task.IsCompleted; } }
         public override bool keepWaiting { get { return !isDone; } }

@@ -134,6 +134,16 @@ namespace UnityEngine
             foreach (var obj in queue) obj.DestroyNow();
         }
 
+        // The app goes to the background (true) or comes back (false): Unity sends every active
+        // MonoBehaviour OnApplicationPause.
+        public static void ApplicationPause(bool paused)
+        {
+            foreach (var mb in MonoBehaviour.live.ToArray())
+                if (!mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy)
+                    try { GameObject.Call(mb, "OnApplicationPause", paused); }
+                    catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+        }
+
         // Runs frames until the condition holds or the application quits, which sends every
         // MonoBehaviour OnApplicationQuit.
         public static void Run(Func<bool> until = null, int frameMilliseconds = 16)

@@ -23,7 +23,8 @@ namespace UnityEngine
         internal static void NextFrame()
         {
             float now = realtimeSinceStartup;
-            unscaledDeltaTime = frameCount == 0 ? 0f : now - last;
+            // The first frame's delta runs from the engine's start; every delta is real and positive.
+            unscaledDeltaTime = Math.Max(now - last, 1e-6f);
             deltaTime = unscaledDeltaTime * timeScale;
             time += deltaTime;
             last = now;
@@ -135,6 +136,22 @@ namespace UnityEngine
         public static string root = Path.Combine(AppContext.BaseDirectory, "Resources");
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+        // A .prefab file names what the blank placeholder holds, a line an object:
+        // <path> [hidden] ["label text"]; lines starting with # are comments.
+        static void ReadPrefab(GameObject prefab, string[] lines)
+        {
+            foreach (var line in lines)
+            {
+                var m = System.Text.RegularExpressions.Regex.Match(line, "^(\\S+)(\\s+hidden)?(?:\\s+\"(.*)\")?\\s*$");
+                if (!m.Success || line.StartsWith("#")) continue;
+                var go = prefab.transform.Find(m.Groups[1].Value).gameObject;
+                if (m.Groups[2].Success) go.SetActive(false);
+                if (!m.Groups[3].Success) continue;
+                var label = go.GetComponent(Type.GetType("UILabel, NGUI")); // NGUI's label, in the UI kit's stand-in
+                label.GetType().GetProperty("text").SetValue(label, m.Groups[3].Value);
+            }
+        }
+
         public static Object Load(string path, Type type)
         {
             foreach (var ext in new[] { ".xml", ".txt", ".bytes", ".json", "" })
@@ -147,7 +164,9 @@ namespace UnityEngine
             {
                 // An asset, not a scene object: GameObject.Find does not see it.
                 var prefab = new GameObject(Path.GetFileName(path)) { isPlaceholder = true };
-                GameObject.all.Remove(prefab);
+                string content = Path.Combine(root, path + ".prefab");
+                if (System.IO.File.Exists(content)) ReadPrefab(prefab, System.IO.File.ReadAllLines(content));
+                foreach (var t in prefab.GetComponentsInChildren<Transform>(true)) GameObject.all.Remove(t.gameObject);
                 return prefab;
             }
             return null;
