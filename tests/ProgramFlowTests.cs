@@ -9,52 +9,18 @@ using Xunit;
 // loopback ports, clicks on the windows.
 public class ProgramFlowTests
 {
-    const string Camera = "UI Root/Camera/";
-
-    static GameServer StartWithServer()
-    {
-        var server = new GameServer(0, 0);
-        Environment.SetEnvironmentVariable("RDX_API_PATH", "http://127.0.0.1:" + server.HttpPort + "/api");
-        ProgramRun.Start();
-        return server;
-    }
-
-    static bool Shown(int wnd) { return WndManager.Instance.IsWndVisiable(wnd); }
-
-    static void WaitForTheTitlePage(GameServer server)
-    {
-        ProgramRun.RunUntil(() => server.ApiCalls.Contains("CheckVer") && GameObject.Find(Camera + "TitlePanel(Clone)/page0") != null, "the version check");
-        ProgramRun.RunFor(0.3);
-    }
-
-    // A fresh install offers Facebook login (through the sign-in stand-in), not guest login.
-    static void LoginToTheHall(GameServer server)
-    {
-        WaitForTheTitlePage(server);
-        ProgramRun.Click(Camera + "TitlePanel(Clone)/page0/btnLoginFB");
-        ProgramRun.RunUntil(() => Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
-    }
-
-    static void EnterRoomAndMachine()
-    {
-        ProgramRun.Click(Camera + "RoomSelPanel(Clone)/btnRoom0");
-        ProgramRun.RunUntil(() => Shown(WndManager.WND_MACHINE_SEL) && MachineSelWndHandler.MachineDatas[2] != null, "the lobby's machines");
-        ProgramRun.Click(Camera + "MachineSelPanel(Clone)/MachineListPanel/MachineList/Grid/Item2/btnMachine");
-        ProgramRun.RunUntil(() => GameObject.Find(Camera + "MachineSelPanel(Clone)/MachineInfoPanel/win/btnEnter") != null, "the machine's info");
-        ProgramRun.Click(Camera + "MachineSelPanel(Clone)/MachineInfoPanel/win/btnEnter");
-        ProgramRun.RunUntil(() => Shown(WndManager.WND_TEST), "the machine");
-    }
+    const string Camera = ProgramRun.Camera;
 
     [Fact]
     public void TheStartReachesTheTitleAndChecksTheVersion() { ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(StartScenario)); }
 
     static void StartScenario()
     {
-        using (var server = StartWithServer())
+        using (var server = ProgramRun.StartWithServer())
         {
             ProgramRun.RunUntil(() => server.ApiCalls.Contains("CheckVer"), "the version check");
             ProgramRun.RunFor(0.5);
-            Assert.True(Shown(WndManager.WND_TITLE));
+            Assert.True(ProgramRun.Shown(WndManager.WND_TITLE));
             Assert.True(GameObject.Find(Camera + "TitlePanel(Clone)/page0").activeSelf);
             // A fresh install offers no guest login, and a finger can't reach the hidden button.
             Assert.Equal("Facebook 登入", ProgramRun.Text(Camera + "TitlePanel(Clone)/page0/btnLoginFB/Label"));
@@ -68,23 +34,23 @@ public class ProgramFlowTests
 
     static void GuestLoginScenario()
     {
-        using (var server = StartWithServer())
+        using (var server = ProgramRun.StartWithServer())
         {
             // The dev area's environment buttons take their names from the prefab; the shield
             // environment offers guest login on a fresh install.
             server.Dev = true;
-            WaitForTheTitlePage(server);
+            ProgramRun.WaitForTheTitlePage(server);
             ProgramRun.Click(Camera + "TitlePanel(Clone)/DevArea/EvnGroup/btnEvn4");
             Assert.Equal("APPLE_TEST", RDXAPI.Env);
             ProgramRun.RunUntil(() => GameObject.Find(Camera + "TitlePanel(Clone)/page0/btnLoginGuest") != null, "guest login");
             ProgramRun.Click(Camera + "TitlePanel(Clone)/page0/btnLoginGuest");
-            ProgramRun.RunUntil(() => Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
+            ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
             var player = server.Players.Values.Single();
             Assert.Equal(player.Money, GlobalPlayData.Instance.MainPlayerData.Money);
             ProgramRun.Click(Camera + "RoomSelPanel(Clone)/btnRoom0");
-            ProgramRun.RunUntil(() => Shown(WndManager.WND_MACHINE_SEL), "the lobby");
+            ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_MACHINE_SEL), "the lobby");
             Assert.Equal(1001, player.RoomID);
-            Assert.False(Shown(WndManager.WND_ROOM_SEL));
+            Assert.False(ProgramRun.Shown(WndManager.WND_ROOM_SEL));
             ProgramRun.Quit();
         }
     }
@@ -124,7 +90,7 @@ public class ProgramFlowTests
         ProgramRun.Click(Camera + "MsgBoxPanel(Clone)/win/btnOK");
         ProgramRun.Type(win + "editPwd2", "secret");
         ProgramRun.Click(win + "btnCreate");
-        ProgramRun.RunUntil(() => Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
+        ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
         Assert.Equal("player01", GlobalPlayData.Instance.MainAccountData.UserAccount);
         ProgramRun.Quit();
     }
@@ -132,7 +98,7 @@ public class ProgramFlowTests
     static void AutoLoginScenario()
     {
         ProgramRun.Start();
-        ProgramRun.RunUntil(() => Shown(WndManager.WND_ROOM_SEL), "the hall by itself", 20);
+        ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_ROOM_SEL), "the hall by itself", 20);
         Assert.Equal("player01", GlobalPlayData.Instance.MainAccountData.UserAccount);
         ProgramRun.Quit();
     }
@@ -142,10 +108,10 @@ public class ProgramFlowTests
 
     static void SpinScenario()
     {
-        using (var server = StartWithServer())
+        using (var server = ProgramRun.StartWithServer())
         {
-            LoginToTheHall(server);
-            EnterRoomAndMachine();
+            ProgramRun.LoginToTheHall(server);
+            ProgramRun.EnterRoomAndMachine(2);
             var player = server.Players.Values.Single();
             Assert.Equal(2, player.MachineIndex);
             ulong before = GlobalPlayData.Instance.MainPlayerData.Money;
@@ -172,18 +138,18 @@ public class ProgramFlowTests
 
     static void LeaveScenario()
     {
-        using (var server = StartWithServer())
+        using (var server = ProgramRun.StartWithServer())
         {
-            LoginToTheHall(server);
-            EnterRoomAndMachine();
+            ProgramRun.LoginToTheHall(server);
+            ProgramRun.EnterRoomAndMachine(2);
             ProgramRun.Click(Camera + "TestPanel(Clone)/Top/btnExit");
-            ProgramRun.RunUntil(() => Shown(WndManager.WND_MACHINE_SEL) && !Shown(WndManager.WND_TEST), "the lobby again");
+            ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_MACHINE_SEL) && !ProgramRun.Shown(WndManager.WND_TEST), "the lobby again");
             Assert.Equal(-1, server.Players.Values.Single().MachineIndex);
 
             // And from the lobby back to the title: the back button asks, OK logs out.
             ProgramRun.Click(Camera + "MachineSelPanel(Clone)/btnBack");
             ProgramRun.Click(Camera + "MsgBoxPanel(Clone)/win/btnOK");
-            ProgramRun.RunUntil(() => Shown(WndManager.WND_TITLE) && !Shown(WndManager.WND_MACHINE_SEL), "the title");
+            ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_TITLE) && !ProgramRun.Shown(WndManager.WND_MACHINE_SEL), "the title");
             ProgramRun.Quit();
         }
     }

@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.Loader;
 using System.Threading;
+using LorleTor;
 using UnityEngine;
 
 // Runs one program session the way host/ starts it, in its own load context so that every session
@@ -45,6 +46,61 @@ public static class ProgramRun
     public static void Start()
     {
         Host.BuildScene();
+    }
+
+    public const string Camera = "UI Root/Camera/";
+
+    // Inside a session: the server stand-in on free loopback ports, and the start as host/ makes it.
+    public static GameServer StartWithServer()
+    {
+        var server = new GameServer(0, 0);
+        Environment.SetEnvironmentVariable("RDX_API_PATH", "http://127.0.0.1:" + server.HttpPort + "/api");
+        Start();
+        return server;
+    }
+
+    public static bool Shown(int wnd) { return WndManager.Instance.IsWndVisiable(wnd); }
+
+    public static void WaitForTheTitlePage(GameServer server)
+    {
+        RunUntil(() => server.ApiCalls.Contains("CheckVer") && GameObject.Find(Camera + "TitlePanel(Clone)/page0") != null, "the version check");
+        RunFor(0.3);
+    }
+
+    // A fresh install offers Facebook login (through the sign-in stand-in), not guest login.
+    public static void LoginToTheHall(GameServer server)
+    {
+        WaitForTheTitlePage(server);
+        Click(Camera + "TitlePanel(Clone)/page0/btnLoginFB");
+        RunUntil(() => Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
+    }
+
+    public static void EnterRoom()
+    {
+        Click(Camera + "RoomSelPanel(Clone)/btnRoom0");
+        RunUntil(() => Shown(WndManager.WND_MACHINE_SEL) && MachineSelWndHandler.MachineDatas[2] != null, "the lobby's machines");
+    }
+
+    public static void ShowMachineInfo(int item)
+    {
+        Click(Camera + "MachineSelPanel(Clone)/MachineListPanel/MachineList/Grid/Item" + item + "/btnMachine");
+        RunUntil(() => GameObject.Find(Camera + "MachineSelPanel(Clone)/MachineInfoPanel/win/btnEnter") != null, "the machine's info");
+    }
+
+    public static void EnterRoomAndMachine(int item)
+    {
+        EnterRoom();
+        ShowMachineInfo(item);
+        Click(Camera + "MachineSelPanel(Clone)/MachineInfoPanel/win/btnEnter");
+        RunUntil(() => Shown(WndManager.WND_TEST), "the machine");
+    }
+
+    // Inside a session: a spin, run until its reels have stopped and its result is shown.
+    public static void Spin()
+    {
+        Click(Camera + "TestPanel(Clone)/Right/btnSpin");
+        RunUntil(() => !TestWndHandler.IsSpining, "the reels to stop", 30);
+        RunFor(1.2);
     }
 
     // Inside a session: run frames until the condition holds, or fail after the time.

@@ -2,8 +2,10 @@
 // query RDXAPI builds, answering JSON) and the game server (TCP, the project's "#pkt" framing with
 // SendData/RecvData and the project's protocol assemblies). Each player's state (money, level,
 // exp, room, machine, bet) is kept in memory and every answer comes from that state and the
-// request; a spin draws a board and pays it under the project's own fruit rule.
+// request; a spin draws a board and pays it under the project's own fruit rule. What it is set up
+// with (the sister games, ...) comes from settings.json beside it, or the file --settings names.
 // Usage: GameServer [--http-port N] [--tcp-port N] [--checkver-ret N] [--redirect-env E] [--dev]
+//                   [--settings FILE]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,7 +18,7 @@ using System.Threading;
 using System.Xml;
 using LorleTor;
 
-public class GameServer : IDisposable
+public partial class GameServer : IDisposable
 {
     public class Player
     {
@@ -26,6 +28,9 @@ public class GameServer : IDisposable
         public uint Level = 1;
         public ulong Exp;
         public int RoomID, MachineIndex = -1, Bet;
+        public int VipPoint, RenameCount = 1, KeepRoomID, KeepMachineIndex = -1, TimeRewardCount;
+        public DateTime KeepUntil, NextTimeReward;
+        public Action<SendData> Send; // while connected
     }
 
     public int HttpPort { get; private set; }
@@ -41,6 +46,8 @@ public class GameServer : IDisposable
     private readonly PatternOddsRuleFruit _rule = new PatternOddsRuleFruit();
     private readonly Random _random = new Random();
     private readonly ulong[] _levelExp;
+    private readonly XmlElement[] _levels, _vipLevels;
+    public JsonElement Settings;
     private volatile bool _stopped;
 
     public GameServer(int httpPort, int tcpPort)
@@ -51,11 +58,25 @@ public class GameServer : IDisposable
         HttpPort = httpPort != 0 ? httpPort : FreePort();
         _http.Prefixes.Add("http://127.0.0.1:" + HttpPort + "/");
         _http.Start();
-        var levels = new XmlDocument();
-        levels.Load(Path.Combine(AppContext.BaseDirectory, "Resources", "data", "big5", "level.xml"));
-        _levelExp = levels.SelectNodes("//level").Cast<XmlElement>().Select(e => ulong.Parse(e.GetAttribute("exp0"))).ToArray();
+        _levels = Table("level");
+        _vipLevels = Table("viplevel");
+        _levelExp = _levels.Select(e => ulong.Parse(e.GetAttribute("exp0"))).ToArray();
+        LoadSettings(Path.Combine(AppContext.BaseDirectory, "settings.json"));
         new Thread(ServeHttp) { IsBackground = true, Name = "api" }.Start();
         new Thread(ServeTcp) { IsBackground = true, Name = "game" }.Start();
+    }
+
+    // The client's own game data tables (level.xml, viplevel.xml), rows in id order.
+    static XmlElement[] Table(string name)
+    {
+        var doc = new XmlDocument();
+        doc.Load(Path.Combine(AppContext.BaseDirectory, "Resources", "data", "big5", name + ".xml"));
+        return doc.DocumentElement.ChildNodes.OfType<XmlElement>().ToArray();
+    }
+
+    public void LoadSettings(string file)
+    {
+        Settings = JsonDocument.Parse(File.ReadAllText(file)).RootElement;
     }
 
     static int FreePort()
@@ -82,6 +103,8 @@ public class GameServer : IDisposable
         int r = Array.IndexOf(args, "--redirect-env");
         if (r >= 0 && r + 1 < args.Length) server.RedirectEnv = args[r + 1];
         server.Dev = args.Contains("--dev");
+        int st = Array.IndexOf(args, "--settings");
+        if (st >= 0 && st + 1 < args.Length) server.LoadSettings(args[st + 1]);
         Console.WriteLine("GameServer: account API http://127.0.0.1:{0}/api, game server 127.0.0.1:{1}", server.HttpPort, server.TcpPort);
         Thread.Sleep(Timeout.Infinite);
     }
@@ -95,17 +118,30 @@ public class GameServer : IDisposable
             HttpListenerContext ctx;
             try { ctx = _http.GetContext(); } catch (Exception) { return; }
             string body;
+            byte[] bytes;
+            if (ctx.Request.Url.AbsolutePath.StartsWith("/static/"))
+            {
+                // The pictures (banners, icons) under StaticContentPath: each a blank image.
+                bytes = BlankPng;
+                ctx.Response.ContentType = "image/png";
+                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                ctx.Response.Close();
+                continue;
+            }
             lock (Players)
             {
                 try { body = JsonSerializer.Serialize(Api(ctx.Request.QueryString)); }
                 catch (Exception e) { body = JsonSerializer.Serialize(new Dictionary<string, object> { { "code", 1000 }, { "msg", e.Message } }); }
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(body);
+            bytes = Encoding.UTF8.GetBytes(body);
             ctx.Response.ContentType = "application/json";
             ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
             ctx.Response.Close();
         }
     }
+
+    // A 1x1 transparent PNG.
+    static readonly byte[] BlankPng = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
 
     static Dictionary<string, object> Error(int code, string msg)
     {
@@ -186,7 +222,7 @@ public class GameServer : IDisposable
         player.Token = Guid.NewGuid().ToString("N");
         return new Dictionary<string, object> {
             { "LoginToken", player.Token }, { "LoginServerIP", "127.0.0.1" }, { "LoginServerPort", TcpPort },
-            { "UserAccount", player.Account }, { "DeviceAccount", player.Identify ?? "" }, { "StaticContentPath", "" },
+            { "UserAccount", player.Account }, { "DeviceAccount", player.Identify ?? "" }, { "StaticContentPath", "http://127.0.0.1:" + HttpPort + "/static/" },
             { "extLoginID", "" }, { "DenyTopup", false }, { "LoginType", player.LoginType } };
     }
 
@@ -218,10 +254,14 @@ public class GameServer : IDisposable
                     if (payload == null) return;
                     var recv = new RecvData(ref payload, payload.Length);
                     lock (Players)
-                        player = Handle(recv, player, reply => Send(stream, reply));
+                        player = Handle(recv, player, new Sender(stream).Send);
                 }
             }
             catch (IOException) { }
+            finally
+            {
+                lock (Players) if (player != null && player.Send != null && ((Sender)player.Send.Target).Stream == stream) player.Send = null;
+            }
         }
     }
 
@@ -247,6 +287,13 @@ public class GameServer : IDisposable
         lock (stream) stream.Write(frame, 0, frame.Length);
     }
 
+    class Sender
+    {
+        public readonly Stream Stream;
+        public Sender(Stream stream) { Stream = stream; }
+        public void Send(SendData data) { GameServer.Send(Stream, data); }
+    }
+
     static SendData Reply(int prt, ProtoBuf.IExtensible arg)
     {
         return new SendData(prt, arg);
@@ -264,30 +311,59 @@ public class GameServer : IDisposable
                 send(Reply((int)protocolCoreMap.Prt.PRT_LOGIN, new protocolCoreMap.PRT_LOGIN_ARGS { ack = 1003 }));
                 return null;
             }
-            if (string.IsNullOrEmpty(player.Name)) player.Name = string.IsNullOrEmpty(login.UserName) ? player.Account : login.UserName;
+            // A guest's default name is the client's default name and the guest number's last digits.
+            if (string.IsNullOrEmpty(player.Name)) player.Name = string.IsNullOrEmpty(login.UserName) ? player.Account : player.LoginType == 1 ? login.UserName + player.Account.Substring(player.Account.Length - 5) : login.UserName;
+            player.Send = send;
             send(Reply((int)protocolCoreMap.Prt.PRT_LOGIN, new protocolCoreMap.PRT_LOGIN_ARGS { ack = 0, Type = player.LoginType }));
             send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
+            send(Reply((int)protocolMap.Prt.PRT_RENAME_INFO, new protocolMap.PRT_RENAME_INFO_ARG { Count = player.RenameCount }));
+            send(TimeReward(player));
+            send(JackPot());
             send(Reply((int)protocolCoreMap.Prt.PRT_ENTER_GAME, new protocolCoreMap.PRT_ENTER_GAME_ARG { Ack = 0 }));
             return player;
         }
         switch (recv.Cmd)
         {
             case (int)protocolCoreMap.Cmd.CMD_GET_GAME_INFO:
-                var info = recv.readProtoBuf<protocolCoreMap.CMD_GET_GAME_INFO_ARG>();
-                send(Reply((int)protocolCoreMap.Prt.PRT_GAME_INFO, new protocolCoreMap.PRT_GAME_INFO_ARG { Version = info == null ? 0 : info.Version }));
+                send(Reply((int)protocolCoreMap.Prt.PRT_GAME_INFO, GameInfo()));
                 break;
             case (int)protocolMap.Cmd.CMD_CHANGE_ROOM:
                 var room = recv.readProtoBuf<protocolMap.CMD_CHANGE_ROOM_ARG>();
                 player.RoomID = room.RoomID > 0 ? 1000 + room.RoomID : 0;
                 player.MachineIndex = -1;
                 send(Reply((int)protocolMap.Prt.PRT_UPDATE_LOC, new protocolMap.PRT_UPDATE_LOC_ARG { RoomID = player.RoomID, MachineIndex = -1 }));
-                if (player.RoomID != 0) send(Reply((int)protocolMap.Prt.PRT_MACHINE_LIST_DATA, MachineList(player)));
+                if (player.RoomID != 0) send(Reply((int)protocolMap.Prt.PRT_MACHINE_LIST_DATA, MachineList(player, 0, Proj1Define.MAX_MACHINE_PER_ROOM, player.Bet)));
                 break;
             case (int)protocolMap.Cmd.CMD_CHANGE_MACHINE:
-                var machine = recv.readProtoBuf<protocolMap.CMD_CHANGE_MACHINE_ARG>();
-                if (player.RoomID != 0 && machine.MachineIndex < Proj1Define.MAX_MACHINE_PER_ROOM)
-                    player.MachineIndex = Math.Max(-1, (int)machine.MachineIndex);
-                send(Reply((int)protocolMap.Prt.PRT_UPDATE_LOC, new protocolMap.PRT_UPDATE_LOC_ARG { RoomID = player.RoomID, MachineIndex = player.MachineIndex }));
+                Sit(player, recv.readProtoBuf<protocolMap.CMD_CHANGE_MACHINE_ARG>().MachineIndex, send);
+                break;
+            case (int)protocolMap.Cmd.CMD_CHANGE_FREE_MACHINE:
+                var free = recv.readProtoBuf<protocolMap.CMD_CHANGE_FREE_MACHINE_ARG>();
+                Sit(player, free == null ? FreeMachine(player) : free.Index, send);
+                break;
+            case (int)protocolMap.Cmd.CMD_CHANGE_KEEP:
+                if (KeepLeft(player) > 0)
+                {
+                    player.RoomID = player.KeepRoomID;
+                    Sit(player, player.KeepMachineIndex, send);
+                }
+                break;
+            case (int)protocolMap.Cmd.CMD_REQ_MACHINE_INFO:
+                var info = recv.readProtoBuf<protocolMap.CMD_REQ_MACHINE_INFO_ARG>();
+                if (player.RoomID != 0) send(Reply((int)protocolMap.Prt.PRT_MACHINE_LIST_DATA, MachineList(player, info.MachineID, Math.Max(1, info.Range), info.BetIndex)));
+                break;
+            case (int)protocolMap.Cmd.CMD_REQ_KEEP:
+                Keep(player, recv.readProtoBuf<protocolMap.CMD_REQ_KEEP_ARG>().Hours, send);
+                break;
+            case (int)protocolMap.Cmd.CMD_GET_BONUS:
+                var bonus = recv.readProtoBuf<protocolMap.CMD_GET_BONUS_ARG>();
+                if (bonus != null && bonus.Type == protocolMap.BonusType.TIME_REWARD) ClaimTimeReward(player, send);
+                break;
+            case (int)protocolMap.Cmd.CMD_GET_OPEN_HISTORY:
+                send(Reply((int)protocolMap.Prt.PRT_OPEN_HISTORY, History(player, recv.readProtoBuf<protocolMap.CMD_GET_OPEN_HISTORY_ARG>())));
+                break;
+            case (int)protocolMap.Cmd.CMD_CHANGE_NAME:
+                Rename(player, recv.readProtoBuf<protocolMap.CMD_CHANGE_NAME_ARG>(), send);
                 break;
             case (int)protocolMap.Cmd.CMD_CHANGE_BET:
                 player.Bet = recv.readProtoBuf<protocolMap.CMD_CHANGE_BET_ARG>().Bet;
@@ -304,44 +380,14 @@ public class GameServer : IDisposable
 
     protocolMap.PRT_PLAYER_DATA_ARG PlayerData(Player player)
     {
-        int level = (int)player.Level;
+        int level = (int)player.Level, vip = VipLevel(player);
+        bool keeps = KeepLeft(player) > 0;
         return new protocolMap.PRT_PLAYER_DATA_ARG {
             Money = player.Money, Name = player.Name, Level = player.Level, Exp = player.Exp,
             ExpBottom = _levelExp[level - 1], ExpTop = level < _levelExp.Length ? _levelExp[level] : _levelExp[level - 1],
-            RoomID = player.RoomID, MachineIndex = player.MachineIndex, KeepMachineIndex = -1 };
-    }
-
-    protocolMap.PRT_MACHINE_LIST_DATA_ARG MachineList(Player player)
-    {
-        var list = new protocolMap.PRT_MACHINE_LIST_DATA_ARG { betIndex = player.Bet };
-        for (int i = 0; i < Proj1Define.MAX_MACHINE_PER_ROOM; i++)
-            list.MachineDatas.Add(new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData { Index = i });
-        return list;
-    }
-
-    // One spin: the total bet (8 lines of the bet index's line bet) is taken, a board of 9 cells
-    // is drawn, and it pays its odds times the line bet.
-    void Spin(Player player, int betIndex, Action<SendData> send)
-    {
-        betIndex = Math.Max(0, Math.Min(betIndex, Proj1Define.MAX_BET_INDEX - 1));
-        ulong lineBet = (ulong)Proj1Define.BET_MONEY[betIndex];
-        if (player.MachineIndex < 0 || player.Money < lineBet * 8)
-        {
-            send(Reply((int)protocolMap.Prt.PRT_SPIN1_ERROR_RESULT, new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG { result = 1 }));
-            return;
-        }
-        var board = new CPatternDataFruit(_rule);
-        for (int cell = 0; cell < 9; cell++)
-            board.SetBlockElemData(cell, (byte)_random.Next(PatternOddsRuleFruit.BOAR_ELEM_NUM));
-        float odds = _rule.CalcOdds(board, _rule.CreateExtraInfo());
-        ulong reward = (ulong)(odds * lineBet);
-        player.Money = player.Money - lineBet * 8 + reward;
-        player.Exp += lineBet * 8;
-        uint level = player.Level;
-        while (player.Level < _levelExp.Length && player.Exp >= _levelExp[player.Level]) player.Level++;
-        send(Reply((int)protocolMap.Prt.PRT_SPIN1, new protocolMap.PRT_SPIN1_ARG { RewardMoney = reward, RawID = board.RawID, JokerPos = -1, EventItemPos = -1 }));
-        send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
-        if (player.Level != level)
-            send(Reply((int)protocolMap.Prt.PRT_LEVEL_UP, new protocolMap.PRT_LEVEL_UP_ARG { Level = (int)player.Level }));
+            VipLevel = vip, VipPoint = player.VipPoint, VipPointBottom = VipExp(vip), VipPointTop = VipExp(Math.Min(vip + 1, _vipLevels.Length - 1)),
+            RoomID = player.RoomID, MachineIndex = player.MachineIndex,
+            KeepRoomID = keeps ? player.KeepRoomID : 0, KeepMachineIndex = keeps ? player.KeepMachineIndex : -1,
+            KeepDateTime = keeps ? new DateTimeOffset(player.KeepUntil).ToUnixTimeMilliseconds() / 1000.0 : 0 };
     }
 }

@@ -14,7 +14,8 @@ namespace LorleTor
 
         public static readonly int[] BET_MONEY = { 10, 20, 50, 100, 200, 500, 1000 };
         public static readonly int MAX_BET_INDEX = BET_MONEY.Length;
-        public static readonly int[] AUTO_PLAY_NUM = { 10, 30, 50, 100 };
+        // 0 stops auto-play; 9999 is endless.
+        public static readonly int[] AUTO_PLAY_NUM = { 0, 10, 30, 50, 100, 9999 };
         public const int MAX_MACHINE_PER_ROOM = 30;
 
         /// <summary>
@@ -28,7 +29,7 @@ namespace LorleTor
         /// The line bet of betIndex, with betIndex held within the bet table and, when limitByLevel,
         /// within the highest bet the level allows (level 0: no level limit).
         /// </summary>
-        public static int GetBetMoney(ref int betIndex, int level, bool limitByLevel = false)
+        public static int GetBetMoney(ref int betIndex, int level, bool limitByLevel = true)
         {
             int max = MAX_BET_INDEX - 1;
             if (limitByLevel && level > 0 && GDM != null)

@@ -1,0 +1,288 @@
+// Stand-in for the game server (see GameServer.cs): the lobby and the machine. Seats, keeps, the
+// time reward, renames, the win history, the jackpot pools, fever levels, level and VIP rewards,
+// all from the state kept here and the request.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json;
+using LorleTor;
+
+public partial class GameServer
+{
+    public const int KeepCostPerHour = 3000;   // as the Keep window shows it
+    public const int BigWinOdds = 10;          // a win of this many line bets or more is a big win
+    public ulong BigJP = 1000000, SmallJP = 100000;
+    // Boards are drawn from this; a test may seed it.
+    public Random Boards = new Random();
+
+    // Each machine's fever levels by bet index: three levels 0..5 and the fever running (0: none, 1..3).
+    private readonly Dictionary<string, int[]> _fevers = new Dictionary<string, int[]>();
+    public readonly List<KeyValuePair<string, protocol.OpenHistoryData>> Wins = new List<KeyValuePair<string, protocol.OpenHistoryData>>();
+
+    int[] Fever(int room, int machine, int bet)
+    {
+        string key = room + "/" + machine + "/" + bet;
+        int[] f;
+        if (!_fevers.TryGetValue(key, out f)) _fevers[key] = f = new int[4];
+        return f;
+    }
+
+    static int KeepLeft(Player player)
+    {
+        return player.KeepMachineIndex < 0 ? 0 : (int)Math.Ceiling((player.KeepUntil - DateTime.Now).TotalSeconds);
+    }
+
+    // Who is at a machine: a connected player seated there, or the player keeping it.
+    Player SeatedAt(int room, int machine, out bool kept)
+    {
+        var keeper = Players.Values.FirstOrDefault(p => p.KeepRoomID == room && p.KeepMachineIndex == machine && KeepLeft(p) > 0);
+        kept = keeper != null;
+        return Players.Values.FirstOrDefault(p => p.Send != null && p.RoomID == room && p.MachineIndex == machine) ?? keeper;
+    }
+
+    protocolMap.PRT_MACHINE_LIST_DATA_ARG MachineList(Player player, int from, int range, int bet)
+    {
+        var list = new protocolMap.PRT_MACHINE_LIST_DATA_ARG { betIndex = bet };
+        for (int i = Math.Max(0, from); i < Math.Min(from + range, Proj1Define.MAX_MACHINE_PER_ROOM); i++)
+        {
+            bool kept;
+            var seated = SeatedAt(player.RoomID, i, out kept);
+            var fever = Fever(player.RoomID, i, bet);
+            list.MachineDatas.Add(new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData {
+                Index = i,
+                Data1 = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 { HavePlayer = seated != null, HaveKeep = kept },
+                Data2 = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 { PlayerName = seated == null ? "" : seated.Name },
+                Data3 = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 { V1 = fever[0], V2 = fever[1], V3 = fever[2] } });
+        }
+        return list;
+    }
+
+    int FreeMachine(Player player)
+    {
+        bool kept;
+        for (int i = 0; i < Proj1Define.MAX_MACHINE_PER_ROOM; i++)
+            if (SeatedAt(player.RoomID, i, out kept) == null) return i;
+        return -1;
+    }
+
+    // Seats the player (-1: stands up). A machine that another player sits at or keeps is refused
+    // with a message box; sitting at one's own kept machine ends the keep.
+    void Sit(Player player, int machine, Action<SendData> send)
+    {
+        if (player.RoomID != 0 && machine >= 0 && machine < Proj1Define.MAX_MACHINE_PER_ROOM)
+        {
+            bool kept;
+            var seated = SeatedAt(player.RoomID, machine, out kept);
+            if (seated != null && seated != player)
+            {
+                send(Reply((int)protocolCoreMap.Prt.PRT_MSG_BOX, new protocolCoreMap.PRT_MSG_BOX_ARG { Ack = kept ? 1032 : 1033 }));
+                machine = player.MachineIndex;
+            }
+            else if (kept)
+                player.KeepMachineIndex = -1;
+            player.MachineIndex = machine;
+        }
+        else if (machine < 0)
+            player.MachineIndex = -1;
+        send(Reply((int)protocolMap.Prt.PRT_UPDATE_LOC, new protocolMap.PRT_UPDATE_LOC_ARG { RoomID = player.RoomID, MachineIndex = player.MachineIndex }));
+        send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
+    }
+
+    // Keeps the machine the player sits at for the hours paid and the VIP's free minutes.
+    void Keep(Player player, int hours, Action<SendData> send)
+    {
+        ulong cost = (ulong)(hours * KeepCostPerHour);
+        int minutes = hours * 60 + int.Parse(_vipLevels[VipLevel(player)].GetAttribute("keepTimeBonus"));
+        if (player.MachineIndex >= 0 && hours >= 0 && hours <= 24 && minutes > 0 && player.Money >= cost)
+        {
+            player.Money -= cost;
+            player.KeepRoomID = player.RoomID;
+            player.KeepMachineIndex = player.MachineIndex;
+            player.KeepUntil = DateTime.Now.AddMinutes(minutes);
+        }
+        send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
+    }
+
+    int Setting(string name, int def)
+    {
+        JsonElement v;
+        return Settings.ValueKind == JsonValueKind.Object && Settings.TryGetProperty(name, out v) ? v.GetInt32() : def;
+    }
+
+    SendData TimeReward(Player player)
+    {
+        return Reply((int)protocolMap.Prt.PRT_UPDATE_TIME_REWARD, new protocolMap.PRT_UPDATE_TIME_REWARD_ARG {
+            RemainTime = (uint)Math.Max(0, Math.Ceiling((player.NextTimeReward - DateTime.Now).TotalSeconds)),
+            Count = player.TimeRewardCount, MaxCount = Setting("timeRewardMaxCount", 10), Interval = (uint)Setting("timeRewardSeconds", 600) });
+    }
+
+    // The time reward: paid once the countdown has ended, and the countdown starts again.
+    void ClaimTimeReward(Player player, Action<SendData> send)
+    {
+        if (player.NextTimeReward <= DateTime.Now && player.TimeRewardCount < Setting("timeRewardMaxCount", 10))
+        {
+            long money = Setting("timeRewardMoney", 500) * player.Level;
+            player.Money += (ulong)money;
+            player.TimeRewardCount++;
+            player.NextTimeReward = DateTime.Now.AddSeconds(Setting("timeRewardSeconds", 600));
+            send(Reply((int)protocolMap.Prt.PRT_GET_BONUS, new protocolMap.PRT_GET_BONUS_ARG { Type = protocolMap.BonusType.TIME_REWARD, Money = money }));
+        }
+        send(TimeReward(player));
+        send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
+    }
+
+    // The history's tabs: 0 the big wins, 1 the other wins, 2 the player's own; newer than LastID.
+    protocolMap.PRT_OPEN_HISTORY_ARG History(Player player, protocolMap.CMD_GET_OPEN_HISTORY_ARG req)
+    {
+        var reply = new protocolMap.PRT_OPEN_HISTORY_ARG { Type = req.Type };
+        foreach (var entry in Wins.Where(e => e.Value.DataID > req.LastID))
+        {
+            bool big = entry.Value.Type >= 8 || entry.Value.ExtType != 2;
+            if (req.Type == 0 ? big : req.Type == 1 ? !big : entry.Key == player.Account)
+                reply.OHDatas.Add(entry.Value);
+        }
+        return reply;
+    }
+
+    void Rename(Player player, protocolMap.CMD_CHANGE_NAME_ARG req, Action<SendData> send)
+    {
+        char invalid;
+        string name = (req.Name ?? "").Trim();
+        if (name.Length == 0 || !PlayerNameValidator.Validate(name, out invalid) || (player.RenameCount <= 0 && !req.Force))
+        {
+            PlayerNameValidator.Validate(name, out invalid);
+            send(Reply((int)protocolMap.Prt.PRT_CHANGE_NAME, new protocolMap.PRT_CHANGE_NAME_ARG { Ack = 1, InvalidChar = invalid == '\0' ? "" : invalid.ToString() }));
+            return;
+        }
+        player.Name = name;
+        if (player.RenameCount > 0) player.RenameCount--;
+        send(Reply((int)protocolMap.Prt.PRT_RENAME_INFO, new protocolMap.PRT_RENAME_INFO_ARG { Count = player.RenameCount, Name = name }));
+        send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
+    }
+
+    SendData JackPot()
+    {
+        return Reply((int)protocolMap.Prt.PRT_UPDATE_JACK_POT, new protocolMap.PRT_UPDATE_JACK_POT_ARG { BigJP = BigJP, SmallJP = SmallJP });
+    }
+
+    // The sister games the lobby's launcher lists, from the settings' "games".
+    protocolCoreMap.PRT_GAME_INFO_ARG GameInfo()
+    {
+        var info = new protocolCoreMap.PRT_GAME_INFO_ARG { Version = Setting("gamesVersion", 1) };
+        JsonElement games;
+        if (Settings.ValueKind == JsonValueKind.Object && Settings.TryGetProperty("games", out games))
+            foreach (var g in games.EnumerateArray())
+            {
+                var game = JsonSerializer.Deserialize<protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo>(g.GetRawText());
+                game.BundlePrefix.AddRange(g.GetProperty("BundlePrefix").EnumerateArray().Select(b => b.GetString()));
+                info.Games.Add(game);
+            }
+        return info;
+    }
+
+    int VipLevel(Player player)
+    {
+        int vip = 0;
+        while (vip + 1 < _vipLevels.Length && player.VipPoint >= VipExp(vip + 1)) vip++;
+        return vip;
+    }
+
+    int VipExp(int vip)
+    {
+        return int.Parse(_vipLevels[vip].GetAttribute("exp0"));
+    }
+
+    // VIP points (from purchases): a VIP level crossed is announced.
+    void AddVipPoints(Player player, int points, Action<SendData> send)
+    {
+        int before = VipLevel(player);
+        player.VipPoint += points;
+        for (int vip = before + 1; vip <= VipLevel(player); vip++)
+            send(Reply((int)protocolMap.Prt.PRT_VIP_LEVEL_UP, new protocolMap.PRT_VIP_LEVEL_UP_ARG { Level = vip }));
+    }
+
+    // The fever a winning line feeds: sevens 1, bars 2, fruits 3.
+    static int FeverKind(int ruleElem)
+    {
+        return ruleElem <= PatternOddsRuleFruit.ELEM_1_SEVEN2 || ruleElem == PatternOddsRuleFruit.RULE_ANY_SEVEN ? 1
+            : ruleElem <= PatternOddsRuleFruit.ELEM_4_BAR1 || ruleElem == PatternOddsRuleFruit.RULE_ANY_BAR ? 2 : 3;
+    }
+
+    // The symbols a running fever draws from, as the machine shows them (TestWndHandler).
+    static readonly int[][] FeverSymbols = { TestWndHandler.FEVER1_ELEM_RANDOM_LIST, TestWndHandler.FEVER2_ELEM_RANDOM_LIST, TestWndHandler.FEVER3_ELEM_RANDOM_LIST };
+
+    // One spin: the total bet (8 lines of the bet index's line bet) is taken, a board of 9 cells
+    // is drawn and paid its odds times the line bet. A winning line raises its fever by one; at 5
+    // the fever runs, drawing from its symbols, until a spin pays nothing. A full board of sevens
+    // also pays the big jackpot, of bars the small one, which every spin feeds.
+    void Spin(Player player, int betIndex, Action<SendData> send)
+    {
+        Proj1Define.GetBetMoney(ref betIndex, _levels.Length, false);
+        int maxBet = int.Parse(_levels[player.Level - 1].GetAttribute("maxBetIndex"));
+        betIndex = Math.Min(betIndex, maxBet);
+        ulong lineBet = (ulong)Proj1Define.BET_MONEY[betIndex];
+        if (player.MachineIndex < 0 || player.Money < lineBet * 8)
+        {
+            send(Reply((int)protocolMap.Prt.PRT_SPIN1_ERROR_RESULT, new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG { result = 1 }));
+            return;
+        }
+        var fever = Fever(player.RoomID, player.MachineIndex, betIndex);
+        var board = new CPatternDataFruit(_rule);
+        for (int cell = 0; cell < 9; cell++)
+        {
+            int symbol = Boards.Next(PatternOddsRuleFruit.BOAR_ELEM_NUM);
+            if (fever[3] > 0 && Boards.Next(2) == 0)
+            {
+                var symbols = FeverSymbols[fever[3] - 1].Where(e => e < PatternOddsRuleFruit.BOAR_ELEM_NUM).ToArray();
+                symbol = symbols[Boards.Next(symbols.Length)];
+            }
+            board.SetBlockElemData(cell, (byte)symbol);
+        }
+        var extra = (PatternOddsRuleFruit.CExtraCalcOddsInfoFruit)_rule.CreateExtraInfo();
+        float odds = _rule.CalcOdds(board, extra);
+        ulong reward = (ulong)(odds * lineBet);
+
+        int effType = 0, effValue = 0;
+        if (fever[3] > 0)
+        {
+            effType = 3 + fever[3];
+            if (reward == 0) { fever[fever[3] - 1] = 0; fever[3] = 0; }
+        }
+        else if (extra.TotalHitLineNum > 0)
+        {
+            int kind = FeverKind(extra.HitLineRuleElemType[Array.IndexOf(extra.HitLineRule, true)]);
+            effType = kind;
+            effValue = fever[kind - 1] = Math.Min(5, fever[kind - 1] + 1);
+            if (effValue == 5) fever[3] = kind;
+        }
+
+        BigJP += lineBet * 8 / 10;
+        SmallJP += lineBet * 8 / 20;
+        int historyType = 0; // a prize: 0 a win, 9 the big jackpot, 8 the small one
+        if (extra.HitAllRule)
+        {
+            int elem = extra.ExtraGroups[0] - 1;
+            if (FeverKind(elem) == 1) { reward += BigJP; BigJP = 1000000; historyType = 9; }
+            else if (FeverKind(elem) == 2) { reward += SmallJP; SmallJP = 100000; historyType = 8; }
+        }
+
+        player.Money = player.Money - lineBet * 8 + reward;
+        player.Exp += lineBet * 8;
+        uint level = player.Level;
+        while (player.Level < _levelExp.Length && player.Exp >= _levelExp[player.Level])
+        {
+            player.Level++;
+            player.Money += ulong.Parse(_levels[player.Level - 1].GetAttribute("levelUpBonusMoney"));
+        }
+        if (reward > 0)
+            Wins.Add(new KeyValuePair<string, protocol.OpenHistoryData>(player.Account, new protocol.OpenHistoryData {
+                DataID = Wins.Count + 1, Type = historyType, ExtType = extra.HitAllRule ? 3 : odds >= BigWinOdds ? 1 : 2,
+                Name = player.Name, MachineID = player.MachineIndex, OpenMoney = reward, OpenTime = DateTime.Now.ToBinary(), RawID = board.RawID }));
+        send(Reply((int)protocolMap.Prt.PRT_SPIN1, new protocolMap.PRT_SPIN1_ARG { RewardMoney = reward, RawID = board.RawID, RewardEffType = effType, RewardEffExtValue = effValue, JokerPos = -1, EventItemPos = -1 }));
+        send(Reply((int)protocolMap.Prt.PRT_FEVER_LEVEL, new protocolMap.PRT_FEVER_LEVEL_ARG { Fever1 = fever[0], Fever2 = fever[1], Fever3 = fever[2] }));
+        send(JackPot());
+        send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
+        if (player.Level != level)
+            send(Reply((int)protocolMap.Prt.PRT_LEVEL_UP, new protocolMap.PRT_LEVEL_UP_ARG { Level = (int)player.Level }));
+    }
+}
