@@ -60,9 +60,8 @@ public class ProgramFlowTests
     [Fact]
     public void AnAccountRegisteredByTypingLogsInAgainByItself()
     {
-        using (var server = new GameServer(0, 0))
+        using (var server = ProgramRun.NewServer())
         {
-            Environment.SetEnvironmentVariable("RDX_API_PATH", "http://127.0.0.1:" + server.HttpPort + "/api");
             string phone = Path.Combine(Path.GetTempPath(), "slot-" + Guid.NewGuid().ToString("N"));
             ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(RegisterScenario), phone);
             Assert.Equal("secret", server.Players["player01"].Password);
@@ -114,6 +113,7 @@ public class ProgramFlowTests
             ProgramRun.EnterRoomAndMachine(2);
             var player = server.Players.Values.Single();
             Assert.Equal(2, player.MachineIndex);
+            server.Boards = new System.Random(5); // its first board pays a line
             ulong before = GlobalPlayData.Instance.MainPlayerData.Money;
             ProgramRun.Click(Camera + "TestPanel(Clone)/Right/btnSpin");
             Assert.True(TestWndHandler.IsSpining);

@@ -51,11 +51,23 @@ public static class ProgramRun
     public const string Camera = "UI Root/Camera/";
 
     // Inside a session: the server stand-in on free loopback ports, and the start as host/ makes it.
-    public static GameServer StartWithServer()
+    // The server offers no daily bonus, events, sale or lucky wheel but those kept, so the login
+    // goes straight on to the hall and spins drop no event items.
+    public static GameServer StartWithServer(params string[] keep)
+    {
+        var server = NewServer(keep);
+        Start();
+        return server;
+    }
+
+    public static GameServer NewServer(params string[] keep)
     {
         var server = new GameServer(0, 0);
+        var settings = System.Text.Json.Nodes.JsonNode.Parse(server.Settings.GetRawText()).AsObject();
+        foreach (var key in new[] { "dailyBonusGifts", "events", "sales", "luckyWheel" }) if (Array.IndexOf(keep, key) < 0) settings.Remove(key);
+        if (keep.Length > 0 && settings["luckyWheel"] != null) settings["luckyWheel"]["dropRate"] = 1;
+        server.Settings = System.Text.Json.JsonDocument.Parse(settings.ToJsonString()).RootElement;
         Environment.SetEnvironmentVariable("RDX_API_PATH", "http://127.0.0.1:" + server.HttpPort + "/api");
-        Start();
         return server;
     }
 

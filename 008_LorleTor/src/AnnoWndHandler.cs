@@ -205,6 +205,8 @@ public class AnnoWndHandler : WndHandler
 
         _annoMsgGroups[(int)group].AnnoMsgs.Enqueue(msgData);
 
+        // The marquee shows from the first message on; hidden, it would never update.
+        WndManager.Instance.RequestGUIShow(WndManager.WND_ANNO);
         WndManager.Instance.MarkUIDirty(WndManager.WND_ANNO);
     }
 

@@ -161,7 +161,7 @@ public class WndManager : WndManagerBase
         AddInfo(WND_SETTINGS, "SettingWndHandler", "SettingPanel");
         AddInfo(WND_MSGBOX, "MsgBoxWndHandler", "MsgBoxPanel");
         AddInfo(WND_RESULT_EFFECT, "ResultEffectWndHandler", "ResultEffectPanel");
-        AddInfo(WND_ANNO, "AnnoWndHandler", "AnnoPanel");
+        AddInfo(WND_ANNO, "AnnoWndHandler", "AnnoPanel", WndManagerBase.EWndGroup.AlwaysShow);
         AddInfo(WND_DAILY_BONUS, "DailyBonusWndHandler", "DailyBonusPanel");
         AddInfo(WND_LEADERBOARD, "LeaderBoardWndHandler", "LeaderboardPanel");
         AddInfo(WND_LEVELUP, "LevelUpWndHandler", "LevelUpPanel");

@@ -39,6 +39,7 @@ public partial class GameServer : IDisposable
     public string RedirectEnv;
     public bool Dev;
     public readonly List<string> ApiCalls = new List<string>();
+    public readonly List<string> Log = new List<string>();    // the clients' log lines
     public readonly Dictionary<string, Player> Players = new Dictionary<string, Player>();
 
     private readonly HttpListener _http = new HttpListener();
@@ -106,7 +107,22 @@ public partial class GameServer : IDisposable
         int st = Array.IndexOf(args, "--settings");
         if (st >= 0 && st + 1 < args.Length) server.LoadSettings(args[st + 1]);
         Console.WriteLine("GameServer: account API http://127.0.0.1:{0}/api, game server 127.0.0.1:{1}", server.HttpPort, server.TcpPort);
+        // The admin channel: a line typed here is a command to the game server.
+        string line;
+        while ((line = Console.ReadLine()) != null)
+            lock (server.Players) Console.WriteLine(server.Admin(line.Trim()));
         Thread.Sleep(Timeout.Infinite);
+    }
+
+    // An admin line: "anno <text>" announces the text to every player (the marquee).
+    public string Admin(string line)
+    {
+        string arg = line.Contains(' ') ? line.Substring(line.IndexOf(' ') + 1) : "";
+        if (line.StartsWith("anno "))
+            Broadcast(Reply((int)protocolCoreMap.Prt.PRT_GM_ANNO, new protocolCoreMap.PRT_GM_ANNO_ARG { Msg = arg }));
+        else
+            return "commands: anno <text>";
+        return "ok";
     }
 
     // The account API.
@@ -319,6 +335,7 @@ public partial class GameServer : IDisposable
             send(Reply((int)protocolMap.Prt.PRT_RENAME_INFO, new protocolMap.PRT_RENAME_INFO_ARG { Count = player.RenameCount }));
             send(TimeReward(player));
             send(JackPot());
+            SendWelcome(player, send);
             send(Reply((int)protocolCoreMap.Prt.PRT_ENTER_GAME, new protocolCoreMap.PRT_ENTER_GAME_ARG { Ack = 0 }));
             return player;
         }
@@ -370,6 +387,28 @@ public partial class GameServer : IDisposable
                 break;
             case (int)protocolMap.Cmd.CMD_SPIN1:
                 Spin(player, recv.readProtoBuf<protocolMap.CMD_SPIN1_ARG>().Bet, send);
+                break;
+            case (int)protocolMap.Cmd.CMD_GET_DAILY_BONUS:
+                PickDailyBonus(player, recv.readProtoBuf<protocolMap.CMD_GET_DAILY_BONUS_ARG>().Index, send);
+                break;
+            case (int)protocolMap.Cmd.CMD_LUCKY_WHEEL_SPIN:
+                SpinLuckyWheel(player, recv.readProtoBuf<protocolMap.CMD_LUCKY_WHEEL_SPIN_ARG>().ItemIndex, send);
+                break;
+            case (int)protocolMap.Cmd.CMD_GET_LEADERBOARD:
+                SendLeaderboard(player, recv.readProtoBuf<protocolMap.CMD_GET_LEADERBOARD_ARG>().Type, send);
+                break;
+            case (int)protocolMap.Cmd.CMD_GET_LEADERBOARD_BONUS:
+                ClaimLeaderboardBonus(player, send);
+                break;
+            case (int)protocolMap.Cmd.CMD_REQ_EVENT_SERVER_EVNT:
+                ServerEvent(player, recv.readProtoBuf<protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG>(), send);
+                break;
+            case (int)protocolMap.Cmd.CMD_REQ_RESULT_ANNO_ID:
+                Announce(recv.readProtoBuf<protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG>().AnnoID);
+                break;
+            case (int)protocolCoreMap.Cmd.CMD_CLIENT_LOG:
+                Log.Add(player.Account + ": " + recv.readProtoBuf<protocolCoreMap.CMD_CLIENT_LOG_ARG>().message);
+                Console.WriteLine("client log " + Log[Log.Count - 1]);
                 break;
             case (int)protocolMap.Cmd.CMD_CHECK_ALIVE:
                 send(Reply((int)protocolMap.Prt.PRT_CHECK_ALIVE_RET, new protocolMap.PRT_CHECK_ALIVE_RET_ARG()));

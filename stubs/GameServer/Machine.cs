@@ -106,7 +106,7 @@ public partial class GameServer
     int Setting(string name, int def)
     {
         JsonElement v;
-        return Settings.ValueKind == JsonValueKind.Object && Settings.TryGetProperty(name, out v) ? v.GetInt32() : def;
+        return Has(name, out v) ? v.GetInt32() : def;
     }
 
     SendData TimeReward(Player player)
@@ -170,7 +170,7 @@ public partial class GameServer
     {
         var info = new protocolCoreMap.PRT_GAME_INFO_ARG { Version = Setting("gamesVersion", 1) };
         JsonElement games;
-        if (Settings.ValueKind == JsonValueKind.Object && Settings.TryGetProperty("games", out games))
+        if (Has("games", out games))
             foreach (var g in games.EnumerateArray())
             {
                 var game = JsonSerializer.Deserialize<protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo>(g.GetRawText());
@@ -274,11 +274,19 @@ public partial class GameServer
             player.Level++;
             player.Money += ulong.Parse(_levels[player.Level - 1].GetAttribute("levelUpBonusMoney"));
         }
+        uint anno = 0;
+        if (reward > 0)
+        {
+            AddScore(player, reward);
+            if (odds >= BigWinOdds || historyType != 0) anno = AnnounceLater(player, reward);
+        }
+        int item = effType == 0 ? DropEventItem(player) : -1;
         if (reward > 0)
             Wins.Add(new KeyValuePair<string, protocol.OpenHistoryData>(player.Account, new protocol.OpenHistoryData {
                 DataID = Wins.Count + 1, Type = historyType, ExtType = extra.HitAllRule ? 3 : odds >= BigWinOdds ? 1 : 2,
                 Name = player.Name, MachineID = player.MachineIndex, OpenMoney = reward, OpenTime = DateTime.Now.ToBinary(), RawID = board.RawID }));
-        send(Reply((int)protocolMap.Prt.PRT_SPIN1, new protocolMap.PRT_SPIN1_ARG { RewardMoney = reward, RawID = board.RawID, RewardEffType = effType, RewardEffExtValue = effValue, JokerPos = -1, EventItemPos = -1 }));
+        send(Reply((int)protocolMap.Prt.PRT_SPIN1, new protocolMap.PRT_SPIN1_ARG { RewardMoney = reward, RawID = board.RawID, RewardEffType = effType, RewardEffExtValue = effValue, JokerPos = -1, EventItemPos = item, ResultAnnoID = anno }));
+        if (item >= 0) send(EventItems(player));
         send(Reply((int)protocolMap.Prt.PRT_FEVER_LEVEL, new protocolMap.PRT_FEVER_LEVEL_ARG { Fever1 = fever[0], Fever2 = fever[1], Fever3 = fever[2] }));
         send(JackPot());
         send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
