@@ -557,7 +557,7 @@ public class ClientAgent : RDXConnAgentBase
                 foreach (var itemValue in retValue.Items)
                 {
                     shopIds[i++] = itemValue.Id;
-                    var item = MainMono.ClientIAP.GetItem(itemValue.Id);
+                    var item = MainMono.ClientIAP.GetItem(itemValue.Id, true);
                     item.UpdateData(itemValue);
                 }
                 IAPWndHandler.UpdateIAP(shopIds, retValue.Banner);
@@ -584,7 +584,7 @@ public class ClientAgent : RDXConnAgentBase
             {
                 // GetItem is called for each sale id before it is listed, so the shop has an entry
                 // for every item shown.
-                MainMono.ClientIAP.GetItem(item);
+                MainMono.ClientIAP.GetItem(item, true);
                 GlobalPlayData.Instance.MainPlayerData.SuperSaleItems.Add(item);
             }
             GlobalPlayData.Instance.MainPlayerData.SuperSaleBoughtItems.Clear();
@@ -601,7 +601,7 @@ public class ClientAgent : RDXConnAgentBase
             GlobalPlayData.Instance.MainPlayerData.EventSaleItems.Clear();
             foreach (var item in retValue.EventSaleItems)
             {
-                MainMono.ClientIAP.GetItem(item);
+                MainMono.ClientIAP.GetItem(item, true);
                 GlobalPlayData.Instance.MainPlayerData.EventSaleItems.Add(item);
             }
 

@@ -89,11 +89,15 @@ public partial class GameServer : IDisposable
         return port;
     }
 
+    private readonly List<TcpClient> _clients = new List<TcpClient>();
+
+    // Stops listening and closes every player's link.
     public void Dispose()
     {
         _stopped = true;
         _http.Close();
         _tcp.Stop();
+        lock (_clients) foreach (var c in _clients) c.Close();
     }
 
     public static void Main(string[] args)
@@ -133,26 +137,27 @@ public partial class GameServer : IDisposable
         {
             HttpListenerContext ctx;
             try { ctx = _http.GetContext(); } catch (Exception) { return; }
-            string body;
             byte[] bytes;
             if (ctx.Request.Url.AbsolutePath.StartsWith("/static/"))
             {
                 // The pictures (banners, icons) under StaticContentPath: each a blank image.
                 bytes = BlankPng;
                 ctx.Response.ContentType = "image/png";
-                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                ctx.Response.Close();
-                continue;
             }
-            lock (Players)
+            else
             {
-                try { body = JsonSerializer.Serialize(Api(ctx.Request.QueryString)); }
-                catch (Exception e) { body = JsonSerializer.Serialize(new Dictionary<string, object> { { "code", 1000 }, { "msg", e.Message } }); }
+                string body;
+                lock (Players)
+                {
+                    try { body = JsonSerializer.Serialize(Api(ctx.Request.QueryString)); }
+                    catch (Exception e) { body = JsonSerializer.Serialize(new Dictionary<string, object> { { "code", 1000 }, { "msg", e.Message } }); }
+                }
+                bytes = Encoding.UTF8.GetBytes(body);
+                ctx.Response.ContentType = "application/json";
             }
-            bytes = Encoding.UTF8.GetBytes(body);
-            ctx.Response.ContentType = "application/json";
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.Close();
+            // A client gone before its answer is no fault of the server's.
+            try { ctx.Response.OutputStream.Write(bytes, 0, bytes.Length); ctx.Response.Close(); }
+            catch (Exception) { }
         }
     }
 
@@ -250,6 +255,7 @@ public partial class GameServer : IDisposable
         {
             TcpClient client;
             try { client = _tcp.AcceptTcpClient(); } catch (Exception) { return; }
+            lock (_clients) _clients.Add(client);
             new Thread(() => ServeClient(client)) { IsBackground = true, Name = "client" }.Start();
         }
     }
@@ -274,9 +280,11 @@ public partial class GameServer : IDisposable
                 }
             }
             catch (IOException) { }
+            catch (ObjectDisposedException) { }
             finally
             {
-                lock (Players) if (player != null && player.Send != null && ((Sender)player.Send.Target).Stream == stream) player.Send = null;
+                lock (_clients) _clients.Remove(client);
+                lock (Players) if (player != null && player.Send != null && player.Send.Target is Sender sender && sender.Stream == stream) player.Send = null;
             }
         }
     }
@@ -336,6 +344,8 @@ public partial class GameServer : IDisposable
             send(TimeReward(player));
             send(JackPot());
             SendWelcome(player, send);
+            JsonElement sales;
+            if (Has("sales", out sales)) send(Reply((int)protocolMap.Prt.PRT_UPDATE_IAP_SALE, Sales(player)));
             send(Reply((int)protocolCoreMap.Prt.PRT_ENTER_GAME, new protocolCoreMap.PRT_ENTER_GAME_ARG { Ack = 0 }));
             return player;
         }
@@ -405,6 +415,12 @@ public partial class GameServer : IDisposable
                 break;
             case (int)protocolMap.Cmd.CMD_REQ_RESULT_ANNO_ID:
                 Announce(recv.readProtoBuf<protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG>().AnnoID);
+                break;
+            case (int)protocolMap.Cmd.CMD_REQ_IAP:
+                send(Reply((int)protocolMap.Prt.PRT_REQ_IAP, ShopList()));
+                break;
+            case (int)protocolCoreMap.Cmd.CMD_IAP:
+                Purchase(player, recv.readProtoBuf<protocolCoreMap.CMD_IAP_ARG>(), send);
                 break;
             case (int)protocolCoreMap.Cmd.CMD_CLIENT_LOG:
                 Log.Add(player.Account + ": " + recv.readProtoBuf<protocolCoreMap.CMD_CLIENT_LOG_ARG>().message);

@@ -1,6 +1,7 @@
 // Stand-in for Prime31's Google Play In-App Billing plugin (GoogleIAB, GoogleIABManager,
 // GooglePurchase, GoogleSkuInfo). It answers unpaid: a purchase fails unless a test's own call
-// (PayNextPurchase) has paid for it. Owned purchases are kept until consumed.
+// (PayNextPurchase) has paid for it. Owned purchases are kept until consumed. Like the store, it
+// answers on a later frame, never inside the caller's call.
 using System;
 using System.Collections.Generic;
 
@@ -41,12 +42,25 @@ namespace Prime31
         public static event Action<GooglePurchase> consumePurchaseSucceededEvent;
         public static event Action<string> consumePurchaseFailedEvent;
 
-        internal static void BillingSupported() { if (billingSupportedEvent != null) billingSupportedEvent(); }
-        internal static void Inventory(List<GooglePurchase> p, List<GoogleSkuInfo> s) { if (queryInventorySucceededEvent != null) queryInventorySucceededEvent(p, s); }
-        internal static void PurchaseSucceeded(GooglePurchase p) { if (purchaseSucceededEvent != null) purchaseSucceededEvent(p); }
-        internal static void PurchaseFailed(string error, int response) { if (purchaseFailedEvent != null) purchaseFailedEvent(error, response); }
-        internal static void ConsumeSucceeded(GooglePurchase p) { if (consumePurchaseSucceededEvent != null) consumePurchaseSucceededEvent(p); }
-        internal static void ConsumeFailed(string error) { if (consumePurchaseFailedEvent != null) consumePurchaseFailedEvent(error); }
+        internal static void BillingSupported() { Later(() => { if (billingSupportedEvent != null) billingSupportedEvent(); }); }
+        internal static void Inventory(List<GooglePurchase> p, List<GoogleSkuInfo> s) { Later(() => { if (queryInventorySucceededEvent != null) queryInventorySucceededEvent(p, s); }); }
+        internal static void PurchaseSucceeded(GooglePurchase p) { Later(() => { if (purchaseSucceededEvent != null) purchaseSucceededEvent(p); }); }
+        internal static void PurchaseFailed(string error, int response) { Later(() => { if (purchaseFailedEvent != null) purchaseFailedEvent(error, response); }); }
+        internal static void ConsumeSucceeded(GooglePurchase p) { Later(() => { if (consumePurchaseSucceededEvent != null) consumePurchaseSucceededEvent(p); }); }
+        internal static void ConsumeFailed(string error) { Later(() => { if (consumePurchaseFailedEvent != null) consumePurchaseFailedEvent(error); }); }
+
+        // The plugin's manager object, which receives the store's answers on the frames after a call.
+        class Receiver : UnityEngine.MonoBehaviour
+        {
+            internal readonly Queue<Action> answers = new Queue<Action>();
+            void Update() { for (int n = answers.Count; n > 0; n--) answers.Dequeue()(); }
+        }
+        private static Receiver receiver;
+        static void Later(Action answer)
+        {
+            if (receiver == null) receiver = new UnityEngine.GameObject("GoogleIABManager").AddComponent<Receiver>();
+            receiver.answers.Enqueue(answer);
+        }
     }
 
     public static class GoogleIAB
