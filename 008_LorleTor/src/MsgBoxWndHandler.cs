@@ -221,11 +221,12 @@ public class MsgBoxWndHandler : WndHandler
 		}
 		else
 		{
-			// The current box's style picks which skin window to hide.
-			int iSkin = _msgBoxInfoCurrent.Style;
+			// The current box's style picks which skin window to hide; shown with no box, the
+			// window hides itself.
+			int skin = _msgBoxInfoCurrent != null ? _styleData[_msgBoxInfoCurrent.Style].Skin : WndType;
 			_msgBoxInfoCurrent = null;
 			_isMsgBoxRunning = false;
-			WndManager.Instance.RequestGUIHide(_styleData[iSkin].Skin);
+			WndManager.Instance.RequestGUIHide(skin);
 		}
 	}
 

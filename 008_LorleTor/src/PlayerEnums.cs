@@ -20,8 +20,8 @@ public enum PlayerLoginTypeEnum
 /// </summary>
 public enum BindAccountType
 {
-    BIND_ACCOUNT_TYPE_FACEBOOK = 1,
-    BIND_ACCOUNT_TYPE_EMAIL = 2
+    BIND_ACCOUNT_TYPE_FACEBOOK = 2,    // the login types the title and the API use
+    BIND_ACCOUNT_TYPE_EMAIL = 3
 }
 
 /// <summary>

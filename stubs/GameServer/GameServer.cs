@@ -39,7 +39,7 @@ public partial class GameServer : IDisposable
     public string RedirectEnv;
     public bool Dev;
     public readonly List<string> ApiCalls = new List<string>();
-    public readonly List<string> Log = new List<string>();    // the clients' log lines
+    public readonly List<string> Log = new List<string>();    // the clients' logins, log lines and ping answers
     public readonly Dictionary<string, Player> Players = new Dictionary<string, Player>();
 
     private readonly HttpListener _http = new HttpListener();
@@ -118,17 +118,6 @@ public partial class GameServer : IDisposable
         Thread.Sleep(Timeout.Infinite);
     }
 
-    // An admin line: "anno <text>" announces the text to every player (the marquee).
-    public string Admin(string line)
-    {
-        string arg = line.Contains(' ') ? line.Substring(line.IndexOf(' ') + 1) : "";
-        if (line.StartsWith("anno "))
-            Broadcast(Reply((int)protocolCoreMap.Prt.PRT_GM_ANNO, new protocolCoreMap.PRT_GM_ANNO_ARG { Msg = arg }));
-        else
-            return "commands: anno <text>";
-        return "ok";
-    }
-
     // The account API.
 
     void ServeHttp()
@@ -180,6 +169,11 @@ public partial class GameServer : IDisposable
                 var ver = new Dictionary<string, object> { { "ret", CheckVerRet }, { "ver", q["ver"] ?? "" } };
                 if (!string.IsNullOrEmpty(RedirectEnv)) ver["redirectEnv"] = RedirectEnv;
                 if (Dev) ver["dev"] = 1;
+                // What an update or maintenance shows: the settings' "checkVer" fields.
+                JsonElement check;
+                if (CheckVerRet != 0 && Has("checkVer", out check))
+                    foreach (var field in check.EnumerateObject())
+                        ver[field.Name] = field.Value.ValueKind == JsonValueKind.String ? (object)field.Value.GetString() : field.Value.ValueKind == JsonValueKind.True;
                 return ver;
             case "LoginGuest":
                 string identify = q["identify"];
@@ -220,7 +214,7 @@ public partial class GameServer : IDisposable
                 player.Account = q["account"];
                 player.Password = q["password"];
                 Players[player.Account] = player;
-                return new Dictionary<string, object> { { "LoginToken", player.Token }, { "UserAccount", player.Account } };
+                return new Dictionary<string, object> { { "LoginToken", player.Token }, { "UserAccount", player.Account }, { "LoginType", 3 }, { "Identifier", player.Account } };
             default:
                 return Error(1000, "unknown API " + api);
         }
@@ -338,8 +332,15 @@ public partial class GameServer : IDisposable
             // A guest's default name is the client's default name and the guest number's last digits.
             if (string.IsNullOrEmpty(player.Name)) player.Name = string.IsNullOrEmpty(login.UserName) ? player.Account : player.LoginType == 1 ? login.UserName + player.Account.Substring(player.Account.Length - 5) : login.UserName;
             player.Send = send;
-            send(Reply((int)protocolCoreMap.Prt.PRT_LOGIN, new protocolCoreMap.PRT_LOGIN_ARGS { ack = 0, Type = player.LoginType }));
+            Log.Add(player.Account + ": login");
+            Console.WriteLine(Log[Log.Count - 1]);
+            // The accounts bound to the player: Facebook (2), an account and password (3).
+            var loginArgs = new protocolCoreMap.PRT_LOGIN_ARGS { ack = 0, Type = player.LoginType };
+            if (player.FacebookToken != null) loginArgs.platforms.Add(new protocolCoreMap.PRT_LOGIN_ARGS.Platform { type = 2, identifier = player.FacebookToken });
+            if (player.Password != null) loginArgs.platforms.Add(new protocolCoreMap.PRT_LOGIN_ARGS.Platform { type = 3, identifier = player.Account });
+            send(Reply((int)protocolCoreMap.Prt.PRT_LOGIN, loginArgs));
             send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
+            if (IsGM(player)) send(Reply((int)protocolMap.Prt.PRT_GM_UPDATE_WORLD_FILL_RATE, _fillRates));
             send(Reply((int)protocolMap.Prt.PRT_RENAME_INFO, new protocolMap.PRT_RENAME_INFO_ARG { Count = player.RenameCount }));
             send(TimeReward(player));
             send(JackPot());
@@ -349,8 +350,20 @@ public partial class GameServer : IDisposable
             send(Reply((int)protocolCoreMap.Prt.PRT_ENTER_GAME, new protocolCoreMap.PRT_ENTER_GAME_ARG { Ack = 0 }));
             return player;
         }
+        if (HandleGM(player, recv, send)) return player;
         switch (recv.Cmd)
         {
+            case (int)protocolCoreMap.Cmd.CMD_GET_INVITE_CODE:
+                send(Reply((int)protocolCoreMap.Prt.PRT_GET_INVITE_CODE, InviteInfo(player, recv.readProtoBuf<protocolCoreMap.CMD_GET_INVITE_CODE_ARG>().Type)));
+                break;
+            case (int)protocolCoreMap.Cmd.CMD_USE_INVITE_CODE:
+                UseCode(player, recv.readProtoBuf<protocolCoreMap.CMD_USE_INVITE_CODE_ARG>().Code, send);
+                break;
+            case (int)protocolMap.Cmd.CMD_PING_RET:
+                var ping = recv.readProtoBuf<protocolMap.CMD_PING_RET_ARG>();
+                Log.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}: ping FPS={1} min={2} max={3}", player.Account, ping.FPS, ping.FPS_Min, ping.FPS_Max));
+                Console.WriteLine(Log[Log.Count - 1]);
+                break;
             case (int)protocolCoreMap.Cmd.CMD_GET_GAME_INFO:
                 send(Reply((int)protocolCoreMap.Prt.PRT_GAME_INFO, GameInfo()));
                 break;
@@ -443,6 +456,7 @@ public partial class GameServer : IDisposable
             VipLevel = vip, VipPoint = player.VipPoint, VipPointBottom = VipExp(vip), VipPointTop = VipExp(Math.Min(vip + 1, _vipLevels.Length - 1)),
             RoomID = player.RoomID, MachineIndex = player.MachineIndex,
             KeepRoomID = keeps ? player.KeepRoomID : 0, KeepMachineIndex = keeps ? player.KeepMachineIndex : -1,
-            KeepDateTime = keeps ? new DateTimeOffset(player.KeepUntil).ToUnixTimeMilliseconds() / 1000.0 : 0 };
+            KeepDateTime = keeps ? new DateTimeOffset(player.KeepUntil).ToUnixTimeMilliseconds() / 1000.0 : 0,
+            Flag = IsGM(player) ? (uint)PlayerFlagEnum.PLAYER_FLAG_GM : 0 };
     }
 }

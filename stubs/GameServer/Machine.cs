@@ -211,21 +211,25 @@ public partial class GameServer
     // The symbols a running fever draws from, as the machine shows them (TestWndHandler).
     static readonly int[][] FeverSymbols = { TestWndHandler.FEVER1_ELEM_RANDOM_LIST, TestWndHandler.FEVER2_ELEM_RANDOM_LIST, TestWndHandler.FEVER3_ELEM_RANDOM_LIST };
 
+    public class SpinResult
+    {
+        public ulong Bet, Reward, RawID;
+        public int EffType, EffValue, Item = -1;
+        public int[] Fever;
+        public uint Anno, LevelFrom;
+    }
+
     // One spin: the total bet (8 lines of the bet index's line bet) is taken, a board of 9 cells
     // is drawn and paid its odds times the line bet. A winning line raises its fever by one; at 5
     // the fever runs, drawing from its symbols, until a spin pays nothing. A full board of sevens
-    // also pays the big jackpot, of bars the small one, which every spin feeds.
-    void Spin(Player player, int betIndex, Action<SendData> send)
+    // also pays the big jackpot, of bars the small one, which every spin feeds. Null: refused.
+    SpinResult SpinOnce(Player player, int betIndex)
     {
         Proj1Define.GetBetMoney(ref betIndex, _levels.Length, false);
         int maxBet = int.Parse(_levels[player.Level - 1].GetAttribute("maxBetIndex"));
         betIndex = Math.Min(betIndex, maxBet);
         ulong lineBet = (ulong)Proj1Define.BET_MONEY[betIndex];
-        if (player.MachineIndex < 0 || player.Money < lineBet * 8)
-        {
-            send(Reply((int)protocolMap.Prt.PRT_SPIN1_ERROR_RESULT, new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG { result = 1 }));
-            return;
-        }
+        if (player.MachineIndex < 0 || player.Money < lineBet * 8) return null;
         var fever = Fever(player.RoomID, player.MachineIndex, betIndex);
         var board = new CPatternDataFruit(_rule);
         for (int cell = 0; cell < 9; cell++)
@@ -240,20 +244,19 @@ public partial class GameServer
         }
         var extra = (PatternOddsRuleFruit.CExtraCalcOddsInfoFruit)_rule.CreateExtraInfo();
         float odds = _rule.CalcOdds(board, extra);
-        ulong reward = (ulong)(odds * lineBet);
+        var result = new SpinResult { Bet = lineBet * 8, Reward = (ulong)(odds * lineBet), RawID = board.RawID, LevelFrom = player.Level, Fever = fever };
 
-        int effType = 0, effValue = 0;
         if (fever[3] > 0)
         {
-            effType = 3 + fever[3];
-            if (reward == 0) { fever[fever[3] - 1] = 0; fever[3] = 0; }
+            result.EffType = 3 + fever[3];
+            if (result.Reward == 0) { fever[fever[3] - 1] = 0; fever[3] = 0; }
         }
         else if (extra.TotalHitLineNum > 0)
         {
             int kind = FeverKind(extra.HitLineRuleElemType[Array.IndexOf(extra.HitLineRule, true)]);
-            effType = kind;
-            effValue = fever[kind - 1] = Math.Min(5, fever[kind - 1] + 1);
-            if (effValue == 5) fever[3] = kind;
+            result.EffType = kind;
+            result.EffValue = fever[kind - 1] = Math.Min(5, fever[kind - 1] + 1);
+            if (result.EffValue == 5) fever[3] = kind;
         }
 
         BigJP += lineBet * 8 / 10;
@@ -262,35 +265,48 @@ public partial class GameServer
         if (extra.HitAllRule)
         {
             int elem = extra.ExtraGroups[0] - 1;
-            if (FeverKind(elem) == 1) { reward += BigJP; BigJP = 1000000; historyType = 9; }
-            else if (FeverKind(elem) == 2) { reward += SmallJP; SmallJP = 100000; historyType = 8; }
+            if (FeverKind(elem) == 1) { result.Reward += BigJP; BigJP = 1000000; historyType = 9; }
+            else if (FeverKind(elem) == 2) { result.Reward += SmallJP; SmallJP = 100000; historyType = 8; }
         }
 
-        player.Money = player.Money - lineBet * 8 + reward;
-        player.Exp += lineBet * 8;
-        uint level = player.Level;
+        player.Money = player.Money - result.Bet + result.Reward;
+        player.Exp += result.Bet;
+        double water;
+        _betWater.TryGetValue((int)lineBet, out water);
+        _betWater[(int)lineBet] = water + result.Bet - result.Reward;
         while (player.Level < _levelExp.Length && player.Exp >= _levelExp[player.Level])
         {
             player.Level++;
             player.Money += ulong.Parse(_levels[player.Level - 1].GetAttribute("levelUpBonusMoney"));
         }
-        uint anno = 0;
-        if (reward > 0)
+        if (result.Reward > 0)
         {
-            AddScore(player, reward);
-            if (odds >= BigWinOdds || historyType != 0) anno = AnnounceLater(player, reward);
-        }
-        int item = effType == 0 ? DropEventItem(player) : -1;
-        if (reward > 0)
+            AddScore(player, result.Reward);
+            if (odds >= BigWinOdds || historyType != 0) result.Anno = AnnounceLater(player, result.Reward);
             Wins.Add(new KeyValuePair<string, protocol.OpenHistoryData>(player.Account, new protocol.OpenHistoryData {
                 DataID = Wins.Count + 1, Type = historyType, ExtType = extra.HitAllRule ? 3 : odds >= BigWinOdds ? 1 : 2,
-                Name = player.Name, MachineID = player.MachineIndex, OpenMoney = reward, OpenTime = DateTime.Now.ToBinary(), RawID = board.RawID }));
-        send(Reply((int)protocolMap.Prt.PRT_SPIN1, new protocolMap.PRT_SPIN1_ARG { RewardMoney = reward, RawID = board.RawID, RewardEffType = effType, RewardEffExtValue = effValue, JokerPos = -1, EventItemPos = item, ResultAnnoID = anno }));
-        if (item >= 0) send(EventItems(player));
+                Name = player.Name, MachineID = player.MachineIndex, OpenMoney = result.Reward, OpenTime = DateTime.Now.ToBinary(), RawID = board.RawID }));
+        }
+        if (result.EffType == 0) result.Item = DropEventItem(player);
+        return result;
+    }
+
+    void Spin(Player player, int betIndex, Action<SendData> send)
+    {
+        var result = SpinOnce(player, betIndex);
+        if (result == null)
+        {
+            send(Reply((int)protocolMap.Prt.PRT_SPIN1_ERROR_RESULT, new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG { result = 1 }));
+            return;
+        }
+        var fever = result.Fever;
+        send(Reply((int)protocolMap.Prt.PRT_SPIN1, new protocolMap.PRT_SPIN1_ARG { RewardMoney = result.Reward, RawID = result.RawID, RewardEffType = result.EffType,
+            RewardEffExtValue = result.EffValue, JokerPos = -1, EventItemPos = result.Item, ResultAnnoID = result.Anno }));
+        if (result.Item >= 0) send(EventItems(player));
         send(Reply((int)protocolMap.Prt.PRT_FEVER_LEVEL, new protocolMap.PRT_FEVER_LEVEL_ARG { Fever1 = fever[0], Fever2 = fever[1], Fever3 = fever[2] }));
         send(JackPot());
         send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
-        if (player.Level != level)
+        if (player.Level != result.LevelFrom)
             send(Reply((int)protocolMap.Prt.PRT_LEVEL_UP, new protocolMap.PRT_LEVEL_UP_ARG { Level = (int)player.Level }));
     }
 }

@@ -21,7 +21,13 @@ namespace LorleTor
         public int DisplayItemNum = 5;
         public int WidthDividNum = 1;
         public float ListItemSize = 100f;
-        public int DynamicItemNum = 0;
+        private int _dynamicItemNum = 0;
+        // The number of data items; setting it shows that many rows, as the callers expect.
+        public int DynamicItemNum
+        {
+            get { return _dynamicItemNum; }
+            set { _dynamicItemNum = value; RefreshItem(); }
+        }
 
         protected float _currentPos = 0f;
         private List<CListItemCompInfo> _items = new List<CListItemCompInfo>();
@@ -78,7 +84,7 @@ namespace LorleTor
             for (int i = 0; i < _items.Count; i++)
             {
                 int index = StartIndex + i;
-                bool shown = index < DynamicItemNum;
+                bool shown = index < _dynamicItemNum;
                 _items[i].ItemGO.SetActive(shown);
                 if (shown && _onUpdateItem != null)
                     _onUpdateItem(index, _items[i].ItemGO, _items[i].DataObj);
