@@ -116,7 +116,8 @@ public partial class GameServer
             Count = player.TimeRewardCount, MaxCount = Setting("timeRewardMaxCount", 10), Interval = (uint)Setting("timeRewardSeconds", 600) });
     }
 
-    // The time reward: paid once the countdown has ended, and the countdown starts again.
+    // The time reward: paid once the countdown has ended, and the countdown starts again; at most
+    // the settings' count a day.
     void ClaimTimeReward(Player player, Action<SendData> send)
     {
         if (player.NextTimeReward <= DateTime.Now && player.TimeRewardCount < Setting("timeRewardMaxCount", 10))
@@ -125,6 +126,8 @@ public partial class GameServer
             player.Money += (ulong)money;
             player.TimeRewardCount++;
             player.NextTimeReward = DateTime.Now.AddSeconds(Setting("timeRewardSeconds", 600));
+            // After the day's last one, the next comes tomorrow.
+            if (player.TimeRewardCount >= Setting("timeRewardMaxCount", 10)) { player.TimeRewardCount = 0; player.NextTimeReward = DateTime.Today.AddDays(1); }
             send(Reply((int)protocolMap.Prt.PRT_GET_BONUS, new protocolMap.PRT_GET_BONUS_ARG { Type = protocolMap.BonusType.TIME_REWARD, Money = money }));
         }
         send(TimeReward(player));
