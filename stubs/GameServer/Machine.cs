@@ -120,7 +120,7 @@ public partial class GameServer
     // the settings' count a day.
     void ClaimTimeReward(Player player, Action<SendData> send)
     {
-        if (player.NextTimeReward <= DateTime.Now && player.TimeRewardCount < Setting("timeRewardMaxCount", 10))
+        if (player.NextTimeReward <= DateTime.Now)
         {
             long money = Setting("timeRewardMoney", 500) * player.Level;
             player.Money += (ulong)money;
@@ -228,9 +228,8 @@ public partial class GameServer
     // also pays the big jackpot, of bars the small one, which every spin feeds. Null: refused.
     SpinResult SpinOnce(Player player, int betIndex)
     {
-        Proj1Define.GetBetMoney(ref betIndex, _levels.Length, false);
-        int maxBet = int.Parse(_levels[player.Level - 1].GetAttribute("maxBetIndex"));
-        betIndex = Math.Min(betIndex, maxBet);
+        // Held within the bets the player's level allows (level.xml's maxBetIndex).
+        betIndex = betIndex.Limit(0, int.Parse(_levels[player.Level - 1].GetAttribute("maxBetIndex")));
         ulong lineBet = (ulong)Proj1Define.BET_MONEY[betIndex];
         if (player.MachineIndex < 0 || player.Money < lineBet * 8) return null;
         var fever = Fever(player.RoomID, player.MachineIndex, betIndex);
