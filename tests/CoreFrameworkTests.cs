@@ -221,11 +221,15 @@ public class HttpApiTests
         app.Init(null);
         string token = null, error = null;
         double serverPort = 0;
-        ALVARIOServerAPI.Instance.LoginGuest("dev-1", "com.test", "auth", (msg, json, ext) => { token = json.GetString("LoginToken"); serverPort = json.GetNumber("LoginServerPort"); }, (msg, json, ext) => error = "unexpected " + msg);
+        int calls = 0;
+        // A callback that throws has had its answer all the same: it is not called again.
+        ALVARIOServerAPI.Instance.LoginGuest("dev-1", "com.test", "auth", (msg, json, ext) => { calls++; token = json.GetString("LoginToken"); serverPort = json.GetNumber("LoginServerPort"); throw new InvalidOperationException("the caller's fault"); }, (msg, json, ext) => error = "unexpected " + msg);
         ALVARIOServerAPI.Instance.LoginGuest("bad", "com.test", "auth", (msg, json, ext) => error = "accepted", (msg, json, ext) => error = msg + ":" + json.GetNumber("code"));
         var until = DateTime.UtcNow.AddSeconds(10);
         while ((token == null || error == null) && DateTime.UtcNow < until) { app.Run(); Thread.Sleep(10); }
+        for (int frame = 0; frame < 5; frame++) app.Run();
 
+        Assert.Equal(1, calls);
         Assert.Equal("t1", token);
         Assert.Equal(7001, serverPort);
         Assert.Equal("refused:7", error);

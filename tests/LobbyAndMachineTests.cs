@@ -45,24 +45,29 @@ public class LobbyAndMachineTests
             ProgramRun.LoginToTheHall(server);
             ProgramRun.EnterRoomAndMachine(2);
             ulong before = Me(server).Money;
-            ProgramRun.Click(Machine + "Right/btnKeep");
-            ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_KEEP), "the keep window");
-            ProgramRun.Click(ProgramRun.Camera + "KeepPanel(Clone)/win/btnAdd");
-            ProgramRun.RunFor(0.1);
-            Assert.Equal("3000遊戲幣", ProgramRun.Text(ProgramRun.Camera + "KeepPanel(Clone)/win/lbInfo4Value"));
-            ProgramRun.Click(ProgramRun.Camera + "KeepPanel(Clone)/win/btnOk");
+            // An hour, then one more (the window keeps its hours): the second adds to the time kept.
+            for (int keep = 0; keep < 2; keep++)
+            {
+                ProgramRun.Click(Machine + "Right/btnKeep");
+                ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_KEEP), "the keep window");
+                if (keep == 0) ProgramRun.Click(ProgramRun.Camera + "KeepPanel(Clone)/win/btnAdd");
+                ProgramRun.RunFor(0.1);
+                Assert.Equal("3000遊戲幣", ProgramRun.Text(ProgramRun.Camera + "KeepPanel(Clone)/win/lbInfo4Value"));
+                ProgramRun.Click(ProgramRun.Camera + "KeepPanel(Clone)/win/btnOk");
+                ProgramRun.RunFor(0.5);
+            }
             ProgramRun.Click(Machine + "Top/btnExit");
             ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_MACHINE_SEL), "the lobby");
             ProgramRun.RunFor(1.2);
-            Assert.Equal(before - GameServer.KeepCostPerHour, GlobalPlayData.Instance.MainPlayerData.Money);
+            Assert.Equal(before - 2 * GameServer.KeepCostPerHour, GlobalPlayData.Instance.MainPlayerData.Money);
             Assert.Equal("003", ProgramRun.Text(Lobby + "Bottom/SPGroup/btnSP/KeepGroup/lbMachineID"));
-            Assert.Matches("^(01:00:00|00:59:[0-9]{2})$", ProgramRun.Text(Lobby + "Bottom/SPGroup/btnSP/KeepGroup/KeepBack/lbKeepTime"));
+            Assert.Matches("^(02:00:00|01:59:[0-9]{2})$", ProgramRun.Text(Lobby + "Bottom/SPGroup/btnSP/KeepGroup/KeepBack/lbKeepTime"));
             ProgramRun.Quit();
         }
     }
 
     // The time reward pays and starts its countdown; pausing schedules the reminders, resuming
-    // cancels them.
+    // cancels them. The next reward plays the coin effect again.
     [Fact]
     public void TheTimeRewardPaysAndItsReminderFollowsPauseAndResume() { ProgramRun.Isolated(typeof(LobbyAndMachineTests), nameof(TimeRewardScenario)); }
 
@@ -70,19 +75,28 @@ public class LobbyAndMachineTests
     {
         using (var server = ProgramRun.StartWithServer())
         {
+            var settings = System.Text.Json.Nodes.JsonNode.Parse(server.Settings.GetRawText());
+            settings["timeRewardSeconds"] = 8;
+            server.Settings = System.Text.Json.JsonDocument.Parse(settings.ToJsonString()).RootElement;
             ProgramRun.LoginToTheHall(server);
             ProgramRun.EnterRoom();
             ulong before = GlobalPlayData.Instance.MainPlayerData.Money;
             ProgramRun.Click(Lobby + "Top/btnTimeReward");
             ProgramRun.RunUntil(() => GlobalPlayData.Instance.MainPlayerData.Money == before + 500, "the reward");
             ProgramRun.RunFor(1.2);
-            Assert.Matches("^(10:00|09:5[0-9])$", ProgramRun.Text(Lobby + "Top/btnTimeReward/Label"));
+            Assert.Matches("^00:0[5-8]$", ProgramRun.Text(Lobby + "Top/btnTimeReward/Label"));
             Assert.Throws<InvalidOperationException>(() => ProgramRun.Click(Lobby + "Top/btnTimeReward"));
 
             EngineLoop.ApplicationPause(true);
             Assert.Equal(2, RdxPlugin.ScheduledNotifications.Count);
             EngineLoop.ApplicationPause(false);
             Assert.Empty(RdxPlugin.ScheduledNotifications);
+
+            ProgramRun.RunUntil(() => !ProgramRun.Shown(WndManager.WND_BONUS_EFFECT), "the coin effect's end");
+            ProgramRun.RunUntil(() => Host.Tap(Lobby + "Top/btnTimeReward") == null, "the next reward");
+            ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_BONUS_EFFECT), "the coin effect again");
+            ProgramRun.RunUntil(() => !ProgramRun.Shown(WndManager.WND_BONUS_EFFECT), "the second coin effect's end");
+            Assert.Equal(before + 1000, GlobalPlayData.Instance.MainPlayerData.Money);
             ProgramRun.Quit();
         }
     }

@@ -47,6 +47,7 @@ public class ProgramFlowTests
             ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
             var player = server.Players.Values.Single();
             Assert.Equal(player.Money, GlobalPlayData.Instance.MainPlayerData.Money);
+            Assert.Equal(WndManager.GetWndString(0, 20) + player.Account.Substring(player.Account.Length - 5), player.Name);
             ProgramRun.Click(Camera + "RoomSelPanel(Clone)/btnRoom0");
             ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_MACHINE_SEL), "the lobby");
             Assert.Equal(1001, player.RoomID);
@@ -56,7 +57,8 @@ public class ProgramFlowTests
     }
 
     // Registering by typing into the register panel: a mismatched second password is refused,
-    // the account reaches the hall, and the next start logs in with it by itself.
+    // the account (shorter than the five characters of a default name) reaches the lobby, and the
+    // next start logs in with it by itself, back in that lobby with its machines.
     [Fact]
     public void AnAccountRegisteredByTypingLogsInAgainByItself()
     {
@@ -64,7 +66,7 @@ public class ProgramFlowTests
         {
             string phone = Path.Combine(Path.GetTempPath(), "slot-" + Guid.NewGuid().ToString("N"));
             ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(RegisterScenario), phone);
-            Assert.Equal("secret", server.Players["player01"].Password);
+            Assert.Equal("secret", server.Players["amy"].Password);
             ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(AutoLoginScenario), phone);
             Assert.Equal(1, server.ApiCalls.Count(a => a == "CreateNativeAccount"));
             Assert.Equal(1, server.ApiCalls.Count(a => a == "LoginNativeAccount"));
@@ -79,7 +81,7 @@ public class ProgramFlowTests
         Assert.Null(GameObject.Find(Camera + "TitlePanel(Clone)/RegAccPanel"));
         ProgramRun.Click(Camera + "TitlePanel(Clone)/page0/btnGoPage1");
         ProgramRun.Click(Camera + "TitlePanel(Clone)/page1/btnCreateNative");
-        ProgramRun.Type(win + "editAcc", "player01");
+        ProgramRun.Type(win + "editAcc", "amy");
         ProgramRun.Type(win + "editPwd", "secret");
         ProgramRun.Type(win + "editPwd2", "secreX");
         ProgramRun.Type(win + "editName", "Tom");
@@ -90,15 +92,17 @@ public class ProgramFlowTests
         ProgramRun.Type(win + "editPwd2", "secret");
         ProgramRun.Click(win + "btnCreate");
         ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
-        Assert.Equal("player01", GlobalPlayData.Instance.MainAccountData.UserAccount);
+        Assert.Matches("^A[0-9]{7}$", GlobalPlayData.Instance.MainAccountData.UserAccount);
+        ProgramRun.EnterRoom();
         ProgramRun.Quit();
     }
 
     static void AutoLoginScenario()
     {
         ProgramRun.Start();
-        ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_ROOM_SEL), "the hall by itself", 20);
-        Assert.Equal("player01", GlobalPlayData.Instance.MainAccountData.UserAccount);
+        ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_MACHINE_SEL), "the lobby by itself", 20);
+        Assert.Matches("^A[0-9]{7}$", GlobalPlayData.Instance.MainAccountData.UserAccount);
+        ProgramRun.ShowMachineInfo(0);
         ProgramRun.Quit();
     }
 
@@ -113,7 +117,7 @@ public class ProgramFlowTests
             ProgramRun.EnterRoomAndMachine(2);
             var player = server.Players.Values.Single();
             Assert.Equal(2, player.MachineIndex);
-            server.Boards = new System.Random(5); // its first board pays a line
+            server.Boards = new System.Random(9); // its first board pays the middle row, of bars
             ulong before = GlobalPlayData.Instance.MainPlayerData.Money;
             ProgramRun.Click(Camera + "TestPanel(Clone)/Right/btnSpin");
             Assert.True(TestWndHandler.IsSpining);
@@ -129,6 +133,10 @@ public class ProgramFlowTests
             Assert.Equal(before - lineBet * 8 + TestWndHandler.ResultWinMoney, GlobalPlayData.Instance.MainPlayerData.Money);
             Assert.Equal(player.Money, GlobalPlayData.Instance.MainPlayerData.Money);
             Assert.Equal(TestWndHandler.ResultWinMoney.ToString(), ProgramRun.Text(Camera + "TestPanel(Clone)/Down/lbInfo3Value"));
+            var paid = (PatternOddsRuleFruit.CExtraCalcOddsInfoFruit)new PatternOddsRuleFruit().CreateExtraInfo();
+            new PatternOddsRuleFruit().CalcOdds(board, paid);
+            for (int line = 0; line < 8; line++)
+                Assert.Equal(paid.HitLineRule[line], GameObject.Find(Camera + "TestPanel(Clone)/Board/TopPanel/LineGroup/Line" + line) != null);
             ProgramRun.Quit();
         }
     }

@@ -62,7 +62,7 @@ public class SettingsAndServerTests
     {
         using (var server = ProgramRun.StartWithServer())
         {
-            server.Players["player01"] = new GameServer.Player { Account = "player01", Password = "secret", LoginType = 3 };
+            server.Players["player01"] = new GameServer.Player { Account = "player01", Id = "A1234567", Password = "secret", LoginType = 3 };
             ProgramRun.WaitForTheTitlePage(server);
             ProgramRun.Click(Camera + "TitlePanel(Clone)/page0/btnGoPage1");
             ProgramRun.Type(Camera + "TitlePanel(Clone)/page1/edtAccount", "player01");
@@ -94,7 +94,7 @@ public class SettingsAndServerTests
     {
         using (var server = ProgramRun.StartWithServer())
         {
-            server.Players["gm01"] = new GameServer.Player { Account = "gm01", LoginType = 2, FacebookToken = Prime31.FacebookLocalUser.AccessToken };
+            server.Players["gm01"] = new GameServer.Player { Account = "gm01", Id = "F1234567", LoginType = 2, FacebookToken = Prime31.FacebookLocalUser.AccessToken };
             ProgramRun.LoginToTheHall(server);
             ProgramRun.EnterRoomAndMachine(2);
             Assert.True(GlobalPlayData.Instance.MainPlayerData.IsGM);

@@ -56,12 +56,12 @@ public class ShopTests
             GoogleIAB.PayNextPurchase("coins.2");
             ProgramRun.Click(Shop + "btnBuy");
             ProgramRun.RunUntil(() => GameObject.Find(MsgBox + "lbInfo") != null && ProgramRun.Text(MsgBox + "lbInfo") == "獲得 157500 點", "the coins");
-            Assert.Equal(before + 157500, player.Money);
-            // The VIP points of the purchase cross VIP level 1.
+            // The VIP points of the purchase cross VIP level 1, which pays its bonus.
+            Assert.Equal(before + 157500 + 10000, player.Money);
             ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_VIPLEVELUP), "the VIP level-up");
             Assert.Equal(150, player.VipPoint);
             ProgramRun.RunFor(3);
-            Assert.Equal(before + 157500, player.Money);
+            Assert.Equal(before + 157500 + 10000, player.Money);
             Assert.True(server.Orders.Values.Single().Credited);
             ProgramRun.Quit();
         }
@@ -97,10 +97,10 @@ public class ShopTests
             ProgramRun.EnterRoom();
             var player = server.Players.Values.Single();
             ProgramRun.RunUntil(() => server.Orders.Values.Any(o => o.Credited), "the saved order", 30);
-            Assert.Equal(100000UL + 157500, player.Money);
+            Assert.Equal(100000UL + 157500 + 10000, player.Money);
             ProgramRun.RunUntil(() => new FileInfo(Path.Combine(Application.persistentDataPath, "iap.dat")).Length == 4, "the order's removal");
             ProgramRun.RunFor(2);
-            Assert.Equal(100000UL + 157500, player.Money);
+            Assert.Equal(100000UL + 157500 + 10000, player.Money);
             ProgramRun.Quit();
         }
     }

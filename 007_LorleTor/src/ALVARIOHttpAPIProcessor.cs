@@ -18,6 +18,7 @@ namespace ALVARIOUtils
         private RequestHttpUrlApiEvent _onSuccess;
         private RequestHttpUrlApiEvent _onError;
         private object _extData;
+        private bool _handedOn; // the answer went to a callback: the call is done, even if that threw
 
         public ALVARIOHttpAPIProcessor(string url, RequestHttpUrlApiEvent onSuccess, RequestHttpUrlApiEvent onError, object extData)
         {
@@ -40,8 +41,11 @@ namespace ALVARIOUtils
                 RDXWWWManager.Instance.RegistWWW(_www);
                 return false;
             }
+            if (_handedOn)
+                return true;
             if (!_www.isDone)
                 return false;
+            _handedOn = true;
 
             if (!string.IsNullOrEmpty(_www.error))
             {

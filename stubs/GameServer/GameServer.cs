@@ -23,6 +23,7 @@ public partial class GameServer : IDisposable
     public class Player
     {
         public string Account, Password, Name, Token, Identify, FacebookToken;
+        public string Id; // the id the account service gives (UserAccount): "G", "F" or "A" and seven digits
         public int LoginType;
         public ulong Money = 100000;
         public uint Level = 1;
@@ -199,6 +200,7 @@ public partial class GameServer : IDisposable
                 if (account.Length == 0 || string.IsNullOrEmpty(q["password"])) return Error(1001, "account and password needed");
                 if (Players.ContainsKey(account)) return Error(1002, "account exists");
                 player = NewPlayer(account, 3);
+                player.Id = "A" + _random.Next(1000000, 9999999);
                 player.Password = q["password"];
                 return Login(player);
             case "BindFacebook":
@@ -214,7 +216,7 @@ public partial class GameServer : IDisposable
                 player.Account = q["account"];
                 player.Password = q["password"];
                 Players[player.Account] = player;
-                return new Dictionary<string, object> { { "LoginToken", player.Token }, { "UserAccount", player.Account }, { "LoginType", 3 }, { "Identifier", player.Account } };
+                return new Dictionary<string, object> { { "LoginToken", player.Token }, { "UserAccount", player.Id }, { "LoginType", 3 }, { "Identifier", player.Account } };
             default:
                 return Error(1000, "unknown API " + api);
         }
@@ -222,7 +224,7 @@ public partial class GameServer : IDisposable
 
     Player NewPlayer(string account, int loginType)
     {
-        var player = new Player { Account = account, LoginType = loginType };
+        var player = new Player { Account = account, Id = account, LoginType = loginType };
         Players[account] = player;
         return player;
     }
@@ -237,7 +239,7 @@ public partial class GameServer : IDisposable
         player.Token = Guid.NewGuid().ToString("N");
         return new Dictionary<string, object> {
             { "LoginToken", player.Token }, { "LoginServerIP", "127.0.0.1" }, { "LoginServerPort", TcpPort },
-            { "UserAccount", player.Account }, { "DeviceAccount", player.Identify ?? "" }, { "StaticContentPath", "http://127.0.0.1:" + HttpPort + "/static/" },
+            { "UserAccount", player.Id }, { "DeviceAccount", player.Identify ?? "" }, { "StaticContentPath", "http://127.0.0.1:" + HttpPort + "/static/" },
             { "extLoginID", "" }, { "DenyTopup", false }, { "LoginType", player.LoginType } };
     }
 
@@ -329,8 +331,8 @@ public partial class GameServer : IDisposable
                 send(Reply((int)protocolCoreMap.Prt.PRT_LOGIN, new protocolCoreMap.PRT_LOGIN_ARGS { ack = 1003 }));
                 return null;
             }
-            // A guest's default name is the client's default name and the guest number's last digits.
-            if (string.IsNullOrEmpty(player.Name)) player.Name = string.IsNullOrEmpty(login.UserName) ? player.Account : player.LoginType == 1 ? login.UserName + player.Account.Substring(player.Account.Length - 5) : login.UserName;
+            // A new player's name is the one the client sends (its default name for a guest).
+            if (string.IsNullOrEmpty(player.Name)) player.Name = string.IsNullOrEmpty(login.UserName) ? player.Account : login.UserName;
             player.Send = send;
             Log.Add(player.Account + ": login");
             Console.WriteLine(Log[Log.Count - 1]);
@@ -340,6 +342,7 @@ public partial class GameServer : IDisposable
             if (player.Password != null) loginArgs.platforms.Add(new protocolCoreMap.PRT_LOGIN_ARGS.Platform { type = 3, identifier = player.Account });
             send(Reply((int)protocolCoreMap.Prt.PRT_LOGIN, loginArgs));
             send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
+            if (player.RoomID != 0) send(MachineList(player));
             if (IsGM(player)) send(Reply((int)protocolMap.Prt.PRT_GM_UPDATE_WORLD_FILL_RATE, _fillRates));
             send(Reply((int)protocolMap.Prt.PRT_RENAME_INFO, new protocolMap.PRT_RENAME_INFO_ARG { Count = player.RenameCount }));
             send(TimeReward(player));
@@ -372,7 +375,7 @@ public partial class GameServer : IDisposable
                 player.RoomID = room.RoomID > 0 ? 1000 + room.RoomID : 0;
                 player.MachineIndex = -1;
                 send(Reply((int)protocolMap.Prt.PRT_UPDATE_LOC, new protocolMap.PRT_UPDATE_LOC_ARG { RoomID = player.RoomID, MachineIndex = -1 }));
-                if (player.RoomID != 0) send(Reply((int)protocolMap.Prt.PRT_MACHINE_LIST_DATA, MachineList(player, 0, Proj1Define.MAX_MACHINE_PER_ROOM, player.Bet)));
+                if (player.RoomID != 0) send(MachineList(player));
                 break;
             case (int)protocolMap.Cmd.CMD_CHANGE_MACHINE:
                 Sit(player, recv.readProtoBuf<protocolMap.CMD_CHANGE_MACHINE_ARG>().MachineIndex, send);

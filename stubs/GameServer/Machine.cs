@@ -57,6 +57,12 @@ public partial class GameServer
         return list;
     }
 
+    // The room's whole list, for the lobby.
+    SendData MachineList(Player player)
+    {
+        return Reply((int)protocolMap.Prt.PRT_MACHINE_LIST_DATA, MachineList(player, 0, Proj1Define.MAX_MACHINE_PER_ROOM, player.Bet));
+    }
+
     int FreeMachine(Player player)
     {
         bool kept;
@@ -86,6 +92,7 @@ public partial class GameServer
             player.MachineIndex = -1;
         send(Reply((int)protocolMap.Prt.PRT_UPDATE_LOC, new protocolMap.PRT_UPDATE_LOC_ARG { RoomID = player.RoomID, MachineIndex = player.MachineIndex }));
         send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
+        if (player.MachineIndex < 0 && player.RoomID != 0) send(MachineList(player));
     }
 
     // Keeps the machine the player sits at for the hours paid and the VIP's free minutes.
@@ -95,10 +102,12 @@ public partial class GameServer
         int minutes = hours * 60 + int.Parse(_vipLevels[VipLevel(player)].GetAttribute("keepTimeBonus"));
         if (player.MachineIndex >= 0 && hours >= 0 && hours <= 24 && minutes > 0 && player.Money >= cost)
         {
+            // More time on the machine still kept adds to the time left.
+            bool same = KeepLeft(player) > 0 && player.KeepRoomID == player.RoomID && player.KeepMachineIndex == player.MachineIndex;
             player.Money -= cost;
             player.KeepRoomID = player.RoomID;
             player.KeepMachineIndex = player.MachineIndex;
-            player.KeepUntil = DateTime.Now.AddMinutes(minutes);
+            player.KeepUntil = (same ? player.KeepUntil : DateTime.Now).AddMinutes(minutes);
         }
         send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
     }
@@ -195,20 +204,35 @@ public partial class GameServer
         return int.Parse(_vipLevels[vip].GetAttribute("exp0"));
     }
 
-    // VIP points (from purchases): a VIP level crossed is announced.
+    // VIP points (from purchases): each VIP level crossed pays its bonus, and the level reached is
+    // announced.
     void AddVipPoints(Player player, int points, Action<SendData> send)
     {
         int before = VipLevel(player);
         player.VipPoint += points;
         for (int vip = before + 1; vip <= VipLevel(player); vip++)
-            send(Reply((int)protocolMap.Prt.PRT_VIP_LEVEL_UP, new protocolMap.PRT_VIP_LEVEL_UP_ARG { Level = vip }));
+            player.Money += ulong.Parse(_vipLevels[vip].GetAttribute("levelUpBonusMoney"));
+        if (VipLevel(player) > before)
+            send(Reply((int)protocolMap.Prt.PRT_VIP_LEVEL_UP, new protocolMap.PRT_VIP_LEVEL_UP_ARG { Level = VipLevel(player) }));
     }
 
-    // The fever a winning line feeds: sevens 1, bars 2, fruits 3.
+    // The kind of a rule element: sevens 1, bars 2, fruits 3.
     static int FeverKind(int ruleElem)
     {
         return ruleElem <= PatternOddsRuleFruit.ELEM_1_SEVEN2 || ruleElem == PatternOddsRuleFruit.RULE_ANY_SEVEN ? 1
             : ruleElem <= PatternOddsRuleFruit.ELEM_4_BAR1 || ruleElem == PatternOddsRuleFruit.RULE_ANY_BAR ? 2 : 3;
+    }
+
+    // The fever a win raises, as the machine shows it (TestWndHandler.PostProcessFakeElem): 2 for
+    // a hit line that starts with a bell, 3 for one that starts with two cherries, 1 (Jokers, the
+    // sevens' fever) for a line of sevens; 0 for none. A full board raises none.
+    static int FeverUp(CPatternDataFruit board, PatternOddsRuleFruit.CExtraCalcOddsInfoFruit extra)
+    {
+        var lines = Enumerable.Range(0, PatternOddsRuleFruit.LINE_NUM).Where(l => extra.HitLineRule[l]).ToList();
+        Func<int, int, int> cell = (l, i) => board.GetBlockElemData(PatternOddsRuleFruit.FRUIT_LINE_DEFINE[l, i]);
+        if (lines.Any(l => cell(l, 0) == PatternOddsRuleFruit.ELEM_5_BELL)) return 2;
+        if (lines.Any(l => cell(l, 0) == PatternOddsRuleFruit.ELEM_9_CHERRY && cell(l, 1) == PatternOddsRuleFruit.ELEM_9_CHERRY)) return 3;
+        return lines.Any(l => FeverKind(extra.HitLineRuleElemType[l]) == 1) ? 1 : 0;
     }
 
     // The symbols a running fever draws from, as the machine shows them (TestWndHandler).
@@ -223,7 +247,7 @@ public partial class GameServer
     }
 
     // One spin: the total bet (8 lines of the bet index's line bet) is taken, a board of 9 cells
-    // is drawn and paid its odds times the line bet. A winning line raises its fever by one; at 5
+    // is drawn and paid its odds times the line bet. A win raises the fever it shows by one; at 5
     // the fever runs, drawing from its symbols, until a spin pays nothing. A full board of sevens
     // also pays the big jackpot, of bars the small one, which every spin feeds. Null: refused.
     SpinResult SpinOnce(Player player, int betIndex)
@@ -248,17 +272,18 @@ public partial class GameServer
         float odds = _rule.CalcOdds(board, extra);
         var result = new SpinResult { Bet = lineBet * 8, Reward = (ulong)(odds * lineBet), RawID = board.RawID, LevelFrom = player.Level, Fever = fever };
 
+        int kind = extra.HitAllRule ? 0 : FeverUp(board, extra);
         if (fever[3] > 0)
         {
             result.EffType = 3 + fever[3];
-            if (result.Reward == 0) { fever[fever[3] - 1] = 0; fever[3] = 0; }
+            if (result.Reward == 0) fever[3] = 0;
         }
-        else if (extra.TotalHitLineNum > 0)
+        else if (kind > 0)
         {
-            int kind = FeverKind(extra.HitLineRuleElemType[Array.IndexOf(extra.HitLineRule, true)]);
             result.EffType = kind;
             result.EffValue = fever[kind - 1] = Math.Min(5, fever[kind - 1] + 1);
-            if (result.EffValue == 5) fever[3] = kind;
+            // A full gauge starts its fever and reads 0 again, which the machine takes for the intro.
+            if (result.EffValue == 5) { fever[3] = kind; fever[kind - 1] = 0; }
         }
 
         BigJP += lineBet * 8 / 10;

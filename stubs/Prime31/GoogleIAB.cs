@@ -67,7 +67,6 @@ namespace Prime31
     {
         private static readonly List<GooglePurchase> owned = new List<GooglePurchase>();
         private static readonly HashSet<string> paid = new HashSet<string>();
-        private static int orderNum;
 
         // Only a test calls this: the next purchase of productId is paid.
         public static void PayNextPurchase(string productId) { paid.Add(productId); }
@@ -89,7 +88,7 @@ namespace Prime31
                 GoogleIABManager.PurchaseFailed("Purchase not paid (response: 1:User Canceled)", 1);
                 return;
             }
-            string orderId = "GPA.0000-" + (++orderNum);
+            string orderId = "GPA." + Guid.NewGuid().ToString("D"); // unique, as the store's are
             string json = "{\"orderId\":\"" + orderId + "\",\"productId\":\"" + sku + "\",\"purchaseState\":0,\"developerPayload\":\"" + developerPayload + "\"}";
             var purchase = new GooglePurchase(new Dictionary<string, object> {
                 { "orderId", orderId }, { "productId", sku }, { "developerPayload", developerPayload }, { "purchaseState", 0 },

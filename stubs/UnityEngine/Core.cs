@@ -217,8 +217,19 @@ namespace UnityEngine
         {
             for (var type = c.GetType(); type != typeof(Component) && type != null; type = type.BaseType)
                 foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (typeof(Object).IsAssignableFrom(f.FieldType) && f.GetValue(c) is Object v && map.TryGetValue(v, out var nv))
+                {
+                    var v = f.GetValue(c);
+                    if (v is Object o && map.TryGetValue(o, out var nv))
                         f.SetValue(c, nv);
+                    else if (v is IList list)
+                    {
+                        // Each clone has its own lists and arrays, as Unity's Instantiate copies them.
+                        var copy = list is Array array ? (IList)array.Clone() : (IList)Activator.CreateInstance(list.GetType(), list);
+                        for (int i = 0; i < copy.Count; i++)
+                            if (copy[i] is Object e && map.TryGetValue(e, out var ne)) copy[i] = ne;
+                        f.SetValue(c, copy);
+                    }
+                }
         }
 
         internal override void DestroyNow()

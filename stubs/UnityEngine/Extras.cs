@@ -207,7 +207,8 @@ namespace UnityEngine
         {
             this.url = url;
             // A bad or relative address fails the download, reported in error when done, as Unity's does.
-            task = Task.Run(() => url.StartsWith("file://") ? Task.FromResult(System.IO.File.ReadAllBytes(new Uri(url).LocalPath)) : client.GetByteArrayAsync(url));
+            // A file URL names a local file however many slashes lead its path ("file:////tmp/a").
+            task = Task.Run(() => url.StartsWith("file://") ? Task.FromResult(System.IO.File.ReadAllBytes(new Uri("file:///" + url.Substring(7).TrimStart('/')).LocalPath)) : client.GetByteArrayAsync(url));
         }
         public bool isDone { get { return task.IsCompleted; } }
         public override bool keepWaiting { get { return !isDone; } }
