@@ -32,6 +32,7 @@ public class ShopTests
             OpenShop(server);
             Assert.Equal("150,000", ProgramRun.Text(Shop + "IAPListPanel/IAPList/Grid/Item1/lbInfo0"));
             Assert.Equal("157,500", ProgramRun.Text(Shop + "IAPListPanel/IAPList/Grid/Item1/lbInfo3"));
+            Assert.NotNull(GameObject.Find(Shop + "IAPListPanel/IAPList/Grid/Item5/btnCheck")); // all six
             ulong before = server.Players.Values.Single().Money;
             ProgramRun.Click(Shop + "btnBuy");
             ProgramRun.RunUntil(() => GameObject.Find(MsgBox + "lbInfo") != null, "the failure box");
@@ -53,15 +54,19 @@ public class ShopTests
             OpenShop(server);
             var player = server.Players.Values.Single();
             ulong before = player.Money;
-            GoogleIAB.PayNextPurchase("coins.2");
+            ProgramRun.Click(Shop + "IAPListPanel/IAPList/Grid/Item3/btnCheck");
+            GoogleIAB.PayNextPurchase("coins.4");
             ProgramRun.Click(Shop + "btnBuy");
-            ProgramRun.RunUntil(() => GameObject.Find(MsgBox + "lbInfo") != null && ProgramRun.Text(MsgBox + "lbInfo") == "獲得 157500 點", "the coins");
-            // The VIP points of the purchase cross VIP level 1, which pays its bonus.
-            Assert.Equal(before + 157500 + 10000, player.Money);
+            ProgramRun.RunUntil(() => GameObject.Find(MsgBox + "lbInfo") != null && ProgramRun.Text(MsgBox + "lbInfo") == "獲得 862500 點", "the coins");
+            // The VIP points of the purchase cross VIP levels 1 and 2: each pays its bonus, and the
+            // level-up shows the level reached.
+            Assert.Equal(before + 862500 + 10000 + 20000, player.Money);
             ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_VIPLEVELUP), "the VIP level-up");
-            Assert.Equal(150, player.VipPoint);
+            ProgramRun.RunFor(0.3);
+            Assert.Equal("成為 銀卡", ProgramRun.Text(ProgramRun.Camera + "VipLevelUpPanel(Clone)/back/lbInfo2"));
+            Assert.Equal(750, player.VipPoint);
             ProgramRun.RunFor(3);
-            Assert.Equal(before + 157500 + 10000, player.Money);
+            Assert.Equal(before + 862500 + 10000 + 20000, player.Money);
             Assert.True(server.Orders.Values.Single().Credited);
             ProgramRun.Quit();
         }
