@@ -128,7 +128,7 @@ public class LobbyAndMachineTests
     {
         using (var server = ProgramRun.StartWithServer())
         {
-            server.Boards = new System.Random(5); // its first board pays a line of watermelons
+            server.Boards = new System.Random(5); // its first board pays the top row, of bars: 10 line bets
             ProgramRun.LoginToTheHall(server);
             ProgramRun.EnterRoomAndMachine(2);
             for (int i = 0; i < 30 && !server.Wins.Any(w => w.Value.ExtType == 1); i++) ProgramRun.Spin();

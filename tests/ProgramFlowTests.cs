@@ -66,7 +66,7 @@ public class ProgramFlowTests
         {
             string phone = Path.Combine(Path.GetTempPath(), "slot-" + Guid.NewGuid().ToString("N"));
             ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(RegisterScenario), phone);
-            Assert.Equal("secret", server.Players["amy"].Password);
+            Assert.Equal("pa&ss", server.Players["amy"].Password); // sent whole, escaped
             ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(AutoLoginScenario), phone);
             Assert.Equal(1, server.ApiCalls.Count(a => a == "CreateNativeAccount"));
             Assert.Equal(1, server.ApiCalls.Count(a => a == "LoginNativeAccount"));
@@ -82,14 +82,14 @@ public class ProgramFlowTests
         ProgramRun.Click(Camera + "TitlePanel(Clone)/page0/btnGoPage1");
         ProgramRun.Click(Camera + "TitlePanel(Clone)/page1/btnCreateNative");
         ProgramRun.Type(win + "editAcc", "amy");
-        ProgramRun.Type(win + "editPwd", "secret");
-        ProgramRun.Type(win + "editPwd2", "secreX");
+        ProgramRun.Type(win + "editPwd", "pa&ss");
+        ProgramRun.Type(win + "editPwd2", "pa&sX");
         ProgramRun.Type(win + "editName", "Tom");
         ProgramRun.Click(win + "btnCreate");
         ProgramRun.RunFor(0.3);
         Assert.Equal("兩次輸入的密碼不同", ProgramRun.Text(Camera + "MsgBoxPanel(Clone)/win/lbInfo"));
         ProgramRun.Click(Camera + "MsgBoxPanel(Clone)/win/btnOK");
-        ProgramRun.Type(win + "editPwd2", "secret");
+        ProgramRun.Type(win + "editPwd2", "pa&ss");
         ProgramRun.Click(win + "btnCreate");
         ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_ROOM_SEL), "the hall", 20);
         Assert.Matches("^A[0-9]{7}$", GlobalPlayData.Instance.MainAccountData.UserAccount);

@@ -1,63 +1,58 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using Xunit;
 
-// The precompiled serializers of 005 (core) and 006 (map), each written and read back by itself.
+// The precompiled serializers of 005 (core) and 006 (map): every type each knows is written and
+// read back through it, every field of every message holding a value of its own.
 public class ProtocolSerializerTests
 {
-    static T RoundTrip<T>(TypeModel model, T value)
+    static IEnumerable<PropertyInfo> Fields(Type type)
     {
-        using (var ms = new MemoryStream())
-        {
-            model.Serialize(ms, value);
-            ms.Position = 0;
-            return (T)model.Deserialize(ms, null, typeof(T));
-        }
+        return type.GetProperties().Where(p => p.IsDefined(typeof(ProtoMemberAttribute)));
     }
 
-    [Fact]
-    public void MapMessageWithNestedListAndEnumRoundTrips()
+    // A value for a field of the type: each a new number, an enum one of its members (in turn), a
+    // message with each of its fields filled, a list two of its items.
+    static object Sample(Type type, ref int next, int depth = 0)
     {
-        var msg = new protocolMap.PRT_GET_BONUS_ARG { Type = protocolMap.BonusType.LUCKY_WHEEL, Money = 1234567890123L, Action = "wheel" };
-        msg.Items.Add(new protocolMap.PRT_GET_BONUS_ARG.Item { Id = 7, Num = 3 });
-        msg.Items.Add(new protocolMap.PRT_GET_BONUS_ARG.Item { Id = 9, Num = 1 });
-
-        var back = RoundTrip(new ProtoBufModelSerializer(), msg);
-
-        Assert.Equal(protocolMap.BonusType.LUCKY_WHEEL, back.Type);
-        Assert.Equal(1234567890123L, back.Money);
-        Assert.Equal("wheel", back.Action);
-        Assert.Equal(new[] { 7, 9 }, back.Items.Select(i => i.Id));
-        Assert.Equal(new[] { 3, 1 }, back.Items.Select(i => i.Num));
+        next++;
+        type = Nullable.GetUnderlyingType(type) ?? type;
+        if (type == typeof(string)) return "s" + next;
+        if (type == typeof(bool)) return next % 2 == 0;
+        if (type == typeof(byte[])) return new byte[] { (byte)next, 7 };
+        if (type.IsEnum) { var members = Enum.GetValues(type); return members.GetValue(next % members.Length); }
+        if (type.IsPrimitive) return Convert.ChangeType(next, type);
+        var message = Activator.CreateInstance(type);
+        if (depth > 3) return message;
+        foreach (var field in Fields(type))
+        {
+            if (field.GetValue(message) is IList list && !(list is Array))
+                for (int i = 0; i < 2; i++) list.Add(Sample(field.PropertyType.GetGenericArguments()[0], ref next, depth + 1));
+            else
+                field.SetValue(message, Sample(field.PropertyType, ref next, depth + 1));
+        }
+        return message;
     }
 
-    [Fact]
-    public void CoreMessageWithNestedListAndEnumRoundTrips()
+    static void AssertSame(object expected, object actual, string path)
     {
-        var core = new ProtoBufModelCoreSerializer();
-        var info = new protocolCoreMap.PRT_GAME_INFO_ARG { Version = 4 };
-        var game = new protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo { Id = "g1", Title = "Fruit", Flags = (int)protocolCoreMap.PRT_GAME_INFO_ARG.Flags.Flags_Offline };
-        game.BundlePrefix.Add("com.a");
-        game.BundlePrefix.Add("com.b");
-        info.Games.Add(game);
-
-        var back = RoundTrip(core, info);
-        Assert.Equal(4, back.Version);
-        Assert.Equal("Fruit", back.Games.Single().Title);
-        Assert.Equal(new[] { "com.a", "com.b" }, back.Games.Single().BundlePrefix);
-        Assert.Equal(1, back.Games.Single().Flags);
-
-        // PURCHASE is the default and is not sent: it must still read back as PURCHASE.
-        foreach (var action in new[] { protocolCoreMap.IAPAction.PURCHASE, protocolCoreMap.IAPAction.CONFIRM })
+        if (expected is IList list)
         {
-            var confirm = RoundTrip(core, new protocolCoreMap.PRT_IAP_CONFIRM_ARG { Ack = 1, Action = action, OrderId = "GPA.1" });
-            Assert.Equal(action, confirm.Action);
-            Assert.Equal("GPA.1", confirm.OrderId);
+            var back = (IList)actual;
+            Assert.True(list.Count == back.Count, path + ": " + list.Count + " items, read back " + back.Count);
+            for (int i = 0; i < list.Count; i++) AssertSame(list[i], back[i], path + "[" + i + "]");
         }
+        else if (expected == null || expected is string || expected.GetType().IsPrimitive || expected.GetType().IsEnum)
+            Assert.True(Equals(expected, actual), path + ": wrote " + expected + ", read back " + actual);
+        else
+            foreach (var field in Fields(expected.GetType()))
+                AssertSame(field.GetValue(expected), field.GetValue(actual), path + "." + field.Name);
     }
 
     // The number an enum goes out as: field 1, then a varint.
@@ -70,30 +65,29 @@ public class ProtocolSerializerTests
         return bytes.Length > 10 ? (int)result : result;
     }
 
-    // Every type either serializer knows: each enum member goes out as its own value and comes back as itself,
-    // and each new message is written and read back as its own type.
+    // Every type either serializer knows: each enum member goes out as its own value and comes
+    // back as itself; each message, every field filled, comes back field by field.
     [Theory]
     [InlineData(typeof(ProtoBufModelCoreSerializer))]
     [InlineData(typeof(ProtoBufModelSerializer))]
-    public void EveryKnownTypeRoundTrips(Type modelType)
+    public void EveryKnownTypeRoundTripsFieldByField(Type modelType)
     {
         var model = (TypeModel)Activator.CreateInstance(modelType);
-        var known = (Dictionary<Type, int>)modelType.GetField("knownTypes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+        var known = (Dictionary<Type, int>)modelType.GetField("knownTypes", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        int next = 0;
         foreach (var type in known.Keys)
         {
-            var values = type.IsEnum ? Enum.GetValues(type).Cast<object>() : new[] { Activator.CreateInstance(type) };
+            var values = type.IsEnum ? Enum.GetValues(type).Cast<object>() : new[] { Sample(type, ref next) };
             foreach (var value in values)
             {
                 using (var ms = new MemoryStream())
                 {
-                    try { model.Serialize(ms, value); }
-                    // A new message whose enum field holds 0, a number that enum lacks, is refused.
-                    catch (ProtoException) when (!type.IsEnum) { continue; }
+                    model.Serialize(ms, value);
                     if (type.IsEnum) Assert.Equal(Convert.ToInt64(value), WireNumber(ms.ToArray()));
                     ms.Position = 0;
                     var back = model.Deserialize(ms, null, type);
                     Assert.Equal(type, back.GetType());
-                    if (type.IsEnum) Assert.Equal(value, back);
+                    AssertSame(value, back, type.Name);
                 }
             }
         }

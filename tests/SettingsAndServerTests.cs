@@ -22,6 +22,7 @@ public class SettingsAndServerTests
     }
 
     // One's own invite code is shown and refused; another player's is taken once and rewards both.
+    // The Facebook player, whose name holds a space, closes Settings.
     [Fact]
     public void AnInviteCodeIsFetchedAndAnothersRedeemedOnce() { ProgramRun.Isolated(typeof(SettingsAndServerTests), nameof(InviteScenario)); }
 
@@ -49,6 +50,9 @@ public class SettingsAndServerTests
             Assert.Equal(bobs + 10000, bob.Money);
             ProgramRun.RunFor(0.5);
             Assert.Throws<InvalidOperationException>(() => ProgramRun.Click(tab + "InputInviteCode/btnSend"));
+            ProgramRun.Click(Settings + "Return/btnReturn");
+            ProgramRun.RunFor(1);
+            Assert.False(ProgramRun.Shown(WndManager.WND_SETTINGS));
             ProgramRun.Quit();
         }
     }

@@ -1,6 +1,6 @@
 /// <summary>
-/// A player name may hold letters (any script), digits and '_'; Validate gives the first other
-/// character.
+/// A player name may hold letters (any script), digits, '_' and spaces (as Facebook names do);
+/// Validate gives the first other character.
 /// </summary>
 public static class PlayerNameValidator
 {
@@ -9,7 +9,7 @@ public static class PlayerNameValidator
         invalidChar = '\0';
         foreach (char c in name)
         {
-            if (!char.IsLetterOrDigit(c) && c != '_')
+            if (!char.IsLetterOrDigit(c) && c != '_' && c != ' ')
             {
                 invalidChar = c;
                 return false;

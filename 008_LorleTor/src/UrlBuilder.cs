@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
- // Change String format to url query and escapeuristing
+ // Change String format to url query and escape each value as data (EscapeDataString)
 public class UrlBuilder
 {
     public static bool EscapeQuery = true;
@@ -22,7 +22,7 @@ public class UrlBuilder
         if(EscapeQuery)
         {
             // Backslashes become forward slashes whether or not escaping is on.
-            return Uri.EscapeUriString( value.Replace("\\", "/") );
+            return Uri.EscapeDataString( value.Replace("\\", "/") );
         }
         else
         {

@@ -5,10 +5,10 @@ using UnityEngine;
 namespace LorleTor
 {
     /// <summary>
-    /// A virtual NGUI list: DisplayItemNum rows of WidthDividNum items are made once from the
-    /// "Grid/Item" template, and show the data items from StartIndex on. Init maps an object of
-    /// the item type onto each of them (clicks carry the slot as EventIndex); RefreshItem calls the
-    /// update callback with each shown data index. The position runs in pixels, ListItemSize a row.
+    /// A virtual NGUI list: rows of WidthDividNum items are made from the "Grid/Item" template,
+    /// DisplayItemNum at first and more as the data items need them, and show every data item from
+    /// StartIndex on. Init maps an object of the item type onto each of them (clicks carry the slot
+    /// as EventIndex); RefreshItem calls the update callback with each shown data index. The position runs in pixels, ListItemSize a row.
     /// </summary>
     public class UIWellaviaDynamicList : MonoBehaviour
     {
@@ -32,6 +32,9 @@ namespace LorleTor
         protected float _currentPos = 0f;
         private List<CListItemCompInfo> _items = new List<CListItemCompInfo>();
         private Action<int, GameObject, object> _onUpdateItem;
+        private Transform _template;
+        private Type _itemCompType;
+        private object _handler;
 
         public int StartIndex
         {
@@ -41,17 +44,24 @@ namespace LorleTor
         public void Init(Type itemCompType, object handler, Action<int, GameObject, object> onUpdateItem)
         {
             _onUpdateItem = onUpdateItem;
-            Transform template = transform.Find("Grid/Item");
-            template.gameObject.SetActive(false);
-            for (int i = _items.Count; i < DisplayItemNum * WidthDividNum; i++)
+            _itemCompType = itemCompType;
+            _handler = handler;
+            _template = transform.Find("Grid/Item");
+            _template.gameObject.SetActive(false);
+            MakeItems(DisplayItemNum * WidthDividNum);
+        }
+
+        private void MakeItems(int count)
+        {
+            for (int i = _items.Count; i < count; i++)
             {
-                GameObject go = (GameObject)UnityEngine.Object.Instantiate(template.gameObject, template.parent);
+                GameObject go = (GameObject)UnityEngine.Object.Instantiate(_template.gameObject, _template.parent);
                 go.name = "Item" + i;
                 go.transform.localPosition = new Vector3((i % WidthDividNum) * ListItemSize, -(i / WidthDividNum) * ListItemSize, 0f);
                 go.SetActive(true);
-                object data = Activator.CreateInstance(itemCompType);
+                object data = Activator.CreateInstance(_itemCompType);
                 AutoMappingUtil.PushEventIndex(i);
-                AutoMappingUtil.ProcessAutoMapping(data, handler, go.transform);
+                AutoMappingUtil.ProcessAutoMapping(data, _handler, go.transform);
                 AutoMappingUtil.PopEventIndex();
                 _items.Add(new CListItemCompInfo { ItemGO = go, DataObj = data });
             }
@@ -81,6 +91,8 @@ namespace LorleTor
         {
             if (resetPos)
                 _currentPos = 0f;
+            if (_template != null)
+                MakeItems(_dynamicItemNum - StartIndex);
             for (int i = 0; i < _items.Count; i++)
             {
                 int index = StartIndex + i;
