@@ -210,10 +210,11 @@ public partial class GameServer
     {
         int before = VipLevel(player);
         player.VipPoint += points;
-        for (int vip = before + 1; vip <= VipLevel(player); vip++)
+        int after = VipLevel(player);
+        for (int vip = before + 1; vip <= after; vip++)
             player.Money += ulong.Parse(_vipLevels[vip].GetAttribute("levelUpBonusMoney"));
-        if (VipLevel(player) > before)
-            send(Reply((int)protocolMap.Prt.PRT_VIP_LEVEL_UP, new protocolMap.PRT_VIP_LEVEL_UP_ARG { Level = VipLevel(player) }));
+        if (after > before)
+            send(Reply((int)protocolMap.Prt.PRT_VIP_LEVEL_UP, new protocolMap.PRT_VIP_LEVEL_UP_ARG { Level = after }));
     }
 
     // The kind of a rule element: sevens 1, bars 2, fruits 3.
