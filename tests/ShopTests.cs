@@ -60,7 +60,7 @@ public class ShopTests
             ProgramRun.RunUntil(() => GameObject.Find(MsgBox + "lbInfo") != null && ProgramRun.Text(MsgBox + "lbInfo") == "獲得 862500 點", "the coins");
             // The VIP points of the purchase cross VIP levels 1 and 2: each pays its bonus, and the
             // level-up shows the level reached.
-            Assert.Equal(before + 862500 + 10000 + 20000, player.Money);
+            ProgramRun.RunUntil(() => player.Money == before + 862500 + 10000 + 20000, "the VIP bonuses");
             ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_VIPLEVELUP), "the VIP level-up");
             ProgramRun.RunFor(0.3);
             Assert.Equal("成為 銀卡", ProgramRun.Text(ProgramRun.Camera + "VipLevelUpPanel(Clone)/back/lbInfo2"));
@@ -101,8 +101,8 @@ public class ShopTests
             ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_ROOM_SEL), "the hall by itself", 20);
             ProgramRun.EnterRoom();
             var player = server.Players.Values.Single();
-            ProgramRun.RunUntil(() => server.Orders.Values.Any(o => o.Credited), "the saved order", 30);
-            Assert.Equal(100000UL + 157500 + 10000, player.Money);
+            ProgramRun.RunUntil(() => player.Money == 100000UL + 157500 + 10000, "the saved order with its VIP bonus", 30);
+            Assert.True(server.Orders.Values.Single().Credited);
             ProgramRun.RunUntil(() => new FileInfo(Path.Combine(Application.persistentDataPath, "iap.dat")).Length == 4, "the order's removal");
             ProgramRun.RunFor(2);
             Assert.Equal(100000UL + 157500 + 10000, player.Money);
