@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using LorleTor;
 using UnityEngine;
@@ -64,7 +63,7 @@ public class ProgramFlowTests
     {
         using (var server = ProgramRun.NewServer())
         {
-            string phone = Path.Combine(Path.GetTempPath(), "slot-" + Guid.NewGuid().ToString("N"));
+            string phone = ProgramRun.NewDataFolder();
             ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(RegisterScenario), phone);
             Assert.Equal("pa&ss", server.Players["amy"].Password); // sent whole, escaped
             ProgramRun.Isolated(typeof(ProgramFlowTests), nameof(AutoLoginScenario), phone);

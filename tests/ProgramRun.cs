@@ -22,11 +22,17 @@ public static class ProgramRun
         }
     }
 
+    // A fresh data folder: a new phone.
+    public static string NewDataFolder()
+    {
+        return Path.Combine(Path.GetTempPath(), "slot-" + Guid.NewGuid().ToString("N"));
+    }
+
     // A data folder given again is the same phone started again.
     public static void Isolated(Type type, string method, string dataFolder = null)
     {
         var context = new Context();
-        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataFolder ?? Path.Combine(Path.GetTempPath(), "slot-" + Guid.NewGuid().ToString("N")));
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataFolder ?? NewDataFolder());
         try
         {
             var assembly = context.LoadFromAssemblyPath(type.Assembly.Location);

@@ -76,7 +76,7 @@ public class ShopTests
     [Fact]
     public void AnOrderSavedInIapDatIsCreditedAfterARestart()
     {
-        string phone = Path.Combine(Path.GetTempPath(), "slot-" + Guid.NewGuid().ToString("N"));
+        string phone = ProgramRun.NewDataFolder();
         ProgramRun.Isolated(typeof(ShopTests), nameof(PaidWithoutServerScenario), phone);
         ProgramRun.Isolated(typeof(ShopTests), nameof(RestartScenario), phone);
     }

@@ -188,8 +188,7 @@ public partial class GameServer
         var box = new protocolCoreMap.PRT_MSG_BOX_ARG { Ack = 0, Msg = "Fast spin: {0} spins, bet {1}, won {2}, balance {3}" };
         box.Args.AddRange(new[] { spins.ToString(), bet.ToString("n0"), won.ToString("n0"), player.Money.ToString("n0") });
         send(Reply((int)protocolCoreMap.Prt.PRT_MSG_BOX, box));
-        var fever = player.MachineIndex >= 0 ? Fever(player.RoomID, player.MachineIndex, player.Bet) : new int[4];
-        send(Reply((int)protocolMap.Prt.PRT_FEVER_LEVEL, new protocolMap.PRT_FEVER_LEVEL_ARG { Fever1 = fever[0], Fever2 = fever[1], Fever3 = fever[2] }));
+        send(FeverLevel(player.MachineIndex >= 0 ? Fever(player.RoomID, player.MachineIndex, player.Bet) : new int[4]));
         send(JackPot());
         send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
     }

@@ -213,6 +213,7 @@ public partial class GameServer
         var types = asked == protocolMap.LeaderBoardType.ALL ? new[] { protocolMap.LeaderBoardType.ALL, protocolMap.LeaderBoardType.LAST, protocolMap.LeaderBoardType.OVERALL }
             : asked == protocolMap.LeaderBoardType.NEW_ALL ? new[] { protocolMap.LeaderBoardType.CURRENT, protocolMap.LeaderBoardType.LAST, protocolMap.LeaderBoardType.OVERALL, protocolMap.LeaderBoardType.GAME_CURRENT }
             : new[] { asked };
+        bool haveBonus = HaveLeaderboardBonus(player);
         foreach (var type in types)
         {
             // ALL, CURRENT and this game's board are this week's.
@@ -224,7 +225,7 @@ public partial class GameServer
             send(Reply((int)protocolMap.Prt.PRT_GET_LEADERBOARD, board));
             int rank = ranked.IndexOf(player) + 1;
             send(Reply((int)protocolMap.Prt.PRT_MY_RANK, new protocolMap.PRT_MY_RANK_ARG { Type = type, Rank = (uint)rank,
-                Data = Item(player, scored, scored == protocolMap.LeaderBoardType.LAST ? RankReward(rank) : 0), HaveBonus = HaveLeaderboardBonus(player) }));
+                Data = Item(player, scored, scored == protocolMap.LeaderBoardType.LAST ? RankReward(rank) : 0), HaveBonus = haveBonus }));
         }
     }
 

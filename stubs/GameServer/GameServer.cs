@@ -154,6 +154,13 @@ public partial class GameServer : IDisposable
     // A 1x1 transparent PNG.
     static readonly byte[] BlankPng = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
 
+    // A line of Log, shown on the console too.
+    void Record(string line, string shown = "")
+    {
+        Log.Add(line);
+        Console.WriteLine(shown + line);
+    }
+
     static Dictionary<string, object> Error(int code, string msg)
     {
         return new Dictionary<string, object> { { "code", code }, { "msg", msg } };
@@ -334,8 +341,7 @@ public partial class GameServer : IDisposable
             // A new player's name is the one the client sends (its default name for a guest).
             if (string.IsNullOrEmpty(player.Name)) player.Name = string.IsNullOrEmpty(login.UserName) ? player.Account : login.UserName;
             player.Send = send;
-            Log.Add(player.Account + ": login");
-            Console.WriteLine(Log[Log.Count - 1]);
+            Record(player.Account + ": login");
             // The accounts bound to the player: Facebook (2), an account and password (3).
             var loginArgs = new protocolCoreMap.PRT_LOGIN_ARGS { ack = 0, Type = player.LoginType };
             if (player.FacebookToken != null) loginArgs.platforms.Add(new protocolCoreMap.PRT_LOGIN_ARGS.Platform { type = 2, identifier = player.FacebookToken });
@@ -364,8 +370,7 @@ public partial class GameServer : IDisposable
                 break;
             case (int)protocolMap.Cmd.CMD_PING_RET:
                 var ping = recv.readProtoBuf<protocolMap.CMD_PING_RET_ARG>();
-                Log.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}: ping FPS={1} min={2} max={3}", player.Account, ping.FPS, ping.FPS_Min, ping.FPS_Max));
-                Console.WriteLine(Log[Log.Count - 1]);
+                Record(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}: ping FPS={1} min={2} max={3}", player.Account, ping.FPS, ping.FPS_Min, ping.FPS_Max));
                 break;
             case (int)protocolCoreMap.Cmd.CMD_GET_GAME_INFO:
                 send(Reply((int)protocolCoreMap.Prt.PRT_GAME_INFO, GameInfo()));
@@ -439,8 +444,7 @@ public partial class GameServer : IDisposable
                 Purchase(player, recv.readProtoBuf<protocolCoreMap.CMD_IAP_ARG>(), send);
                 break;
             case (int)protocolCoreMap.Cmd.CMD_CLIENT_LOG:
-                Log.Add(player.Account + ": " + recv.readProtoBuf<protocolCoreMap.CMD_CLIENT_LOG_ARG>().message);
-                Console.WriteLine("client log " + Log[Log.Count - 1]);
+                Record(player.Account + ": " + recv.readProtoBuf<protocolCoreMap.CMD_CLIENT_LOG_ARG>().message, "client log ");
                 break;
             case (int)protocolMap.Cmd.CMD_CHECK_ALIVE:
                 send(Reply((int)protocolMap.Prt.PRT_CHECK_ALIVE_RET, new protocolMap.PRT_CHECK_ALIVE_RET_ARG()));

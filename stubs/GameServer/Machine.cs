@@ -160,9 +160,9 @@ public partial class GameServer
     {
         char invalid;
         string name = (req.Name ?? "").Trim();
-        if (name.Length == 0 || !PlayerNameValidator.Validate(name, out invalid) || (player.RenameCount <= 0 && !req.Force))
+        bool valid = PlayerNameValidator.Validate(name, out invalid);
+        if (name.Length == 0 || !valid || (player.RenameCount <= 0 && !req.Force))
         {
-            PlayerNameValidator.Validate(name, out invalid);
             send(Reply((int)protocolMap.Prt.PRT_CHANGE_NAME, new protocolMap.PRT_CHANGE_NAME_ARG { Ack = 1, InvalidChar = invalid == '\0' ? "" : invalid.ToString() }));
             return;
         }
@@ -175,6 +175,11 @@ public partial class GameServer
     SendData JackPot()
     {
         return Reply((int)protocolMap.Prt.PRT_UPDATE_JACK_POT, new protocolMap.PRT_UPDATE_JACK_POT_ARG { BigJP = BigJP, SmallJP = SmallJP });
+    }
+
+    static SendData FeverLevel(int[] fever)
+    {
+        return Reply((int)protocolMap.Prt.PRT_FEVER_LEVEL, new protocolMap.PRT_FEVER_LEVEL_ARG { Fever1 = fever[0], Fever2 = fever[1], Fever3 = fever[2] });
     }
 
     // The sister games the lobby's launcher lists, from the settings' "games".
@@ -327,11 +332,10 @@ public partial class GameServer
             send(Reply((int)protocolMap.Prt.PRT_SPIN1_ERROR_RESULT, new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG { result = 1 }));
             return;
         }
-        var fever = result.Fever;
         send(Reply((int)protocolMap.Prt.PRT_SPIN1, new protocolMap.PRT_SPIN1_ARG { RewardMoney = result.Reward, RawID = result.RawID, RewardEffType = result.EffType,
             RewardEffExtValue = result.EffValue, JokerPos = -1, EventItemPos = result.Item, ResultAnnoID = result.Anno }));
         if (result.Item >= 0) send(EventItems(player));
-        send(Reply((int)protocolMap.Prt.PRT_FEVER_LEVEL, new protocolMap.PRT_FEVER_LEVEL_ARG { Fever1 = fever[0], Fever2 = fever[1], Fever3 = fever[2] }));
+        send(FeverLevel(result.Fever));
         send(JackPot());
         send(Reply((int)protocolMap.Prt.PRT_PLAYER_DATA, PlayerData(player)));
         if (player.Level != result.LevelFrom)
