@@ -17,16 +17,21 @@ public class ProtocolSerializerTests
         return type.GetProperties().Where(p => p.IsDefined(typeof(ProtoMemberAttribute)));
     }
 
-    // A value for a field of the type: each a new number, an enum one of its members (in turn), a
-    // message with each of its fields filled, a list two of its items.
-    static object Sample(Type type, ref int next, int depth = 0)
+    // A value for a field of the type, never the one it holds unset (which is not written): each a
+    // new number, a bool true, an enum one of its other members (in turn), a message with each of
+    // its fields filled, a list two of its items.
+    static object Sample(Type type, ref int next, int depth = 0, object unset = null)
     {
         next++;
         type = Nullable.GetUnderlyingType(type) ?? type;
         if (type == typeof(string)) return "s" + next;
-        if (type == typeof(bool)) return next % 2 == 0;
+        if (type == typeof(bool)) return true;
         if (type == typeof(byte[])) return new byte[] { (byte)next, 7 };
-        if (type.IsEnum) { var members = Enum.GetValues(type); return members.GetValue(next % members.Length); }
+        if (type.IsEnum)
+        {
+            var members = Enum.GetValues(type).Cast<object>().Where(m => !m.Equals(unset ?? Activator.CreateInstance(type))).ToArray();
+            return members[next % members.Length];
+        }
         if (type.IsPrimitive) return Convert.ChangeType(next, type);
         var message = Activator.CreateInstance(type);
         if (depth > 3) return message;
@@ -35,7 +40,7 @@ public class ProtocolSerializerTests
             if (field.GetValue(message) is IList list && !(list is Array))
                 for (int i = 0; i < 2; i++) list.Add(Sample(field.PropertyType.GetGenericArguments()[0], ref next, depth + 1));
             else
-                field.SetValue(message, Sample(field.PropertyType, ref next, depth + 1));
+                field.SetValue(message, Sample(field.PropertyType, ref next, depth + 1, field.GetValue(message)));
         }
         return message;
     }
@@ -65,8 +70,8 @@ public class ProtocolSerializerTests
         return bytes.Length > 10 ? (int)result : result;
     }
 
-    // Every type either serializer knows: each enum member goes out as its own value and comes
-    // back as itself; each message, every field filled, comes back field by field.
+    // Every contract of the serializer's assembly is known to it; each enum member goes out as its
+    // own value and comes back as itself; each message, every field filled, comes back field by field.
     [Theory]
     [InlineData(typeof(ProtoBufModelCoreSerializer))]
     [InlineData(typeof(ProtoBufModelSerializer))]
@@ -74,6 +79,7 @@ public class ProtocolSerializerTests
     {
         var model = (TypeModel)Activator.CreateInstance(modelType);
         var known = (Dictionary<Type, int>)modelType.GetField("knownTypes", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        Assert.Empty(modelType.Assembly.GetTypes().Where(t => t.IsDefined(typeof(ProtoContractAttribute), false)).Except(known.Keys));
         int next = 0;
         foreach (var type in known.Keys)
         {

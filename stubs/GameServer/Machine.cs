@@ -244,6 +244,14 @@ public partial class GameServer
     // The symbols a running fever draws from, as the machine shows them (TestWndHandler).
     static readonly int[][] FeverSymbols = { TestWndHandler.FEVER1_ELEM_RANDOM_LIST, TestWndHandler.FEVER2_ELEM_RANDOM_LIST, TestWndHandler.FEVER3_ELEM_RANDOM_LIST };
 
+    // True when a win (a paid line, a lit cherry, a full board) takes in a cell that the running
+    // fever, whose symbols these are, shows blank.
+    static bool PaysBlank(CPatternDataFruit board, PatternOddsRuleFruit.CExtraCalcOddsInfoFruit extra, int[] symbols)
+    {
+        return Enumerable.Range(0, 9).Any(c => !symbols.Contains(board.GetBlockElemData(c)) && (extra.HitAllRule || extra.HitAnyNumRule[c]
+            || Enumerable.Range(0, PatternOddsRuleFruit.LINE_NUM).Any(l => extra.HitLineRule[l] && Enumerable.Range(0, 3).Any(i => PatternOddsRuleFruit.FRUIT_LINE_DEFINE[l, i] == c))));
+    }
+
     public class SpinResult
     {
         public ulong Bet, Reward, RawID;
@@ -254,8 +262,9 @@ public partial class GameServer
 
     // One spin: the total bet (8 lines of the bet index's line bet) is taken, a board of 9 cells
     // is drawn and paid its odds times the line bet. A win raises the fever it shows by one; at 5
-    // the fever runs, drawing from its symbols, until a spin pays nothing. A full board of sevens
-    // also pays the big jackpot, of bars the small one, which every spin feeds. Null: refused.
+    // the fever runs, drawing from its symbols (no win takes in a cell it shows blank), until a
+    // spin pays nothing. A full board of sevens also pays the big jackpot, of bars the small one,
+    // which every spin feeds. Null: refused.
     SpinResult SpinOnce(Player player, int betIndex)
     {
         // Held within the bets the player's level allows (level.xml's maxBetIndex).
@@ -264,18 +273,19 @@ public partial class GameServer
         if (player.MachineIndex < 0 || player.Money < lineBet * 8) return null;
         var fever = Fever(player.RoomID, player.MachineIndex, betIndex);
         var board = new CPatternDataFruit(_rule);
-        for (int cell = 0; cell < 9; cell++)
-        {
-            int symbol = Boards.Next(PatternOddsRuleFruit.BOAR_ELEM_NUM);
-            if (fever[3] > 0 && Boards.Next(2) == 0)
-            {
-                var symbols = FeverSymbols[fever[3] - 1].Where(e => e < PatternOddsRuleFruit.BOAR_ELEM_NUM).ToArray();
-                symbol = symbols[Boards.Next(symbols.Length)];
-            }
-            board.SetBlockElemData(cell, (byte)symbol);
-        }
         var extra = (PatternOddsRuleFruit.CExtraCalcOddsInfoFruit)_rule.CreateExtraInfo();
-        float odds = _rule.CalcOdds(board, extra);
+        var symbols = fever[3] > 0 ? FeverSymbols[fever[3] - 1].Where(e => e < PatternOddsRuleFruit.BOAR_ELEM_NUM).ToArray() : null;
+        float odds;
+        do
+        {
+            for (int cell = 0; cell < 9; cell++)
+            {
+                int symbol = Boards.Next(PatternOddsRuleFruit.BOAR_ELEM_NUM);
+                if (symbols != null && Boards.Next(2) == 0) symbol = symbols[Boards.Next(symbols.Length)];
+                board.SetBlockElemData(cell, (byte)symbol);
+            }
+            odds = _rule.CalcOdds(board, extra);
+        } while (symbols != null && PaysBlank(board, extra, symbols));
         var result = new SpinResult { Bet = lineBet * 8, Reward = (ulong)(odds * lineBet), RawID = board.RawID, LevelFrom = player.Level, Fever = fever };
 
         int kind = extra.HitAllRule ? 0 : FeverUp(board, extra);
@@ -300,6 +310,8 @@ public partial class GameServer
             int elem = extra.ExtraGroups[0] - 1;
             if (FeverKind(elem) == 1) { result.Reward += BigJP; BigJP = 1000000; historyType = 9; }
             else if (FeverKind(elem) == 2) { result.Reward += SmallJP; SmallJP = 100000; historyType = 8; }
+            // The machine shows a jackpot by its type, but a running fever keeps its own (4-6).
+            if (result.EffType == 0) result.EffType = historyType;
         }
 
         player.Money = player.Money - result.Bet + result.Reward;
