@@ -241,15 +241,18 @@ public partial class GameServer
         return lines.Any(l => FeverKind(extra.HitLineRuleElemType[l]) == 1) ? 1 : 0;
     }
 
-    // The symbols a running fever draws from, as the machine shows them (TestWndHandler).
-    static readonly int[][] FeverSymbols = { TestWndHandler.FEVER1_ELEM_RANDOM_LIST, TestWndHandler.FEVER2_ELEM_RANDOM_LIST, TestWndHandler.FEVER3_ELEM_RANDOM_LIST };
+    // The symbols a running fever draws from, as the machine shows them (TestWndHandler), less its
+    // blank picture.
+    static readonly int[][] FeverSymbols = new[] { TestWndHandler.FEVER1_ELEM_RANDOM_LIST, TestWndHandler.FEVER2_ELEM_RANDOM_LIST, TestWndHandler.FEVER3_ELEM_RANDOM_LIST }
+        .Select(list => list.Where(e => e < PatternOddsRuleFruit.BOAR_ELEM_NUM).ToArray()).ToArray();
 
     // True when a win (a paid line, a lit cherry, a full board) takes in a cell that the running
     // fever, whose symbols these are, shows blank.
     static bool PaysBlank(CPatternDataFruit board, PatternOddsRuleFruit.CExtraCalcOddsInfoFruit extra, int[] symbols)
     {
-        return Enumerable.Range(0, 9).Any(c => !symbols.Contains(board.GetBlockElemData(c)) && (extra.HitAllRule || extra.HitAnyNumRule[c]
-            || Enumerable.Range(0, PatternOddsRuleFruit.LINE_NUM).Any(l => extra.HitLineRule[l] && Enumerable.Range(0, 3).Any(i => PatternOddsRuleFruit.FRUIT_LINE_DEFINE[l, i] == c))));
+        Func<int, bool> blank = c => !symbols.Contains(board.GetBlockElemData(c));
+        return Enumerable.Range(0, 9).Any(c => blank(c) && (extra.HitAllRule || extra.HitAnyNumRule[c]))
+            || Enumerable.Range(0, PatternOddsRuleFruit.LINE_NUM).Any(l => extra.HitLineRule[l] && Enumerable.Range(0, 3).Any(i => blank(PatternOddsRuleFruit.FRUIT_LINE_DEFINE[l, i])));
     }
 
     public class SpinResult
@@ -274,7 +277,7 @@ public partial class GameServer
         var fever = Fever(player.RoomID, player.MachineIndex, betIndex);
         var board = new CPatternDataFruit(_rule);
         var extra = (PatternOddsRuleFruit.CExtraCalcOddsInfoFruit)_rule.CreateExtraInfo();
-        var symbols = fever[3] > 0 ? FeverSymbols[fever[3] - 1].Where(e => e < PatternOddsRuleFruit.BOAR_ELEM_NUM).ToArray() : null;
+        var symbols = fever[3] > 0 ? FeverSymbols[fever[3] - 1] : null;
         float odds;
         do
         {

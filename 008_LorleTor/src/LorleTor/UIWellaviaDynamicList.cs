@@ -8,7 +8,8 @@ namespace LorleTor
     /// A virtual NGUI list: rows of WidthDividNum items are made from the "Grid/Item" template,
     /// DisplayItemNum at first and more as the data items need them, and show every data item from
     /// StartIndex on. Init maps an object of the item type onto each of them (clicks carry the slot
-    /// as EventIndex); RefreshItem calls the update callback with each shown data index. The position runs in pixels, ListItemSize a row.
+    /// as EventIndex); RefreshItem calls the update callback with each shown data index. The
+    /// position runs in pixels, ListItemSize a row.
     /// </summary>
     public class UIWellaviaDynamicList : MonoBehaviour
     {
