@@ -322,7 +322,9 @@ namespace LorleTor
                         // With no size given, the size is worked out from child names. For
                         // ObjectName "Grid/Item" with children Item0, Item3 and ItemX, the size is
                         // 4. Elements 1 and 2 are still looked up and get null when missing.
-                        // ObjectName must not be null here.
+                        // A null or empty ObjectName takes the field name.
+                        if (string.IsNullOrEmpty(ObjectName))
+                            ObjectName = finfo.Name;
                         if (ArrayIndexSize <= 0)
                         {
                             //find array size 1by1
