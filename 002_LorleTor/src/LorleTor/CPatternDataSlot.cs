@@ -42,6 +42,7 @@ namespace LorleTor
             var result = new CPatternDataSlot(_rule);
             result.Odds = Odds;
             result.ReelGridIndex = ReelGridIndex;
+            result.Type = toType;
 
             if (Type != toType)
             {
@@ -86,9 +87,12 @@ namespace LorleTor
             {
                 // The raw bytes are copied rather than shared, so later edits to either pattern
                 // stay separate.
-                var newData = new byte[GetRawID().Length];
-                GetRawID().CopyTo(newData, 0);
-                result.SetRawID(newData);
+                if (GetRawID() != null)
+                {
+                    var newData = new byte[GetRawID().Length];
+                    GetRawID().CopyTo(newData, 0);
+                    result.SetRawID(newData);
+                }
             }
 
             return result;
