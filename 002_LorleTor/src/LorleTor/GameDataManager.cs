@@ -269,8 +269,8 @@ namespace LorleTor {
         /// </summary>
         public int GetExpByVipLevel(int level) {
             VipLevelGameData vipLevelGameData = null;
-            // The level is clamped to the range of the normal level table, not the VIP table.
-            level = level.Limit(1, GetLevelDataMaxID());
+            // The level is clamped to the range of the VIP level table.
+            level = level.Limit(1, GetVipLevelDataMaxID());
 
             vipLevelGameData = GetVipLevelData(level);
             if (vipLevelGameData != null)
