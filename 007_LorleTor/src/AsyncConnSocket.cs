@@ -116,7 +116,14 @@ namespace LorleTor
             {
                 if (_usingSocket != null)
                 {
-                    this._usingSocket.Disconnect(false);
+                    try
+                    {
+                        this._usingSocket.Disconnect(false);
+                    }
+                    catch (SocketException)
+                    {
+                        // Not connected yet, or the peer has already dropped; the socket is still closed below.
+                    }
                     this._usingSocket.Close();
                     // Balances the increment made when the socket was created in V_Update.
                     RDXApplicationBase.SocketNum--;
@@ -282,9 +289,14 @@ namespace LorleTor
                 // disconnect, so the next update can retry once the delay allows.
                 if (_lastConnectingTime.DurSec > 10)
                 {
-                    RDXApplicationBase.SocketNum--;
-                    this.Stat = status.disconnect;
-                    this.UsingSocket = null;
+                    lock (UsingSocketLock)
+                    {
+                        if (UsingSocket != null)
+                            UsingSocket.Close();
+                        RDXApplicationBase.SocketNum--;
+                        this.Stat = status.disconnect;
+                        this.UsingSocket = null;
+                    }
                     WellaviaDebug.LogWarning(IdentifyName + "(" + DebugSelfIndex + ") long time no connected");
                 }
             }
@@ -451,12 +463,30 @@ namespace LorleTor
                 {
                     WellaviaDebug.Log(asyncStateObj.SocketController.IdentifyName + " " + socketException.Message);
                 }
+                CloseFailedSocket(asyncStateObj);
                 asyncStateObj.SocketController.Stat = SocketControllerBase.status.disconnect;
             }
             catch (Exception ex)
             {
                 WellaviaDebug.Log(asyncStateObj.SocketController.IdentifyName + " " + ex.Message);
+                CloseFailedSocket(asyncStateObj);
                 asyncStateObj.SocketController.Stat = SocketControllerBase.status.disconnect;
+            }
+        }
+
+        private static void CloseFailedSocket(AsyncStateObj asyncStateObj)
+        {
+            AsyncConnSocket controller = asyncStateObj.SocketController;
+            lock (controller.UsingSocketLock)
+            {
+                if (controller.UsingSocket == null
+                    || (controller.Stat != SocketControllerBase.status.connecting
+                        && controller.Stat != SocketControllerBase.status.connected))
+                    return;
+                controller.UsingSocket.Close();
+                controller.UsingSocket = null;
+                RDXApplicationBase.SocketNum--;
+                controller.Stat = SocketControllerBase.status.disconnect;
             }
         }
 
