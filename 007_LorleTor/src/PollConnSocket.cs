@@ -127,12 +127,12 @@ namespace LorleTor
                         return;
                     }
                     Stat = status.connecting;
-                    // Always takes the first resolved address, even for literal IPs, while the
-                    // socket below is always IPv4.
+                    // Always takes the first resolved address, even for literal IPs, and the
+                    // socket below uses that address's family.
                     IPAddress ipAddress = ipHostInfo.AddressList[0];
                     IPEndPoint ipEndPoint = new IPEndPoint(ipAddress, this._port);
 
-                    Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    Socket socket = new Socket(ipAddress.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                     RDXApplicationBase.SocketNum++;
                     socket.Blocking = false;
                     UsingSocket = socket;
