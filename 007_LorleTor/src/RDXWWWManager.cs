@@ -109,13 +109,16 @@ namespace LorleTor
                             if (response.StatusCode == HttpStatusCode.OK)
                             {
                                 var stream = response.GetResponseStream();
-                                StreamReader sr = new StreamReader(stream);//using stream as the source
-                                www.text = sr.ReadToEnd();
+                                using (StreamReader sr = new StreamReader(stream))//using stream as the source
+                                {
+                                    www.text = sr.ReadToEnd();
+                                }
                                 www.isDone = true;
                             }
                             else
                             {
                                 www.error = "error : " + response.StatusDescription;//显示返回的错误信息
+                                response.Close();
                                 www.isDone = true;
                                 WellaviaDebug.Log(www.error);
                             }
