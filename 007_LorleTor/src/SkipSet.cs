@@ -12,7 +12,7 @@ namespace LorleTor
 		/// Sentinel head node holding default(T). Its Value is never compared; only its Forward
 		/// links are used.
 		/// </summary>
-		private readonly SkipNode header = SkipNode.Alloc(SkipSet<T>.MAX_LEVEL, default(T)); 
+		private readonly SkipNode header = new SkipNode(SkipSet<T>.MAX_LEVEL, default(T)); 
 
 		//0 bias
 		private int level = 0;
