@@ -248,9 +248,8 @@ namespace LorleTor
             }
             if (eventEnableOnConnectedCB)
             {
-                // Throws if no handler is subscribed, because Invoke is called without a null
-                // check.
-                _onConnectedCB.Invoke();
+                // Does nothing if no handler is subscribed.
+                _onConnectedCB?.Invoke();
             }
             
             if (eventEnableOnDisConnectCB)
@@ -269,7 +268,7 @@ namespace LorleTor
 
                     }
                     this.InnerOnDisconnectPre();
-                    _onDisConnectCB.Invoke();
+                    _onDisConnectCB?.Invoke();
                 }
             }
         }
