@@ -86,8 +86,8 @@ namespace LorleTor
 			Timer timer;
 			while(timersTree.Min(out timer)){
 				if(timer.timeout>now){
-					// The wait is the earliest timer's configured delay; 100 when none is pending.
-					return timer.delay;
+					// The wait is the time left until the earliest timer is due; 100 when none is pending.
+					return (int)(timer.timeout-now);
 				}
 				// Rescheduled or stopped before the callback, so the handler may restart or stop
 				// this timer itself.
