@@ -15,9 +15,9 @@ public class CameraClipper : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Divides by half the screen height, so the strip fraction is doubled; 100 on a 1000-pixel
-		// screen gives 0.2.
-		float heightPercent = ClipHeight / (Screen.height / 2);
+		// Divides by the screen height to get the strip fraction; 100 on a 1000-pixel
+		// screen gives 0.1.
+		float heightPercent = ClipHeight / Screen.height;
 		_cam.rect = new Rect(0, 1 + (transform.localPosition.y - heightPercent), 1, heightPercent);
 		Debug.Log(_cam.rect);
 	}
