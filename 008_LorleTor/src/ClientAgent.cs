@@ -978,9 +978,9 @@ public class ClientAgent : RDXConnAgentBase
                 }
                 if (retValue.MachineDatas[i].Data3 != null)
                 {
-                    if (betIndex.Between(0, Proj1Define.MAX_BET_INDEX))
+                    if (betIndex.Between(0, Proj1Define.MAX_BET_INDEX - 1))
                     {
-                        var extInfo = MachineSelWndHandler.MachineDatas[idx].GetExtraInfo(TestWndHandler.CurrentBetIndex);
+                        var extInfo = MachineSelWndHandler.MachineDatas[idx].GetExtraInfo(betIndex);
                         extInfo.Fever1 = retValue.MachineDatas[i].Data3.V1;
                         extInfo.Fever2 = retValue.MachineDatas[i].Data3.V2;
                         extInfo.Fever3 = retValue.MachineDatas[i].Data3.V3;
