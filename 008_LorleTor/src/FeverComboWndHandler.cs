@@ -55,7 +55,7 @@ public class FeverComboWndHandler : WndHandler
     protected override void V_OnVisiable(bool visiable)
     {
         // A count of 0 or less shows nothing, and the window is not hidden by this handler.
-        if (_comboNum > 0)
+        if (visiable && _comboNum > 0)
         {
             _lbNum.text = _comboNum.ToString();
             // Runs on MainMono so the coroutine is owned by an object that stays alive while this
