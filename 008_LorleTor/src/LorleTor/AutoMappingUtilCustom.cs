@@ -40,7 +40,9 @@ namespace LorleTor
                     MethodInfo methodInfo = eventHandleInstance.GetType().GetMethod(CallbackName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
                     if (methodInfo != null)
                     {
-                        guiEvent = System.Delegate.CreateDelegate(typeof(ForwardMessageOnNguiWndEvent), eventHandleInstance, methodInfo.Name) as ForwardMessageOnNguiWndEvent;
+                        guiEvent = (methodInfo.IsStatic
+                            ? System.Delegate.CreateDelegate(typeof(ForwardMessageOnNguiWndEvent), methodInfo)
+                            : System.Delegate.CreateDelegate(typeof(ForwardMessageOnNguiWndEvent), eventHandleInstance, methodInfo)) as ForwardMessageOnNguiWndEvent;
                     }
                 }
 
