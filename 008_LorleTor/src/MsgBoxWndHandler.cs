@@ -130,7 +130,10 @@ public class MsgBoxWndHandler : WndHandler
 	protected override void V_OnVisiable(bool visiable)
 	{
 		_tweenState = 0;
-		ProcessMsg();
+		if (visiable)
+		{
+			ProcessMsg();
+		}
 	}
 
 	protected override void V_OnUIUpdate()
