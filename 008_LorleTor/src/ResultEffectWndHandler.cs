@@ -205,6 +205,11 @@ public class ResultEffectWndHandler : WndHandler
 
     protected override void V_OnVisiable(bool visiable)
     {
+        if (!visiable)
+        {
+            return;
+        }
+
         for (int goIndex = 0; goIndex < _baseGOs.Count; ++goIndex )
         {
             // Exactly one panel is active, the one whose list index equals the enum value.
