@@ -72,6 +72,25 @@ public class ShopTests
         }
     }
 
+    [Fact]
+    public void AtTheTopVipLevelTheVipWindowShowsMax() { ProgramRun.Isolated(typeof(ShopTests), nameof(TopVipScenario)); }
+
+    static void TopVipScenario()
+    {
+        using (var server = ProgramRun.StartWithServer())
+        {
+            server.Players["vip01"] = new GameServer.Player { Account = "vip01", Id = "F7654321", LoginType = 2, FacebookToken = FacebookLocalUser.AccessToken, VipPoint = 30000 };
+            ProgramRun.LoginToTheHall(server);
+            ProgramRun.EnterRoom();
+            ProgramRun.Click(ProgramRun.Camera + "MachineSelPanel(Clone)/Top/btnVip");
+            ProgramRun.RunUntil(() => ProgramRun.Shown(WndManager.WND_VIP_INFO), "the VIP window");
+            ProgramRun.RunFor(0.3);
+            Assert.Equal(5, GlobalPlayData.Instance.MainPlayerData.VipLevel);
+            Assert.Equal("Max", ProgramRun.Text(ProgramRun.Camera + "VipInfoPanel(Clone)/lbVipValue"));
+            ProgramRun.Quit();
+        }
+    }
+
     // A paid order whose confirmation never came is kept in iap.dat and credited after a restart.
     [Fact]
     public void AnOrderSavedInIapDatIsCreditedAfterARestart()

@@ -98,15 +98,15 @@ public class VipInfoWndHandler : WndHandler
 
         // Position of the player's tier inside the visible window. Example: VipLevel 3 gives from
         // 1 and offset 2.
-        int vipViewOffset = (GlobalPlayData.Instance.MainPlayerData.VipLevel - guiVipLevelViewFrom).Limit(0, GUI_VIP_LEVEL_MAX_NUM);
+        int vipViewOffset = (GlobalPlayData.Instance.MainPlayerData.VipLevel - guiVipLevelViewFrom).Limit(0, GUI_VIP_LEVEL_MAX_NUM - 1);
 
-        // The offset is clamped to at most GUI_VIP_LEVEL_MAX_NUM, which is one past the last group
+        // The offset is clamped to at most GUI_VIP_LEVEL_MAX_NUM - 1, which is the last group
         // index.
         CurrVipGO.transform.localPosition = groups[vipViewOffset].GroupGO.transform.localPosition;
 
         if (curr != null)
         {
-            if (vipViewOffset == 12)
+            if (next == null)
             {
                 _sprVipIcon1.spriteName = curr.iconName;
                 _sprVipIcon2.spriteName = curr.iconName;
