@@ -440,8 +440,8 @@ public class WndManagerBase
 			bool hasAnyKeyDown = UnityEngine.Input.anyKeyDown;
 			if(hasAnyKeyDown)
 			{
-				// Key presses go to the last entry of the order list, the oldest added, while
-				// escape starts from the newest.
+				// Key presses go to the first entry of the order list, the newest added, where
+				// escape also starts.
 				curInfo = TopOrder;
 				if( curInfo != null)
 				{
@@ -588,8 +588,8 @@ public class WndManagerBase
 	// modal order list
 	private void AddToOrder(WndInfo wndInfo)
 	{
-		// AddFirst puts the newest window at the front, so TopOrder, which reads Last, returns the
-		// oldest one.
+		// AddFirst puts the newest window at the front, so TopOrder, which reads First, returns the
+		// newest one.
 		if(wndInfo.WndHandlerObj.OnAddToOrder())
 			_wndOrders.AddFirst(wndInfo);
 	}
@@ -602,7 +602,7 @@ public class WndManagerBase
 	{
 		get
 		{
-			return _wndOrders.Count > 0 ? _wndOrders.Last.Value : null;
+			return _wndOrders.Count > 0 ? _wndOrders.First.Value : null;
 		}
 	}
 	
