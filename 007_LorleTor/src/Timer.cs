@@ -1,165 +1,124 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
+using System.Diagnostics;
 
 namespace LorleTor
 {
-    /// <summary>
-    /// One timer per distinct delay. Every entry shares the same delay, so appending in order keeps
-    /// the list sorted by due time.
-    /// </summary>
-    class ListTimer : Timer
-    {
-        private int delay;
-        private LinkedList<TimeoutData> linkedList = null;
+	public class Timer:IComparable
+	{
+		long timeout=0;
+		ulong startId=0;
+		static ulong timerCounter=1;
+		public delegate void TimerEventHandler(object sender);
+		public event TimerEventHandler Handler;
+		int delay=0;
+		bool repeat=false;
 
-        public ListTimer(int delay)
-        {
-            linkedList = new LinkedList<TimeoutData>();
-            this.delay = delay;
-            this.Handler += TimeoutCallback;
-            this.Start((uint) delay, false);
-        }
+		static readonly SkipSet<Timer> timersTree=new SkipSet<Timer>();
 
-        private static void TimeoutCallback(Object sender)
-        {
-            ListTimer t = (ListTimer)sender;
-            Timers.ListOnTimeout(t.delay);
-        }
 
-        ~ListTimer() { }
+		~Timer(){
+		}
 
-        public void Add(TimeoutData timeout)
-        {
-            timeout.Node = linkedList.AddLast(timeout);
-        }
+		public void Start(uint delay,bool repeat)
+		{
+			Stop();
+			if(delay>int.MaxValue)
+				delay=int.MaxValue;
+			long timeout=TickCounter.UpTime+delay;
+			if(timeout<TickCounter.UpTime)
+				timeout=long.MaxValue;
+			this.delay=(int)delay;
+			this.timeout=timeout;
+			this.repeat=repeat;
+			startId=timerCounter++;
+			timersTree.Add(this);
+		}
+		
 
-        /// <summary>
-        /// Fires every entry that is due, measured against the UpTime snapshot. When an entry is
-        /// not yet due, the timer is rearmed for the remaining time and the method returns false.
-        /// It returns true once the list is empty.
-        /// </summary>
-        public bool TryFireEvent()
-        {
-            long now = TickCounter.UpTime;
-            LinkedListNode<TimeoutData> n;
-            while ((n = linkedList.First) != null)
-            {
-                var timeout = n.Value;
+		public void Stop()
+		{
+			if(IsActive){
+				timersTree.Remove(this);
+				startId=0;
+			}			
+		}
 
-                long start = now - timeout.Start;
-                long end = timeout.Timeout;
+		public void Again()
+		{
+			if(IsActive){
+				// Removed before timeout changes, since the set is ordered by timeout.
+				timersTree.Remove(this);
+				long timeout=TickCounter.UpTime+delay;
+				if(timeout<TickCounter.UpTime)
+					timeout=long.MaxValue;
+				this.timeout=timeout;
+				timersTree.Add(this);
+			}
+		}
 
-                // Entries after this one were added later with the same delay, so none of them can
-                // be due yet.
-                if (start < end)
-                {
-                    this.Start((uint)(end - start), false);
-                    return false;
-                }
 
-                linkedList.Remove(n);
-                // A repeating entry goes back on the end only if FireEvent returned true. It
-                // reuses the same node, so timeout.Node stays valid.
-                if (timeout.FireEvent() && timeout.Repeat)
-                {
-                    timeout.Start = now;
-                    linkedList.AddLast(timeout.Node);
-                }
-                else
-                    timeout.Node = null;
-            }
+		public void Callback()
+		{
+			if(Handler!=null)
+				Handler(this);
+		}
 
-            return true;
-        }
-    }
 
-    public static class Timers
-    {
-        private static Dictionary<int, ListTimer> timers = new Dictionary<int, ListTimer>();
+		public bool Repeat
+		{
+			get{
+				return repeat;
+			}
+		}
 
-        public static Object SetTimeout(int delay, TimersEventHandler handler)
-        {
-            // Delays outside 1..Int32.MaxValue-1 are clamped to 1 ms.
-            if (delay < 1 || delay >= Int32.MaxValue)
-                delay = 1;
-            TimeoutData timeout = new TimeoutData();
-            timeout.Timeout = delay;
-            timeout.Repeat = false;
-            timeout.Handler += handler;
-            InsertTimer(timeout, delay);
-            return timeout;
-        }
+		public bool IsActive
+		{
+			get{
+				return startId!=0;
+			}
+		}
 
-        public static void ClearTimeout(Object timer)
-        {
-            TimeoutData data = timer as TimeoutData;
-            if (data != null)
-            {
-                ClearTimer(data);
-            }
-        }
+		public static int RunTimers()
+		{
+			long now=TickCounter.UpTime;
+			Timer timer;
+			while(timersTree.Min(out timer)){
+				if(timer.timeout>now){
+					// The wait is the time left until the earliest timer is due; 100 when none is pending.
+					return (int)(timer.timeout-now);
+				}
+				// Rescheduled or stopped before the callback, so the handler may restart or stop
+				// this timer itself.
+				if(timer.Repeat){
+					timer.Again();
+				}else{
+					timer.Stop();
+				}
+				timer.Callback();
+			}
+			return 100;
+		}
 
-        public static Object SetInterval(int delay, TimersEventHandler handler)
-        {
-            if (delay < 1 || delay >= Int32.MaxValue)
-                delay = 1;
-            TimeoutData timeout = new TimeoutData();
-            timeout.Timeout = delay;
-            timeout.Repeat = true;
-            timeout.Handler += handler;
-            InsertTimer(timeout, delay);
-            return timeout;
-        }
+		public int CompareTo(object obj)
+		{
 
-        public static void ClearInterval(Object timer)
-        {
-            TimeoutData data = timer as TimeoutData;
-            if (data != null)
-            {
-                data.Repeat = false;
-                ClearTimer(data);
-            }
-        }
-
-        /// <summary>
-        /// Once a list drains it is dropped from the table, and the next insert with that delay
-        /// creates a new ListTimer.
-        /// </summary>
-        public static void ListOnTimeout(int delay)
-        {
-            ListTimer t;
-            if (timers.TryGetValue(delay, out t))
-            {
-                if (t.TryFireEvent())
-                    timers.Remove(delay);
-            }
-        }
-
-        private static void InsertTimer(TimeoutData timeout, int delay)
-        {
-            timeout.Start = TickCounter.UpTime;
-
-            ListTimer t;
-            if (timers.TryGetValue(delay, out t))
-            {
-                t.Add(timeout);
-            }
-            else
-            {
-                t = new ListTimer(delay);
-                t.Add(timeout);
-                timers.Add(delay, t);
-            }
-        }
-
-        /// <summary>
-        /// The entry stays in its list. Clearing its handlers and Start makes it fire with no
-        /// effect the next time it is processed.
-        /// </summary>
-        private static void ClearTimer(TimeoutData timeout)
-        {
-            timeout.Start = 0;
-            timeout.ClearEvent();
-        }
-    }
+			if(obj==this)
+				return 0;
+			Timer t=(Timer)obj;
+			if(this.timeout<t.timeout)
+				return -1;
+			if(this.timeout>t.timeout)
+				return 1;
+			if(this.startId<t.startId)
+				return -1;
+			if(this.startId>t.startId)
+				return 1;
+			// Distinct timers never compare equal: ties on timeout fall back to startId, which
+			// each Start makes unique, so the set keeps both.
+			Debug.Assert(false,"Timer's compare will not be equal");
+			return 0;
+		}
+	}
 }
