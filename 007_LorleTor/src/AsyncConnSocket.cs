@@ -415,7 +415,7 @@ namespace LorleTor
         private static void ConnectCallback(IAsyncResult ar)
         {
             AsyncStateObj asyncStateObj = (AsyncStateObj)ar.AsyncState;
-            bool breaklu = false; //步骤依次：socket不合法，状态不是连接中，
+            bool ignoreCallback = false; //步骤依次：socket不合法，状态不是连接中，
             try
             {
                 lock (asyncStateObj.SocketController.UsingSocketLock)
@@ -424,19 +424,19 @@ namespace LorleTor
                     // already reset the state, or after a newer socket has replaced this one.
                     if (asyncStateObj.SocketController.Stat != SocketControllerBase.status.connecting)
                     {
-                        breaklu = true;
+                        ignoreCallback = true;
                         WellaviaDebug.LogWarning( "#"+asyncStateObj.SocketController.DebugSelfIndex + " ConnectCallback stat not status.connecting, ignore");
                     }
-                    if (!breaklu)
+                    if (!ignoreCallback)
                     {
                         if (asyncStateObj.SocketController.UsingSocket.Handle != asyncStateObj.SocketHandle)
                         {
-                            breaklu = true;
+                            ignoreCallback = true;
                             WellaviaDebug.LogWarning("#" + asyncStateObj.SocketController.DebugSelfIndex + " ConnectCallback Socket handle not match (curr:{0}, callback:{1}) , ignore", asyncStateObj.SocketController.UsingSocket.Handle,asyncStateObj.SocketHandle);
                         }
                     }
 
-                    if (!breaklu)
+                    if (!ignoreCallback)
                     {
                         Socket us = asyncStateObj.SocketController.UsingSocket;
                         us.EndConnect(ar);
@@ -448,7 +448,7 @@ namespace LorleTor
                 }
                 // Raised outside the lock; the event itself only fires later, in
                 // ProcessThreadEvent on the update loop.
-                if (!breaklu)
+                if (!ignoreCallback)
                     asyncStateObj.SocketController.InnerThreadOnConnectedCB();
             }
             catch (SocketException socketException)
