@@ -6,8 +6,8 @@ using Prime31;
 using UnityEngine;
 using Xunit;
 
-// The shop, the sale and purchases (jobs 16, 17, 22) as a user runs them, against the server
-// stand-in and the billing stand-in (unpaid unless the test pays).
+// The shop, the sale, purchases and the VIP window (jobs 16, 17, 19, 22) as a user runs them,
+// against the server stand-in and the billing stand-in (unpaid unless the test pays).
 public class ShopTests
 {
     const string Shop = ProgramRun.Camera + "IAPPanel(Clone)/";
