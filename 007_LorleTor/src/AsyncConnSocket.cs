@@ -289,14 +289,7 @@ namespace LorleTor
                 // disconnect, so the next update can retry once the delay allows.
                 if (_lastConnectingTime.DurSec > 10)
                 {
-                    lock (UsingSocketLock)
-                    {
-                        if (UsingSocket != null)
-                            UsingSocket.Close();
-                        RDXApplicationBase.SocketNum--;
-                        this.Stat = status.disconnect;
-                        this.UsingSocket = null;
-                    }
+                    CloseFailedSocket();
                     WellaviaDebug.LogWarning(IdentifyName + "(" + DebugSelfIndex + ") long time no connected");
                 }
             }
@@ -463,30 +456,31 @@ namespace LorleTor
                 {
                     WellaviaDebug.Log(asyncStateObj.SocketController.IdentifyName + " " + socketException.Message);
                 }
-                CloseFailedSocket(asyncStateObj);
+                asyncStateObj.SocketController.CloseFailedSocket();
                 asyncStateObj.SocketController.Stat = SocketControllerBase.status.disconnect;
             }
             catch (Exception ex)
             {
                 WellaviaDebug.Log(asyncStateObj.SocketController.IdentifyName + " " + ex.Message);
-                CloseFailedSocket(asyncStateObj);
+                asyncStateObj.SocketController.CloseFailedSocket();
                 asyncStateObj.SocketController.Stat = SocketControllerBase.status.disconnect;
             }
         }
 
-        private static void CloseFailedSocket(AsyncStateObj asyncStateObj)
+        /// <summary>
+        /// Closes and drops the socket of a connect that failed or was abandoned, once, balancing
+        /// the increment made when it was created in V_Update.
+        /// </summary>
+        private void CloseFailedSocket()
         {
-            AsyncConnSocket controller = asyncStateObj.SocketController;
-            lock (controller.UsingSocketLock)
+            lock (UsingSocketLock)
             {
-                if (controller.UsingSocket == null
-                    || (controller.Stat != SocketControllerBase.status.connecting
-                        && controller.Stat != SocketControllerBase.status.connected))
+                if (UsingSocket == null || (Stat != status.connecting && Stat != status.connected))
                     return;
-                controller.UsingSocket.Close();
-                controller.UsingSocket = null;
+                UsingSocket.Close();
+                UsingSocket = null;
                 RDXApplicationBase.SocketNum--;
-                controller.Stat = SocketControllerBase.status.disconnect;
+                Stat = status.disconnect;
             }
         }
 
