@@ -190,6 +190,7 @@ namespace LorleTor
             }
             catch (Exception)
             {
+                InnerThreadOnDisConnectCB();
             }
             // Sends at most one packet per update, and only when the socket is writable within 10
             // microseconds.

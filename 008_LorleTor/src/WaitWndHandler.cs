@@ -66,14 +66,15 @@ public class WaitWndHandler : WndHandler
             // one-second tick it can exceed the timeout by up to about a second.
             if (gap > _timeout)
             {
+                // Clear the timeout so the callback fires at most once per Show. The hide comes
+                // first, so a Show from the callback keeps its new overlay and timeout.
+                _timeout = 0;
+                RequestGUIHide(WndManager.WND_WAIT);
+
                 if (_callback != null)
                 {
                     _callback((int)gap);
                 }
-
-                // Clear the timeout so the callback fires at most once per Show.
-                _timeout = 0;
-                RequestGUIHide(WndManager.WND_WAIT);
             }
         }
     }
